@@ -1,0 +1,12 @@
+namespace Renvalin.Shared;
+
+/// <summary>
+/// Carries no data; the message type alone is the signal.
+/// </summary>
+public class ShowAdMessage 
+{
+    public ShowAdMessage()
+    {
+
+    }
+}
