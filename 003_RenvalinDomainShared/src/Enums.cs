@@ -91,7 +91,8 @@ namespace Renvalin.Domain.Shared
         Fan,
         Rejected,
         Pending,
-        Accepted
+        Accepted,
+        Other
     }
 
     public enum ChartGroupingType

@@ -67,18 +67,21 @@ public interface IPostService
     /// Unlike the members around it, this method has no HTTP attribute, so Refit maps no route for
     /// it.
     /// </summary>
+    [Post("/Posts/SaveLike/{postId}/{profileId}/{like}")]
     Task<APIServiceResponse<IDto>> SaveLikeAsync(Guid postId, Guid profileId, bool like);
 
     /// <summary>
     /// No HTTP attribute here either, so Refit maps no route for this method.
     /// </summary>
+    [Post("/Posts/IncrementGiftReceived/{postId}")]
     Task<APIServiceResponse<IDto>> IncrementGiftReceivedAsync(Guid postId);
 
     /// <summary>
     /// No HTTP attribute here either. The same SharePostInputModel is also posted by
     /// SharePostAsync.
     /// </summary>
-    Task<APIServiceResponse<IDto>> IncrementShareAsync(SharePostInputModel input);
+    [Post("/Posts/IncrementShare")]
+    Task<APIServiceResponse<IDto>> IncrementShareAsync([Body] SharePostInputModel input);
 
 
     [Get("/Posts/AllAvailableGifts/{postId}")]
@@ -204,6 +207,7 @@ public interface IPostService
     /// <summary>
     /// No HTTP attribute, so Refit maps no route for this notification.
     /// </summary>
+    [Post("/Posts/NotifyPostPublished/{id}/{profileId}")]
     Task NotifyPostPublished(Guid id, Guid profileId, Guid? seriesId);
 
     [Post("/Posts/Share")]

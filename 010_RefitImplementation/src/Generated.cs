@@ -11,7 +11,7 @@ namespace Refit.Implementation {
     [global::Renvalin.Services.SubscriptionsService.Application.ContractsRefitInternalGenerated.Preserve]
     [System.Reflection.Obfuscation(Exclude=true)]
     [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
-    internal static class Generated {
+    internal static partial class Generated {
         [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
         [System.Diagnostics.DebuggerNonUserCode]
         [global::Renvalin.Services.SubscriptionsService.Application.ContractsRefitInternalGenerated.Preserve]

@@ -336,6 +336,7 @@ namespace Renvalin.Services.WalletService.Application.Contracts
         [Post("api/walletservice/referral/getinvitationrewardstatistics")]
         Task<APIServiceResponse<ReferralSummaryModel>> GetInvitationRewardStatisticsAsync(GetInvitationRewardStatisticsFilterModel input);
 
+        [Post("/api/walletservice/referral/grantrewardoninviteacceptance")]
         Task<APIServiceResponse<IDto>> GrantRewardOnInviteAcceptanceAsync(RegistrationInvitationModel input);
     }
 }

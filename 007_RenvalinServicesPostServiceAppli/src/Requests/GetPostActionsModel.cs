@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Renvalin.Domain.Shared;
 using Renvalin.Domain.Shared.Base;
 using Renvalin.Post.Shared;
 using Refit;
@@ -9,7 +10,7 @@ namespace Renvalin.Services.PostService.Application.Contracts.Requests
     /// <summary>
     /// Paged post action history filtered by reasons and search criteria.
     /// </summary>
-    public class GetPostActionsModel : PagingDto
+    public class GetPostActionsModel : PagingDto<IDto>
     {
         /// <summary>
         /// Ids are repeated as separate query pairs.

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Renvalin.Domain.Shared;
 using Renvalin.Domain.Shared.Base;
 using Renvalin.Post.Shared;
 
@@ -7,7 +8,7 @@ namespace Renvalin.Services.PostService.Application.Contracts.Requests
     /// <summary>
     /// Paged voting posts with search text and tags.
     /// </summary>
-    public class GetVotingPostsModel : PagingDto
+    public class GetVotingPostsModel : PagingDto<IDto>
     {
         public SortTypeEnum SortType { get; set; }
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Renvalin.Domain.Shared.Attributes;
 using Renvalin.Domain.Shared.Base;
-using Renvalin.Domain.Shared.BFF;
-using Renvalin.Domain.Shared.ProfileDtos;
 using Renvalin.Post.Shared;
 
 namespace Renvalin.Services.PostService.Application.Contracts.Responses;

@@ -15,7 +15,7 @@ namespace Refit.Implementation {
     [global::Renvalin.Services.NFTService.Application.ContractsRefitInternalGenerated.Preserve]
     [global::System.Reflection.Obfuscation(Exclude=true)]
     [EditorBrowsable(EditorBrowsableState.Never)]
-    static class Generated {
+    static partial class Generated {
         /// <inheritdoc />
         [ExcludeFromCodeCoverage]
         [DebuggerNonUserCode]

@@ -13,6 +13,7 @@ namespace Refit.Implementation
         {
             /// <inheritdoc />
             public System.Net.Http.HttpClient Client { get; }
+            readonly global::Refit.IRequestBuilder requestBuilder;
             
             /// <inheritdoc />
             public RenvalinServicesSettingsServiceApplicationContractsCurrencyICurrencyService(System.Net.Http.HttpClient client, global::Refit.IRequestBuilder requestBuilder)
