@@ -19,7 +19,7 @@ using Renvalin.FanGateway.Contracts.Wallet.Requests;
 using Renvalin.FanGateway.Contracts;
 using Renvalin.Components.Loader;
 using static Renvalin.Components.DropDown.DropDown;
-using Belsator.FanGateway.Contracts.Wallet.Requests;
+using Renvalin.FanGateway.Contracts.Wallet.Requests;
 using CommunityToolkit.Mvvm.Messaging;
 
 namespace Renvalin.Pages.Maui.Wallet;

@@ -5,7 +5,7 @@ using Renvalin.FanGateway.Contracts.Support.Requests;
 using Renvalin.FanGateway.Contracts.Support.Responses;
 using Renvalin.FanGateway.Contracts.Wallet.Requests;
 using Renvalin.FanGateway.Contracts.Wallet.Responses;
-using Renvalin.FanGatewayGateway.Contracts.Wallet.Requests;
+using Renvalin.FanGateway.Contracts.Wallet.Requests;
 using Renvalin.Shared;
 using Renvalin.Components.Alert;
 using Microsoft.AspNetCore.Components;

@@ -6,6 +6,17 @@ namespace Refit.Implementation {
         partial class FanGatewayContractsProfileIProfileAPI : FanGateway.Contracts.Profile.IProfileAPI, Renvalin.Domain.Shared.APIService.IAPIService {
 
             /// <inheritdoc />
+            public FanGatewayContractsProfileIProfileAPI(global::System.Net.Http.HttpClient client, global::Refit.IRequestBuilder requestBuilder)
+            {
+                Client = client;
+                this.requestBuilder = requestBuilder;
+            }
+
+            /// <inheritdoc />
+            public global::System.Net.Http.HttpClient Client { get; }
+            readonly global::Refit.IRequestBuilder requestBuilder;
+
+            /// <inheritdoc />
             public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Profile.Responses.ContentCreatorProfileDto>> GetContentCreatorProfile(global::System.Guid profileId, string uploadingPostIds)
             {
                 // The array order must match the parameter order of the interface method, because

@@ -3,6 +3,15 @@ namespace Refit.Implementation {
     internal static partial class Generated {
         private partial class FanGatewayContractsVotingIVotingAPI : global::FanGateway.Contracts.Voting.IVotingAPI, Renvalin.Domain.Shared.APIService.IAPIService
         {
+            readonly global::Refit.IRequestBuilder requestBuilder;
+
+            public FanGatewayContractsVotingIVotingAPI(global::System.Net.Http.HttpClient client, global::Refit.IRequestBuilder requestBuilder)
+            {
+                Client = client;
+                this.requestBuilder = requestBuilder;
+            }
+
+            public global::System.Net.Http.HttpClient Client { get; }
             /// <summary>
             /// Every method in these classes follows one pattern. It packs the arguments into an
             /// array and asks the request builder for a function keyed by method name and parameter
@@ -18,6 +27,78 @@ namespace Refit.Implementation {
                 return
                 ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>>)
                  ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("DeleteVotingPostAsync", new global::System.Type[] { typeof(global::System.Guid) }  ))(Client, arguments)
+            );
+            }
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Voting.Responses.CreatorVotingProfileDto>> global::FanGateway.Contracts.Voting.IVotingAPI.GetCreatorVotingProfileAsync(global::System.Nullable<global::System.Guid> profileId)
+            {
+                var arguments = new object[] { profileId };
+                return
+                ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Voting.Responses.CreatorVotingProfileDto>>)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetCreatorVotingProfileAsync", new global::System.Type[] { typeof(global::System.Nullable<global::System.Guid>) }  ))(Client, arguments)
+            );
+            }
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.Base.PagingResponseDto<global::Renvalin.FanGateway.Contracts.Voting.Responses.VotingResultsItemDto>>> global::FanGateway.Contracts.Voting.IVotingAPI.GetVotingResultsAsync(global::Renvalin.FanGateway.Contracts.Voting.Requests.VotingResultsInputDto input)
+            {
+                var arguments = new object[] { input };
+                return
+                ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.Base.PagingResponseDto<global::Renvalin.FanGateway.Contracts.Voting.Responses.VotingResultsItemDto>>>)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetVotingResultsAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Voting.Requests.VotingResultsInputDto) }  ))(Client, arguments)
+            );
+            }
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.SubmitPostResult>> global::FanGateway.Contracts.Voting.IVotingAPI.CreateVotingPostAsync(global::Renvalin.FanGateway.Contracts.Voting.Requests.CreateVotingPostDto input)
+            {
+                var arguments = new object[] { input };
+                return
+                ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.SubmitPostResult>>)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("CreateVotingPostAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Voting.Requests.CreateVotingPostDto) }  ))(Client, arguments)
+            );
+            }
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.VotingPostModel>> global::FanGateway.Contracts.Voting.IVotingAPI.GetVotingPostAsync(global::System.Guid votingPostId)
+            {
+                var arguments = new object[] { votingPostId };
+                return
+                ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.VotingPostModel>>)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetVotingPostAsync", new global::System.Type[] { typeof(global::System.Guid) }  ))(Client, arguments)
+            );
+            }
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.Voting.Responses.VotingPostForSwipingDto>>> global::FanGateway.Contracts.Voting.IVotingAPI.GetRandomVotingPostsAsync(global::System.Nullable<global::System.Guid> lastId)
+            {
+                var arguments = new object[] { lastId };
+                return
+                ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.Voting.Responses.VotingPostForSwipingDto>>>)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetRandomVotingPostsAsync", new global::System.Type[] { typeof(global::System.Nullable<global::System.Guid>) }  ))(Client, arguments)
+            );
+            }
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.VotingService.Application.Contracts.Responses.SubmitVoteResultModel>> global::FanGateway.Contracts.Voting.IVotingAPI.SubmitVoteAsync(global::Renvalin.Services.VotingService.Application.Contracts.Requests.SubmitVoteModel input)
+            {
+                var arguments = new object[] { input };
+                return
+                ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.VotingService.Application.Contracts.Responses.SubmitVoteResultModel>>)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("SubmitVoteAsync", new global::System.Type[] { typeof(global::Renvalin.Services.VotingService.Application.Contracts.Requests.SubmitVoteModel) }  ))(Client, arguments)
+            );
+            }
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<bool>> global::FanGateway.Contracts.Voting.IVotingAPI.GetVotingStatusAsync(global::System.Guid celebrityId)
+            {
+                var arguments = new object[] { celebrityId };
+                return
+                ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<bool>>)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetVotingStatusAsync", new global::System.Type[] { typeof(global::System.Guid) }  ))(Client, arguments)
+            );
+            }
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Voting.IVotingAPI.UpdateVotingPostAsync(global::Renvalin.FanGateway.Contracts.Voting.Requests.UpdateVotingPostDto input)
+            {
+                var arguments = new object[] { input };
+                return
+                ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("UpdateVotingPostAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Voting.Requests.UpdateVotingPostDto) }  ))(Client, arguments)
+            );
+            }
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Voting.Responses.CreatorBasicInfoForVotingDto>> global::FanGateway.Contracts.Voting.IVotingAPI.GetCreatorBasicInfoForVotingAsync(global::System.Guid profileId, bool randomPhoto)
+            {
+                var arguments = new object[] { profileId, randomPhoto };
+                return
+                ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Voting.Responses.CreatorBasicInfoForVotingDto>>)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetCreatorBasicInfoForVotingAsync", new global::System.Type[] { typeof(global::System.Guid), typeof(bool) }  ))(Client, arguments)
             );
             }
         }
@@ -56,25 +137,25 @@ namespace Refit.Implementation {
             /// This returns the id from the backend wrapped in an APIServiceResponse. The cast
             /// below must name exactly this Task type.
             /// </summary>
-            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>> CreateOrUpdateCardAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.CreateOrUpdateCardDto input)
+            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>> CreateOrUpdateCardAsync(global::Renvalin.Services.WalletService.Application.Contracts.Requests.CreateOrUpdateCardModel input)
             {
                 // A single request object is passed as the only argument. Its type must match the
                 // one in the Type array.
                 var arguments = new object[] { input };
                 return
                 ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>>)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("CreateOrUpdateCardAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.CreateOrUpdateCardDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("CreateOrUpdateCardAsync", new global::System.Type[] { typeof(global::Renvalin.Services.WalletService.Application.Contracts.Requests.CreateOrUpdateCardModel) }  ))(Client, arguments)
             );
             }
             /// <summary>
             /// The method takes no parameters, so both the argument array and the Type array are
             /// empty and the lookup is by name alone.
             /// </summary>
-            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.Wallet.Responses.WalletDto>>> GetProfileWalletsAsync()
+            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.WalletService.Application.Contracts.Responses.WalletModel>>> GetProfileWalletsAsync()
             {
                 var arguments = new object[] {};
                 return
-                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.Wallet.Responses.WalletDto>>>)
+                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.WalletService.Application.Contracts.Responses.WalletModel>>>)
                  ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetProfileWalletsAsync", new global::System.Type[] {}  ))(Client, arguments)
             );
             }
@@ -82,11 +163,11 @@ namespace Refit.Implementation {
             /// The Guid is boxed into the argument array. Its typeof entry is what separates this
             /// overload in the builder's lookup.
             /// </summary>
-            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Wallet.Responses.CardDto>> GetCardAsync(global::System.Guid id)
+            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.WalletService.Application.Contracts.Responses.CardModel>> GetCardAsync(global::System.Guid id)
             {
                 var arguments = new object[] { id };
                 return
-                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Wallet.Responses.CardDto>>)
+                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.WalletService.Application.Contracts.Responses.CardModel>>)
                  ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetCardAsync", new global::System.Type[] { typeof(global::System.Guid) }  ))(Client, arguments)
             );
             }
@@ -94,27 +175,26 @@ namespace Refit.Implementation {
             /// This is the only wallet call whose result is a plain Task with no
             /// APIServiceResponse. Callers get completion or an exception, but no response body.
             /// </summary>
-            public global::System.Threading.Tasks.Task FundWalletAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.FundWalletDto input)
+            public global::System.Threading.Tasks.Task FundWalletAsync(global::Renvalin.Services.WalletService.Application.Contracts.Requests.FundWalletModel input)
             {
                 var arguments = new object[] { input };
                 // The cast is to the non-generic Task. Changing the interface to return a typed
                 // result would also require changing this cast.
                 return
                 ((global::System.Threading.Tasks.Task)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("FundWalletAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.FundWalletDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("FundWalletAsync", new global::System.Type[] { typeof(global::Renvalin.Services.WalletService.Application.Contracts.Requests.FundWalletModel) }  ))(Client, arguments)
             );
             }
             /// <summary>
-            /// The parameter type is written as Millon.FanGateway and not Renvalin.FanGateway. It
-            /// must stay exactly as the interface declares it, because the Type array passed to the
-            /// request builder has to match the interface method's signature.
+            /// The parameter type must stay exactly as the interface declares it, because the Type
+            /// array passed to the request builder has to match the interface method's signature.
             /// </summary>
-            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>> SendMLZAsync(global::Millon.FanGateway.Contracts.Wallet.Requests.SendMLZDto input)
+            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>> SendMLZAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.SendMLZDto input)
             {
                 var arguments = new object[] { input };
                 return
                 ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>>)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("SendMLZAsync", new global::System.Type[] { typeof(global::Millon.FanGateway.Contracts.Wallet.Requests.SendMLZDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("SendMLZAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.SendMLZDto) }  ))(Client, arguments)
             );
             }
             /// <summary>
@@ -130,15 +210,15 @@ namespace Refit.Implementation {
             );
             }
             /// <summary>
-            /// The InAppPaymentSessionInputDto namespace has FanGatewayGateway in it. It is kept as
-            /// declared so that the typeof in the Type array matches the interface parameter.
+            /// The InAppPaymentSessionInputDto type is kept as declared so that the typeof in the
+            /// Type array matches the interface parameter.
             /// </summary>
-            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>> InAppTopUpWalletAsync(global::Renvalin.FanGatewayGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto input)
+            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>> InAppTopUpWalletAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto input)
             {
                 var arguments = new object[] { input };
                 return
                 ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>>)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("InAppTopUpWalletAsync", new global::System.Type[] { typeof(global::Renvalin.FanGatewayGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("InAppTopUpWalletAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto) }  ))(Client, arguments)
             );
             }
             /// <summary>
@@ -157,12 +237,12 @@ namespace Refit.Implementation {
             /// The result is a page of transaction history wrapped in PagingResponseDto. Paging is
             /// whatever the input object carries and the backend returns; nothing is computed here.
             /// </summary>
-            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.Base.PagingResponseDto<global::Renvalin.FanGateway.Contracts.Wallet.Responses.TransactionHistoryDto>>> GetTransactionHistoryPaginatedListAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.TransactionHistoryListInputDto input)
+            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.Base.PagingResponseDto<global::Renvalin.FanGateway.Contracts.Wallet.Responses.TransactionHistoryDto>>> GetTransactionHistoryPaginatedListAsync(global::Renvalin.Services.WalletService.Application.Contracts.Requests.TransactionHistoryListInputModel input)
             {
                 var arguments = new object[] { input };
                 return
                 ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.Base.PagingResponseDto<global::Renvalin.FanGateway.Contracts.Wallet.Responses.TransactionHistoryDto>>>)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetTransactionHistoryPaginatedListAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.TransactionHistoryListInputDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetTransactionHistoryPaginatedListAsync", new global::System.Type[] { typeof(global::Renvalin.Services.WalletService.Application.Contracts.Requests.TransactionHistoryListInputModel) }  ))(Client, arguments)
             );
             }
             /// <summary>
@@ -241,11 +321,11 @@ namespace Refit.Implementation {
             /// This sends an IBAN validation input and returns bank details wrapped in an
             /// APIServiceResponse.
             /// </summary>
-            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Wallet.Responses.IbanBankDetailsDto>> GetIbanBankDetailsAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.IbanValidationInputDto input)
+            public global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.WalletService.Application.Contracts.Responses.IbanBankDetailsModel>> GetIbanBankDetailsAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.IbanValidationInputDto input)
             {
                 var arguments = new object[] { input };
                 return
-                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Wallet.Responses.IbanBankDetailsDto>>)
+                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.WalletService.Application.Contracts.Responses.IbanBankDetailsModel>>)
                  ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetIbanBankDetailsAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.IbanValidationInputDto) }  ))(Client, arguments)
             );
             }
@@ -266,27 +346,27 @@ namespace Refit.Implementation {
             /// made on this class therefore resolve to the same request description, so a change to
             /// either copy must be made to both.
             /// </summary>
-            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>> global::FanGateway.Contracts.Wallet.IWalletAPI.CreateOrUpdateCardAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.CreateOrUpdateCardDto input)
+            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>> global::FanGateway.Contracts.Wallet.IWalletAPI.CreateOrUpdateCardAsync(global::Renvalin.Services.WalletService.Application.Contracts.Requests.CreateOrUpdateCardModel input)
             {
                 var arguments = new object[] { input };
                 return
                 ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>>)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("CreateOrUpdateCardAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.CreateOrUpdateCardDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("CreateOrUpdateCardAsync", new global::System.Type[] { typeof(global::Renvalin.Services.WalletService.Application.Contracts.Requests.CreateOrUpdateCardModel) }  ))(Client, arguments)
             );
             }
-            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.Wallet.Responses.WalletDto>>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetProfileWalletsAsync()
+            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.WalletService.Application.Contracts.Responses.WalletModel>>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetProfileWalletsAsync()
             {
                 var arguments = new object[] {};
                 return
-                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.Wallet.Responses.WalletDto>>>)
+                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.WalletService.Application.Contracts.Responses.WalletModel>>>)
                  ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetProfileWalletsAsync", new global::System.Type[] {}  ))(Client, arguments)
             );
             }
-            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Wallet.Responses.CardDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetCardAsync(global::System.Guid id)
+            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.WalletService.Application.Contracts.Responses.CardModel>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetCardAsync(global::System.Guid id)
             {
                 var arguments = new object[] { id };
                 return
-                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Wallet.Responses.CardDto>>)
+                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.WalletService.Application.Contracts.Responses.CardModel>>)
                  ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetCardAsync", new global::System.Type[] { typeof(global::System.Guid) }  ))(Client, arguments)
             );
             }
@@ -294,12 +374,12 @@ namespace Refit.Implementation {
             /// This is the explicit counterpart of the public FundWalletAsync and also returns a
             /// plain Task.
             /// </summary>
-            global::System.Threading.Tasks.Task global::FanGateway.Contracts.Wallet.IWalletAPI.FundWalletAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.FundWalletDto input)
+            global::System.Threading.Tasks.Task global::FanGateway.Contracts.Wallet.IWalletAPI.FundWalletAsync(global::Renvalin.Services.WalletService.Application.Contracts.Requests.FundWalletModel input)
             {
                 var arguments = new object[] { input };
                 return
                 ((global::System.Threading.Tasks.Task)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("FundWalletAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.FundWalletDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("FundWalletAsync", new global::System.Type[] { typeof(global::Renvalin.Services.WalletService.Application.Contracts.Requests.FundWalletModel) }  ))(Client, arguments)
             );
             }
             /// <summary>
@@ -307,12 +387,12 @@ namespace Refit.Implementation {
             /// here would stop the builder from finding the interface method by name and parameter
             /// types.
             /// </summary>
-            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.SendMLZAsync(global::Millon.FanGateway.Contracts.Wallet.Requests.SendMLZDto input)
+            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.SendMLZAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.SendMLZDto input)
             {
                 var arguments = new object[] { input };
                 return
                 ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>>)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("SendMLZAsync", new global::System.Type[] { typeof(global::Millon.FanGateway.Contracts.Wallet.Requests.SendMLZDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("SendMLZAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.SendMLZDto) }  ))(Client, arguments)
             );
             }
             global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Profile.Responses.BalanceDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetBalanceAsync()
@@ -324,15 +404,15 @@ namespace Refit.Implementation {
             );
             }
             /// <summary>
-            /// This uses the same FanGatewayGateway namespace as the public InAppTopUpWalletAsync,
-            /// so both routes describe the same interface method.
+            /// This uses the same parameter type as the public InAppTopUpWalletAsync, so both
+            /// routes describe the same interface method.
             /// </summary>
-            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>> global::FanGateway.Contracts.Wallet.IWalletAPI.InAppTopUpWalletAsync(global::Renvalin.FanGatewayGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto input)
+            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>> global::FanGateway.Contracts.Wallet.IWalletAPI.InAppTopUpWalletAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto input)
             {
                 var arguments = new object[] { input };
                 return
                 ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>>)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("InAppTopUpWalletAsync", new global::System.Type[] { typeof(global::Renvalin.FanGatewayGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("InAppTopUpWalletAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto) }  ))(Client, arguments)
             );
             }
             global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.UpdatePaymentStatusAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.PaymentStatusInputDto input)
@@ -343,12 +423,12 @@ namespace Refit.Implementation {
                  ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("UpdatePaymentStatusAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.PaymentStatusInputDto) }  ))(Client, arguments)
             );
             }
-            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.Base.PagingResponseDto<global::Renvalin.FanGateway.Contracts.Wallet.Responses.TransactionHistoryDto>>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetTransactionHistoryPaginatedListAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.TransactionHistoryListInputDto input)
+            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.Base.PagingResponseDto<global::Renvalin.FanGateway.Contracts.Wallet.Responses.TransactionHistoryDto>>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetTransactionHistoryPaginatedListAsync(global::Renvalin.Services.WalletService.Application.Contracts.Requests.TransactionHistoryListInputModel input)
             {
                 var arguments = new object[] { input };
                 return
                 ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.Base.PagingResponseDto<global::Renvalin.FanGateway.Contracts.Wallet.Responses.TransactionHistoryDto>>>)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetTransactionHistoryPaginatedListAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.TransactionHistoryListInputDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetTransactionHistoryPaginatedListAsync", new global::System.Type[] { typeof(global::Renvalin.Services.WalletService.Application.Contracts.Requests.TransactionHistoryListInputModel) }  ))(Client, arguments)
             );
             }
             global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Wallet.Responses.IncomeDetailedReportDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetIncomeReportAsync()
@@ -407,11 +487,11 @@ namespace Refit.Implementation {
                  ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetPurchasersListAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.ContentPurchaserListInputDto) }  ))(Client, arguments)
             );
             }
-            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Wallet.Responses.IbanBankDetailsDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetIbanBankDetailsAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.IbanValidationInputDto input)
+            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.WalletService.Application.Contracts.Responses.IbanBankDetailsModel>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetIbanBankDetailsAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.IbanValidationInputDto input)
             {
                 var arguments = new object[] { input };
                 return
-                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Wallet.Responses.IbanBankDetailsDto>>)
+                ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.WalletService.Application.Contracts.Responses.IbanBankDetailsModel>>)
                  ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("GetIbanBankDetailsAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.IbanValidationInputDto) }  ))(Client, arguments)
             );
             }
@@ -457,14 +537,14 @@ namespace Refit.Implementation {
             /// Type array are identical to those in the wallet-only class, so both resolve to the
             /// same interface method.
             /// </summary>
-            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>> global::FanGateway.Contracts.Wallet.IWalletAPI.CreateOrUpdateCardAsync(global::Renvalin.FanGateway.Contracts.Wallet.Requests.CreateOrUpdateCardDto input)
+            global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>> global::FanGateway.Contracts.Wallet.IWalletAPI.CreateOrUpdateCardAsync(global::Renvalin.Services.WalletService.Application.Contracts.Requests.CreateOrUpdateCardModel input)
             {
                 // As elsewhere, the array order must follow the Type array given in the lookup
                 // below.
                 var arguments = new object[] { input };
                 return
                 ((global::System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Guid>>)
-                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("CreateOrUpdateCardAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Wallet.Requests.CreateOrUpdateCardDto) }  ))(Client, arguments)
+                 ((global::System.Func<global::System.Net.Http.HttpClient, object[], object>)requestBuilder.BuildRestResultFuncForMethod("CreateOrUpdateCardAsync", new global::System.Type[] { typeof(global::Renvalin.Services.WalletService.Application.Contracts.Requests.CreateOrUpdateCardModel) }  ))(Client, arguments)
             );
             }
         }

@@ -20,7 +20,7 @@ internal static partial class Generated {
         /// Next it looks up the request builder for this method by name and parameter types. Last
         /// it casts the untyped result to the declared return type.
         /// </summary>
-        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Collections.Generic.IEnumerable<Renvalin.FanGateway.Contracts.Wallet.Responses.WalletDto>>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetProfileWalletsAsync()
+        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Collections.Generic.IEnumerable<Renvalin.Services.WalletService.Application.Contracts.Responses.WalletModel>>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetProfileWalletsAsync()
         {
             // An empty array, since this method takes no parameters. Its length must still match
             // the type list passed next.
@@ -30,14 +30,14 @@ internal static partial class Generated {
             var func = requestBuilder.BuildRestResultFuncForMethod("GetProfileWalletsAsync", new Type[] {  }, null );
             // The cast must name the interface's exact return type. Any other type fails at run
             // time, not at build time.
-            return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Collections.Generic.IEnumerable<Renvalin.FanGateway.Contracts.Wallet.Responses.WalletDto>>>) func(Client, arguments);
+            return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Collections.Generic.IEnumerable<Renvalin.Services.WalletService.Application.Contracts.Responses.WalletModel>>>) func(Client, arguments);
         }
 
         /// <summary>
         /// Explicit implementation, named through the interface, so several inherited interfaces
         /// can coexist on one class.
         /// </summary>
-        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Wallet.Responses.CardDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetCardAsync(System.Guid id)
+        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Services.WalletService.Application.Contracts.Responses.CardModel>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetCardAsync(System.Guid id)
         {
             // A Guid is boxed into the object array. The array position must match the parameter's
             // position.
@@ -45,16 +45,16 @@ internal static partial class Generated {
             // typeof(Guid) must match the parameter type exactly. A Nullable<Guid> would name a
             // different overload.
             var func = requestBuilder.BuildRestResultFuncForMethod("GetCardAsync", new Type[] { typeof(System.Guid) }, null );
-            return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Wallet.Responses.CardDto>>) func(Client, arguments);
+            return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Services.WalletService.Application.Contracts.Responses.CardModel>>) func(Client, arguments);
         }
 
         /// <summary>
         /// Casts to plain Task, so no response body is read back.
         /// </summary>
-        Task global::FanGateway.Contracts.Wallet.IWalletAPI.FundWalletAsync(Renvalin.FanGateway.Contracts.Wallet.Requests.FundWalletDto input)
+        Task global::FanGateway.Contracts.Wallet.IWalletAPI.FundWalletAsync(Renvalin.Services.WalletService.Application.Contracts.Requests.FundWalletModel input)
         {
             var arguments = new object[] {input};
-            var func = requestBuilder.BuildRestResultFuncForMethod("FundWalletAsync", new Type[] { typeof(Renvalin.FanGateway.Contracts.Wallet.Requests.FundWalletDto) }, null );
+            var func = requestBuilder.BuildRestResultFuncForMethod("FundWalletAsync", new Type[] { typeof(Renvalin.Services.WalletService.Application.Contracts.Requests.FundWalletModel) }, null );
             // Any failure surfaces as a fault on the awaited task, not as a value.
             return (Task) func(Client, arguments);
         }
@@ -63,12 +63,12 @@ internal static partial class Generated {
         /// The parameter type here must stay identical to the one in the interface, or the explicit
         /// implementation no longer binds.
         /// </summary>
-        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.SendMLZAsync(Millon.FanGateway.Contracts.Wallet.Requests.SendMLZDto input)
+        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.SendMLZAsync(Renvalin.FanGateway.Contracts.Wallet.Requests.SendMLZDto input)
         {
             var arguments = new object[] {input};
             // The type here must be written the same way as in the signature above, or the method
             // lookup fails.
-            var func = requestBuilder.BuildRestResultFuncForMethod("SendMLZAsync", new Type[] { typeof(Millon.FanGateway.Contracts.Wallet.Requests.SendMLZDto) }, null );
+            var func = requestBuilder.BuildRestResultFuncForMethod("SendMLZAsync", new Type[] { typeof(Renvalin.FanGateway.Contracts.Wallet.Requests.SendMLZDto) }, null );
             return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>>) func(Client, arguments);
         }
 
@@ -82,12 +82,12 @@ internal static partial class Generated {
         /// <summary>
         /// The parameter type is spelled exactly as in the interface. Keep the two in step.
         /// </summary>
-        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Guid>> global::FanGateway.Contracts.Wallet.IWalletAPI.InAppTopUpWalletAsync(Renvalin.FanGatewayGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto input)
+        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Guid>> global::FanGateway.Contracts.Wallet.IWalletAPI.InAppTopUpWalletAsync(Renvalin.FanGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto input)
         {
             var arguments = new object[] {input};
             // Must match the signature's parameter type above, or the lookup fails when the call
             // is made.
-            var func = requestBuilder.BuildRestResultFuncForMethod("InAppTopUpWalletAsync", new Type[] { typeof(Renvalin.FanGatewayGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto) }, null );
+            var func = requestBuilder.BuildRestResultFuncForMethod("InAppTopUpWalletAsync", new Type[] { typeof(Renvalin.FanGateway.Contracts.Wallet.Requests.InAppPaymentSessionInputDto) }, null );
             // Guid is a value type, so the result is never null. An empty Guid still counts as a
             // value.
             return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Guid>>) func(Client, arguments);
@@ -100,10 +100,10 @@ internal static partial class Generated {
             return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.IDto>>) func(Client, arguments);
         }
 
-        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.Base.PagingResponseDto<Renvalin.FanGateway.Contracts.Wallet.Responses.TransactionHistoryDto>>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetTransactionHistoryPaginatedListAsync(Renvalin.FanGateway.Contracts.Wallet.Requests.TransactionHistoryListInputDto input)
+        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.Base.PagingResponseDto<Renvalin.FanGateway.Contracts.Wallet.Responses.TransactionHistoryDto>>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetTransactionHistoryPaginatedListAsync(Renvalin.Services.WalletService.Application.Contracts.Requests.TransactionHistoryListInputModel input)
         {
             var arguments = new object[] {input};
-            var func = requestBuilder.BuildRestResultFuncForMethod("GetTransactionHistoryPaginatedListAsync", new Type[] { typeof(Renvalin.FanGateway.Contracts.Wallet.Requests.TransactionHistoryListInputDto) }, null );
+            var func = requestBuilder.BuildRestResultFuncForMethod("GetTransactionHistoryPaginatedListAsync", new Type[] { typeof(Renvalin.Services.WalletService.Application.Contracts.Requests.TransactionHistoryListInputModel) }, null );
             return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.Base.PagingResponseDto<Renvalin.FanGateway.Contracts.Wallet.Responses.TransactionHistoryDto>>>) func(Client, arguments);
         }
 
@@ -157,11 +157,11 @@ internal static partial class Generated {
             return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Domain.Shared.Base.PagingResponseDto<Renvalin.FanGateway.Contracts.Wallet.Responses.ContentPurchaserDto>>>) func(Client, arguments);
         }
 
-        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Wallet.Responses.IbanBankDetailsDto>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetIbanBankDetailsAsync(Renvalin.FanGateway.Contracts.Wallet.Requests.IbanValidationInputDto input)
+        Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Services.WalletService.Application.Contracts.Responses.IbanBankDetailsModel>> global::FanGateway.Contracts.Wallet.IWalletAPI.GetIbanBankDetailsAsync(Renvalin.FanGateway.Contracts.Wallet.Requests.IbanValidationInputDto input)
         {
             var arguments = new object[] {input};
             var func = requestBuilder.BuildRestResultFuncForMethod("GetIbanBankDetailsAsync", new Type[] { typeof(Renvalin.FanGateway.Contracts.Wallet.Requests.IbanValidationInputDto) }, null );
-            return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Wallet.Responses.IbanBankDetailsDto>>) func(Client, arguments);
+            return (Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Services.WalletService.Application.Contracts.Responses.IbanBankDetailsModel>>) func(Client, arguments);
         }
 
         /// <summary>

@@ -294,11 +294,11 @@ namespace Refit.Implementation
             readonly global::Refit.IRequestBuilder requestBuilder;
 
             /// <inheritdoc />
-            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.NFT.Responses.CollectionListingDto>>> GetFanCollectionsAsync()
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.NFTService.Application.Contracts.Responses.CollectionListingModel>>> GetFanCollectionsAsync()
             {
                 var arguments = new object[] {  };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetFanCollectionsAsync", new global::System.Type[] {  }   );
-                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.NFT.Responses.CollectionListingDto>>>)func(Client, arguments);
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.NFTService.Application.Contracts.Responses.CollectionListingModel>>>)func(Client, arguments);
             }
 
             /// <inheritdoc />
@@ -326,11 +326,11 @@ namespace Refit.Implementation
             }
 
             /// <inheritdoc />
-            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.NFT.Responses.CollectionListingDto>>> global::FanGateway.Contracts.NFT.INFTAPI.GetFanCollectionsAsync()
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.NFTService.Application.Contracts.Responses.CollectionListingModel>>> global::FanGateway.Contracts.NFT.INFTAPI.GetFanCollectionsAsync()
             {
                 var arguments = new object[] {  };
                 var func = requestBuilder.BuildRestResultFuncForMethod("GetFanCollectionsAsync", new global::System.Type[] {  }   );
-                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.NFT.Responses.CollectionListingDto>>>)func(Client, arguments);
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.NFTService.Application.Contracts.Responses.CollectionListingModel>>>)func(Client, arguments);
             }
 
             /// <inheritdoc />
@@ -444,6 +444,326 @@ namespace Refit.Implementation
             /// <inheritdoc />
             public global::System.Net.Http.HttpClient Client { get; }
             readonly global::Refit.IRequestBuilder requestBuilder;
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostDto>> global::FanGateway.Contracts.Post.IPostAPI.GetPostAsync(global::System.Guid postId)
+            {
+                var arguments = new object[] { postId };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetPostAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostDto>>> global::FanGateway.Contracts.Post.IPostAPI.GetFreePostsByProfileIdAsync(global::System.Guid profileId, string uploadingPostIds)
+            {
+                var arguments = new object[] { profileId, uploadingPostIds };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetFreePostsByProfileIdAsync", new global::System.Type[] { typeof(global::System.Guid), typeof(string) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostDto>>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostDto>>> global::FanGateway.Contracts.Post.IPostAPI.GetExclusivePostsByProfileIdAsync(global::System.Guid profileId, string uploadingPostIds)
+            {
+                var arguments = new object[] { profileId, uploadingPostIds };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetExclusivePostsByProfileIdAsync", new global::System.Type[] { typeof(global::System.Guid), typeof(string) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostDto>>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostDto>>> global::FanGateway.Contracts.Post.IPostAPI.GetPPVPostsByProfileIdAsync(global::System.Guid profileId, string uploadingPostIds)
+            {
+                var arguments = new object[] { profileId, uploadingPostIds };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetPPVPostsByProfileIdAsync", new global::System.Type[] { typeof(global::System.Guid), typeof(string) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostDto>>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostLikeDto>>> global::FanGateway.Contracts.Post.IPostAPI.GetPostLikesAsync(global::System.Guid postId)
+            {
+                var arguments = new object[] { postId };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetPostLikesAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostLikeDto>>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.LikePostAsync(global::System.Guid postId, bool like)
+            {
+                var arguments = new object[] { postId, like };
+                var func = requestBuilder.BuildRestResultFuncForMethod("LikePostAsync", new global::System.Type[] { typeof(global::System.Guid), typeof(bool) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.PostService.Application.Contracts.Responses.GiftDto>>> global::FanGateway.Contracts.Post.IPostAPI.GetAllAvailableGiftsAsync(global::System.Guid postId)
+            {
+                var arguments = new object[] { postId };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetAllAvailableGiftsAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.Services.PostService.Application.Contracts.Responses.GiftDto>>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task global::FanGateway.Contracts.Post.IPostAPI.SendGiftAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.SendGiftDto input)
+            {
+                var arguments = new object[] { input };
+                var func = requestBuilder.BuildRestResultFuncForMethod("SendGiftAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.SendGiftDto) }   );
+                return (global::System.Threading.Tasks.Task)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostCommentsDto>> global::FanGateway.Contracts.Post.IPostAPI.GetPostCommentsAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.GetCommentsInputDto dto)
+            {
+                var arguments = new object[] { dto };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetPostCommentsAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.GetCommentsInputDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostCommentsDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Nullable<global::System.Guid>>> global::FanGateway.Contracts.Post.IPostAPI.AddCommentAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.CommentInputDto dto)
+            {
+                var arguments = new object[] { dto };
+                var func = requestBuilder.BuildRestResultFuncForMethod("AddCommentAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.CommentInputDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Nullable<global::System.Guid>>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.EditCommentAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.EditCommentInputDto dto)
+            {
+                var arguments = new object[] { dto };
+                var func = requestBuilder.BuildRestResultFuncForMethod("EditCommentAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.EditCommentInputDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Nullable<global::System.Guid>>> global::FanGateway.Contracts.Post.IPostAPI.AddReplyAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.ReplyInputDto dto)
+            {
+                var arguments = new object[] { dto };
+                var func = requestBuilder.BuildRestResultFuncForMethod("AddReplyAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.ReplyInputDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Nullable<global::System.Guid>>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.EditReplyAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.EditCommentInputDto dto)
+            {
+                var arguments = new object[] { dto };
+                var func = requestBuilder.BuildRestResultFuncForMethod("EditReplyAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.EditCommentInputDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.LikeCommentAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.SubmitLikeDto dto)
+            {
+                var arguments = new object[] { dto };
+                var func = requestBuilder.BuildRestResultFuncForMethod("LikeCommentAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.SubmitLikeDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.LikeReplyAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.SubmitLikeDto dto)
+            {
+                var arguments = new object[] { dto };
+                var func = requestBuilder.BuildRestResultFuncForMethod("LikeReplyAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.SubmitLikeDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.DeleteCommentAsync(global::System.Guid commentId)
+            {
+                var arguments = new object[] { commentId };
+                var func = requestBuilder.BuildRestResultFuncForMethod("DeleteCommentAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.DeleteReplyAsync(global::System.Guid replyId)
+            {
+                var arguments = new object[] { replyId };
+                var func = requestBuilder.BuildRestResultFuncForMethod("DeleteReplyAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::System.Collections.Generic.IEnumerable<string>> global::FanGateway.Contracts.Post.IPostAPI.GetCommentLikersAsync(global::System.Guid commentId)
+            {
+                var arguments = new object[] { commentId };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetCommentLikersAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::System.Collections.Generic.IEnumerable<string>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::System.Collections.Generic.IEnumerable<string>> global::FanGateway.Contracts.Post.IPostAPI.GetReplyLikersAsync(global::System.Guid replyId)
+            {
+                var arguments = new object[] { replyId };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetReplyLikersAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::System.Collections.Generic.IEnumerable<string>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task global::FanGateway.Contracts.Post.IPostAPI.NotifyContentUploadedAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.ContentUploadedDto dto)
+            {
+                var arguments = new object[] { dto };
+                var func = requestBuilder.BuildRestResultFuncForMethod("NotifyContentUploadedAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.ContentUploadedDto) }   );
+                return (global::System.Threading.Tasks.Task)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.Post.Responses.ReportingReasonDto>>> global::FanGateway.Contracts.Post.IPostAPI.GetReportingReasonsAsync()
+            {
+                var arguments = new object[] {  };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetReportingReasonsAsync", new global::System.Type[] {  }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.IEnumerable<global::Renvalin.FanGateway.Contracts.Post.Responses.ReportingReasonDto>>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.SubmitPostComplaintAsync(global::Renvalin.FanGateway.Contracts.Post.Requests.SubmitPostComplaintDto input)
+            {
+                var arguments = new object[] { input };
+                var func = requestBuilder.BuildRestResultFuncForMethod("SubmitPostComplaintAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Post.Requests.SubmitPostComplaintDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.SubmitPostResult>> global::FanGateway.Contracts.Post.IPostAPI.SubmitPost(global::Renvalin.Services.PostService.Application.Contracts.Requests.SubmitPostDto post)
+            {
+                var arguments = new object[] { post };
+                var func = requestBuilder.BuildRestResultFuncForMethod("SubmitPost", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.SubmitPostDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.SubmitPostResult>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<string>> global::FanGateway.Contracts.Post.IPostAPI.PurchaseContentAsync(global::Renvalin.FanGateway.Contracts.Post.Requests.PurchaseContentDto input)
+            {
+                var arguments = new object[] { input };
+                var func = requestBuilder.BuildRestResultFuncForMethod("PurchaseContentAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Post.Requests.PurchaseContentDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<string>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.DeletePostAsync(global::System.Guid id)
+            {
+                var arguments = new object[] { id };
+                var func = requestBuilder.BuildRestResultFuncForMethod("DeletePostAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.DeleteWelcomePosts()
+            {
+                var arguments = new object[] {  };
+                var func = requestBuilder.BuildRestResultFuncForMethod("DeleteWelcomePosts", new global::System.Type[] {  }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.SharePostAsync(global::Renvalin.FanGateway.Contracts.Post.Requests.SharePostInputDto input)
+            {
+                var arguments = new object[] { input };
+                var func = requestBuilder.BuildRestResultFuncForMethod("SharePostAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Post.Requests.SharePostInputDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostDto>> global::FanGateway.Contracts.Post.IPostAPI.GetWelcomePostAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.GetWelcomePostDto input)
+            {
+                var arguments = new object[] { input };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetWelcomePostAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.GetWelcomePostDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.PostDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.RequestCoverPhotoUpdateResult>> global::FanGateway.Contracts.Post.IPostAPI.RequestCoverPhotoUpdateAsync(global::System.Guid postId)
+            {
+                var arguments = new object[] { postId };
+                var func = requestBuilder.BuildRestResultFuncForMethod("RequestCoverPhotoUpdateAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.RequestCoverPhotoUpdateResult>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.NotifyCoverPhotoUpdatedAsync(global::Renvalin.Services.PostService.Application.Contracts.Requests.NotifyCoverPhotoUpdatedDto dto)
+            {
+                var arguments = new object[] { dto };
+                var func = requestBuilder.BuildRestResultFuncForMethod("NotifyCoverPhotoUpdatedAsync", new global::System.Type[] { typeof(global::Renvalin.Services.PostService.Application.Contracts.Requests.NotifyCoverPhotoUpdatedDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.RequestCoverPhotoUpdateResult>> global::FanGateway.Contracts.Post.IPostAPI.RequestSeriesCoverPhotoUpdateAsync(global::System.Guid seriesId)
+            {
+                var arguments = new object[] { seriesId };
+                var func = requestBuilder.BuildRestResultFuncForMethod("RequestSeriesCoverPhotoUpdateAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.RequestCoverPhotoUpdateResult>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.NotifySeriesCoverPhotoUpdatedAsync(global::Renvalin.FanGateway.Contracts.Post.Requests.NotifySeriesCoverPhotoUpdatedDto dto)
+            {
+                var arguments = new object[] { dto };
+                var func = requestBuilder.BuildRestResultFuncForMethod("NotifySeriesCoverPhotoUpdatedAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Post.Requests.NotifySeriesCoverPhotoUpdatedDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.CreateOrUpdateSeriesResultDto>> global::FanGateway.Contracts.Post.IPostAPI.CreateOrUpdateSeriesAsync(global::Renvalin.FanGateway.Contracts.Post.Requests.CreateOrUpdateSeriesDto input)
+            {
+                var arguments = new object[] { input };
+                var func = requestBuilder.BuildRestResultFuncForMethod("CreateOrUpdateSeriesAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Post.Requests.CreateOrUpdateSeriesDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.PostService.Application.Contracts.Responses.CreateOrUpdateSeriesResultDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.Base.PagingResponseDto<global::Renvalin.FanGateway.Contracts.Post.Responses.SeriesDto>>> global::FanGateway.Contracts.Post.IPostAPI.GetAllSeriesByProfileAsync(global::Renvalin.FanGateway.Contracts.Post.Requests.SeriesListInputDto input)
+            {
+                var arguments = new object[] { input };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetAllSeriesByProfileAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Post.Requests.SeriesListInputDto) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.Base.PagingResponseDto<global::Renvalin.FanGateway.Contracts.Post.Responses.SeriesDto>>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Post.Responses.SeriesDto>> global::FanGateway.Contracts.Post.IPostAPI.GetSeriesByIdAsync(global::System.Guid seriesId, bool includeDetails)
+            {
+                var arguments = new object[] { seriesId, includeDetails };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetSeriesByIdAsync", new global::System.Type[] { typeof(global::System.Guid), typeof(bool) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Post.Responses.SeriesDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.ReorderEpisodesAsync(global::System.Guid seriesId, global::System.Collections.Generic.List<global::Renvalin.FanGateway.Contracts.Post.Requests.EpisodeOrderDto> newEpisodesOrder)
+            {
+                var arguments = new object[] { seriesId, newEpisodesOrder };
+                var func = requestBuilder.BuildRestResultFuncForMethod("ReorderEpisodesAsync", new global::System.Type[] { typeof(global::System.Guid), typeof(global::System.Collections.Generic.List<global::Renvalin.FanGateway.Contracts.Post.Requests.EpisodeOrderDto>) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.DeleteSeriesByIdAsync(global::System.Guid id)
+            {
+                var arguments = new object[] { id };
+                var func = requestBuilder.BuildRestResultFuncForMethod("DeleteSeriesByIdAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> global::FanGateway.Contracts.Post.IPostAPI.DeleteEpisodeByIdAsync(global::System.Guid episodeId)
+            {
+                var arguments = new object[] { episodeId };
+                var func = requestBuilder.BuildRestResultFuncForMethod("DeleteEpisodeByIdAsync", new global::System.Type[] { typeof(global::System.Guid) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.List<string>>> global::FanGateway.Contracts.Post.IPostAPI.GetHashtagSuggestionsAsync(int topHashtagsNumber, string hashtag)
+            {
+                var arguments = new object[] { topHashtagsNumber, hashtag };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetHashtagSuggestionsAsync", new global::System.Type[] { typeof(int), typeof(string) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.List<string>>>)func(Client, arguments);
+            }
+
+            /// <inheritdoc />
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.List<global::Renvalin.FanGateway.Contracts.Post.Responses.HashtagDto>>> global::FanGateway.Contracts.Post.IPostAPI.GetHashtagSuggestionsWithCountAsync(int topHashtagsNumber, string hashtag)
+            {
+                var arguments = new object[] { topHashtagsNumber, hashtag };
+                var func = requestBuilder.BuildRestResultFuncForMethod("GetHashtagSuggestionsWithCountAsync", new global::System.Type[] { typeof(int), typeof(string) }   );
+                return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::System.Collections.Generic.List<global::Renvalin.FanGateway.Contracts.Post.Responses.HashtagDto>>>)func(Client, arguments);
+            }
         }
     }
 }

@@ -107,11 +107,11 @@ namespace Refit.Implementation
             }
 
             /// <inheritdoc />
-            System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Subscription.Responses.SubscriptionPriceDto>> global::FanGateway.Contracts.Subscription.ISubscriptionsAPI.GetSubscriptionPriceAsync()
+            System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Services.SubscriptionsService.Application.Contracts.Responses.SubscriptionPriceModel>> global::FanGateway.Contracts.Subscription.ISubscriptionsAPI.GetSubscriptionPriceAsync()
             {
                 
                 var arguments = new object[] { };
-                return (System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Subscription.Responses.SubscriptionPriceDto>>)requestBuilder.BuildRestResultFuncForMethod("GetSubscriptionPriceAsync", new System.Type[] {  })(Client, arguments);
+                return (System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Services.SubscriptionsService.Application.Contracts.Responses.SubscriptionPriceModel>>)requestBuilder.BuildRestResultFuncForMethod("GetSubscriptionPriceAsync", new System.Type[] {  })(Client, arguments);
             }
 
             /// <inheritdoc />
@@ -276,11 +276,11 @@ namespace Refit.Implementation
             }
 
             /// <inheritdoc />
-            System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Collections.Generic.IEnumerable<Renvalin.FanGateway.Contracts.NFT.Responses.CollectionListingDto>>> global::FanGateway.Contracts.NFT.INFTAPI.GetFanCollectionsAsync()
+            System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Collections.Generic.IEnumerable<Renvalin.Services.NFTService.Application.Contracts.Responses.CollectionListingModel>>> global::FanGateway.Contracts.NFT.INFTAPI.GetFanCollectionsAsync()
             {
                 
                 var arguments = new object[] { };
-                return (System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Collections.Generic.IEnumerable<Renvalin.FanGateway.Contracts.NFT.Responses.CollectionListingDto>>>)requestBuilder.BuildRestResultFuncForMethod("GetFanCollectionsAsync", new System.Type[] {  })(Client, arguments);
+                return (System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<System.Collections.Generic.IEnumerable<Renvalin.Services.NFTService.Application.Contracts.Responses.CollectionListingModel>>>)requestBuilder.BuildRestResultFuncForMethod("GetFanCollectionsAsync", new System.Type[] {  })(Client, arguments);
             }
 
             /// <inheritdoc />
@@ -333,23 +333,23 @@ namespace Refit.Implementation
             }
 
             /// <inheritdoc />
-            System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Voting.Responses.CreateVotingPostResultDto>> global::FanGateway.Contracts.Voting.IVotingAPI.CreateVotingPostAsync(Renvalin.FanGateway.Contracts.Voting.Requests.CreateVotingPostDto input)
+            System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Services.PostService.Application.Contracts.Responses.SubmitPostResult>> global::FanGateway.Contracts.Voting.IVotingAPI.CreateVotingPostAsync(Renvalin.FanGateway.Contracts.Voting.Requests.CreateVotingPostDto input)
             {
                 
                 var arguments = new object[] { input };
                 // The input dto is passed as the only argument. Its type must match the interface
                 // parameter type exactly for the lookup to succeed.
-                return (System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Voting.Responses.CreateVotingPostResultDto>>)requestBuilder.BuildRestResultFuncForMethod("CreateVotingPostAsync", new System.Type[] { typeof(Renvalin.FanGateway.Contracts.Voting.Requests.CreateVotingPostDto) })(Client, arguments);
+                return (System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Services.PostService.Application.Contracts.Responses.SubmitPostResult>>)requestBuilder.BuildRestResultFuncForMethod("CreateVotingPostAsync", new System.Type[] { typeof(Renvalin.FanGateway.Contracts.Voting.Requests.CreateVotingPostDto) })(Client, arguments);
             }
 
             /// <inheritdoc />
-            System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Voting.Responses.VotingPostDto>> global::FanGateway.Contracts.Voting.IVotingAPI.GetVotingPostAsync(System.Guid votingPostId)
+            System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Services.PostService.Application.Contracts.Responses.VotingPostModel>> global::FanGateway.Contracts.Voting.IVotingAPI.GetVotingPostAsync(System.Guid votingPostId)
             {
                 
                 var arguments = new object[] { votingPostId };
                 // votingPostId is boxed as a non-nullable Guid, matching the typeof(System.Guid)
                 // entry that follows.
-                return (System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.FanGateway.Contracts.Voting.Responses.VotingPostDto>>)requestBuilder.BuildRestResultFuncForMethod("GetVotingPostAsync", new System.Type[] { typeof(System.Guid) })(Client, arguments);
+                return (System.Threading.Tasks.Task<Renvalin.Domain.Shared.APIService.APIServiceResponse<Renvalin.Services.PostService.Application.Contracts.Responses.VotingPostModel>>)requestBuilder.BuildRestResultFuncForMethod("GetVotingPostAsync", new System.Type[] { typeof(System.Guid) })(Client, arguments);
             }
         }
     }

@@ -19,6 +19,13 @@ namespace Refit.Implementation
         private partial class FanGatewayContractsSubscriptionISubscriptionsAPI
         : global::FanGateway.Contracts.Subscription.ISubscriptionsAPI, global::Renvalin.Domain.Shared.APIService.IAPIService
         {
+            readonly IRequestBuilder requestBuilder;
+            public HttpClient Client { get; }
+            public FanGatewayContractsSubscriptionISubscriptionsAPI(HttpClient client, IRequestBuilder requestBuilder)
+            {
+                Client = client;
+                this.requestBuilder = requestBuilder;
+            }
             /// <summary>
             /// Public entry point for subscribing or unsubscribing. It finds the request definition
             /// by the name "SubscribeUnsubscribeAsync" plus the exact parameter type list. If the
@@ -84,10 +91,10 @@ namespace Refit.Implementation
             /// Parameterless price query. The empty Type array below selects it by name alone among
             /// zero-argument methods.
             /// </summary>
-            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Subscription.Responses.SubscriptionPriceDto>> GetSubscriptionPriceAsync()
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.SubscriptionsService.Application.Contracts.Responses.SubscriptionPriceModel>> GetSubscriptionPriceAsync()
             {
                 var arguments = new object[] {  };
-                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Subscription.Responses.SubscriptionPriceDto>>)requestBuilder.BuildRestResultFuncForMethod("GetSubscriptionPriceAsync", new global::System.Type[] {  })(Client, arguments));
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.SubscriptionsService.Application.Contracts.Responses.SubscriptionPriceModel>>)requestBuilder.BuildRestResultFuncForMethod("GetSubscriptionPriceAsync", new global::System.Type[] {  })(Client, arguments));
             }
 
             /// <summary>
@@ -237,10 +244,10 @@ namespace Refit.Implementation
             /// <summary>
             /// Mirrors the public GetSubscriptionPriceAsync.
             /// </summary>
-            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Subscription.Responses.SubscriptionPriceDto>> global::FanGateway.Contracts.Subscription.ISubscriptionsAPI.GetSubscriptionPriceAsync()
+            global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.SubscriptionsService.Application.Contracts.Responses.SubscriptionPriceModel>> global::FanGateway.Contracts.Subscription.ISubscriptionsAPI.GetSubscriptionPriceAsync()
             {
                 var arguments = new object[] {  };
-                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Subscription.Responses.SubscriptionPriceDto>>)requestBuilder.BuildRestResultFuncForMethod("GetSubscriptionPriceAsync", new global::System.Type[] {  })(Client, arguments));
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.SubscriptionsService.Application.Contracts.Responses.SubscriptionPriceModel>>)requestBuilder.BuildRestResultFuncForMethod("GetSubscriptionPriceAsync", new global::System.Type[] {  })(Client, arguments));
             }
 
             /// <summary>
@@ -423,6 +430,60 @@ namespace Refit.Implementation
             {
                 var arguments = new object[] { dto };
                 return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)requestBuilder.BuildRestResultFuncForMethod("RequestEmailConfirmation", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.User.Requests.EmailConfirmationDto) })(Client, arguments));
+            }
+
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<string>> VerifyRegistrationEmail(global::Renvalin.FanGateway.Contracts.User.Requests.VerifyEmailDto dto)
+            {
+                var arguments = new object[] { dto };
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<string>>)requestBuilder.BuildRestResultFuncForMethod("VerifyRegistrationEmail", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.User.Requests.VerifyEmailDto) })(Client, arguments));
+            }
+
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> RequestPhoneNumberVerification(global::Renvalin.FanGateway.Contracts.User.Requests.RequestPhoneNumberVerificationDto dto)
+            {
+                var arguments = new object[] { dto };
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)requestBuilder.BuildRestResultFuncForMethod("RequestPhoneNumberVerification", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.User.Requests.RequestPhoneNumberVerificationDto) })(Client, arguments));
+            }
+
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> VerifyPhoneNumber(global::Renvalin.FanGateway.Contracts.User.Requests.VerifyPhoneNumberDto dto)
+            {
+                var arguments = new object[] { dto };
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)requestBuilder.BuildRestResultFuncForMethod("VerifyPhoneNumber", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.User.Requests.VerifyPhoneNumberDto) })(Client, arguments));
+            }
+
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> ChangePassword(global::Renvalin.FanGateway.Contracts.User.Requests.ChangePasswordDto dto)
+            {
+                var arguments = new object[] { dto };
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)requestBuilder.BuildRestResultFuncForMethod("ChangePassword", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.User.Requests.ChangePasswordDto) })(Client, arguments));
+            }
+
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<string>> VerifyInvitation(global::Renvalin.FanGateway.Contracts.User.Requests.VerifyInvitationDto dto)
+            {
+                var arguments = new object[] { dto };
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<string>>)requestBuilder.BuildRestResultFuncForMethod("VerifyInvitation", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.User.Requests.VerifyInvitationDto) })(Client, arguments));
+            }
+
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> DeleteAccount(global::Renvalin.FanGateway.Contracts.User.Requests.DeleteAccountDto dto)
+            {
+                var arguments = new object[] { dto };
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)requestBuilder.BuildRestResultFuncForMethod("DeleteAccount", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.User.Requests.DeleteAccountDto) })(Client, arguments));
+            }
+
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> ValidatePassword(global::Renvalin.FanGateway.Contracts.User.Requests.DeleteAccountDto dto)
+            {
+                var arguments = new object[] { dto };
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)requestBuilder.BuildRestResultFuncForMethod("ValidatePassword", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.User.Requests.DeleteAccountDto) })(Client, arguments));
+            }
+
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> RequestEmailOTPAsync()
+            {
+                var arguments = new object[] {  };
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)requestBuilder.BuildRestResultFuncForMethod("RequestEmailOTPAsync", new global::System.Type[] {  })(Client, arguments));
+            }
+
+            public global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>> RecoverAccount()
+            {
+                var arguments = new object[] {  };
+                return ((global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Domain.Shared.IDto>>)requestBuilder.BuildRestResultFuncForMethod("RecoverAccount", new global::System.Type[] {  })(Client, arguments));
             }
         }
     }

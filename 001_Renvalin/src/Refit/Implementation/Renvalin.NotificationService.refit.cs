@@ -45,13 +45,13 @@ internal static partial class Generated
 		/// The request body comes from a single vote DTO. The result is wrapped in the shared
 		/// service response type, like most calls in this class.
 		/// </summary>
-		global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Voting.Responses.SubmitVoteResultDto>> global::FanGateway.Contracts.Voting.IVotingAPI.SubmitVoteAsync(global::Renvalin.FanGateway.Contracts.Voting.Requests.SubmitVoteDto input)
+		global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.VotingService.Application.Contracts.Responses.SubmitVoteResultModel>> global::FanGateway.Contracts.Voting.IVotingAPI.SubmitVoteAsync(global::Renvalin.Services.VotingService.Application.Contracts.Requests.SubmitVoteModel input)
 		{
 			var arg_input = input;
 			// Methods on the voting contract are found by name, so renaming the interface method
 			// without updating this string breaks the lookup.
-			var ____func = requestBuilder.BuildRestResultFuncForMethod("SubmitVoteAsync", new global::System.Type[] { typeof(global::Renvalin.FanGateway.Contracts.Voting.Requests.SubmitVoteDto) });
-			return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.FanGateway.Contracts.Voting.Responses.SubmitVoteResultDto>>)____func(this.Client, new object[] { arg_input  });
+			var ____func = requestBuilder.BuildRestResultFuncForMethod("SubmitVoteAsync", new global::System.Type[] { typeof(global::Renvalin.Services.VotingService.Application.Contracts.Requests.SubmitVoteModel) });
+			return (global::System.Threading.Tasks.Task<global::Renvalin.Domain.Shared.APIService.APIServiceResponse<global::Renvalin.Services.VotingService.Application.Contracts.Responses.SubmitVoteResultModel>>)____func(this.Client, new object[] { arg_input  });
 		}
 
 		/// <summary>

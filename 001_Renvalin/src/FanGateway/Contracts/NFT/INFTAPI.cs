@@ -12,7 +12,7 @@ namespace FanGateway.Contracts.NFT;
 public interface INFTAPI : IAPIService
 {
     [Get("/NFT/GetCollections")]
-    Task<APIServiceResponse<IEnumerable<CollectionListingDto>>> GetFanCollectionsAsync();
+    Task<APIServiceResponse<IEnumerable<Renvalin.Services.NFTService.Application.Contracts.Responses.CollectionListingModel>>> GetFanCollectionsAsync();
 
     [Get("/NFT/GetNFTs")]
     Task<APIServiceResponse<IEnumerable<NFTListingDto>>> GetNFTsAsync();

@@ -13,7 +13,7 @@ namespace FanGateway.Contracts.Post
     /// Refit client for post, comment, gift and series endpoints. Parameters that appear in a route
     /// template go into the path, and the rest are sent as query parameters.
     /// </summary>
-    public interface IPostAPI : IAPIService
+    public partial interface IPostAPI : IAPIService
     {
         [Get("/Posts/{postId}")]
         Task<APIServiceResponse<PostDto>> GetPostAsync(Guid postId);

@@ -43,7 +43,7 @@ namespace FanGateway.Contracts.Subscription
         Task<APIServiceResponse<IDto>> CreateOrUpdateSubscriptionPlanAsync(CreateOrUpdateSubscriptionPlanDto input);
 
         [Get("/Subscription/GetSubscriptionPrice")]
-        Task<APIServiceResponse<SubscriptionPriceDto>> GetSubscriptionPriceAsync();
+        Task<APIServiceResponse<SubscriptionPriceModel>> GetSubscriptionPriceAsync();
         
         [Get("/Subscription/GetCreatorSubscriptionDetails/{profileId}")]
         Task<APIServiceResponse<CreatorSubscriptionDetailsDto>> GetCreatorSubscriptionDetailsAsync(Guid profileId);

@@ -20,20 +20,30 @@ public interface IVotingAPI : IAPIService
     /// <summary>
     /// profileId is nullable, so callers may send the request without naming a profile.
     /// </summary>
-    Task<APIServiceResponse<CreatorVotingProfileDto>> GetCreatorVotingProfileAsync(Guid? profileId);
+    [Get("/Voting/GetCreatorVotingProfile")]
+    Task<APIServiceResponse<CreatorVotingProfileDto>> GetCreatorVotingProfileAsync(Guid? profileId = null);
+    [Get("/Voting/GetVotingResults")]
     Task<APIServiceResponse<PagingResponseDto<VotingResultsItemDto>>> GetVotingResultsAsync(VotingResultsInputDto input);
-    Task<APIServiceResponse<CreateVotingPostResultDto>> CreateVotingPostAsync(CreateVotingPostDto input);
-    Task<APIServiceResponse<VotingPostDto>> GetVotingPostAsync(Guid votingPostId);
+    [Post("/Voting/CreateVotingPost")]
+    Task<APIServiceResponse<Renvalin.Services.PostService.Application.Contracts.Responses.SubmitPostResult>> CreateVotingPostAsync(CreateVotingPostDto input);
+    [Get("/Voting/GetVotingPost")]
+    Task<APIServiceResponse<Renvalin.Services.PostService.Application.Contracts.Responses.VotingPostModel>> GetVotingPostAsync(Guid votingPostId);
     /// <summary>
     /// lastId is nullable, so callers may request posts without supplying a previous id.
     /// </summary>
-    Task<APIServiceResponse<IEnumerable<VotingPostForSwipingDto>>> GetRandomVotingPostsAsync(Guid? lastId);
-    Task<APIServiceResponse<SubmitVoteResultDto>> SubmitVoteAsync(SubmitVoteDto input);
+    [Get("/Voting/GetRandomVotingPosts")]
+    Task<APIServiceResponse<IEnumerable<VotingPostForSwipingDto>>> GetRandomVotingPostsAsync(Guid? lastId = null);
+    [Post("/Voting/SubmitVote")]
+    Task<APIServiceResponse<Renvalin.Services.VotingService.Application.Contracts.Responses.SubmitVoteResultModel>> SubmitVoteAsync(Renvalin.Services.VotingService.Application.Contracts.Requests.SubmitVoteModel input);
+    [Get("/Voting/GetVotingStatus")]
     Task<APIServiceResponse<bool>> GetVotingStatusAsync(Guid celebrityId);
+    [Post("/Voting/UpdateVotingPost")]
     Task<APIServiceResponse<IDto>> UpdateVotingPostAsync(UpdateVotingPostDto input);
     /// <summary>
     /// The profile id is required here, unlike the nullable id on GetCreatorVotingProfileAsync.
     /// </summary>
+    [Get("/Voting/GetCreatorBasicInfoForVoting")]
     Task<APIServiceResponse<CreatorBasicInfoForVotingDto>> GetCreatorBasicInfoForVotingAsync(Guid profileId, bool randomPhoto);
+    [Delete("/Voting/DeleteVotingPost")]
     Task<APIServiceResponse<IDto>> DeleteVotingPostAsync(Guid id);
 }

@@ -7,7 +7,7 @@ namespace Renvalin.FanGateway.Contracts.Post.Requests
     /// Body for SubmitPostComplaintAsync. The attributes only take effect where DataAnnotations
     /// validation is actually run.
     /// </summary>
-    public class SubmitPostComplaintDto
+    public partial class SubmitPostComplaintDto
     {
         /// <summary>
         /// Guid is a value type and never null, so Required alone lets Guid.Empty through.

@@ -5,9 +5,8 @@ namespace Renvalin.FanGateway.Contracts.Post.Requests;
 /// <summary>
 /// Complaint pairs a post with one reporting reason id.
 /// </summary>
-public class SubmitPostComplaintDto
+public partial class SubmitPostComplaintDto
 {
-    public Guid PostId { get; set; }
     public Guid ReportingReasonId { get; set; }
 
 }

@@ -1,0 +1,25 @@
+using System;
+using Renvalin.Domain.Shared.Base;
+using Renvalin.Services.WalletService.Domain.Shared;
+
+namespace Renvalin.FanGateway.Contracts.Wallet.Responses;
+
+/// <summary>
+/// A bank account of the caller with its review status.
+/// </summary>
+public class BankAccountDto : BaseEntityDto<Guid>
+{
+    public BankAccountDto(Guid id) : base(id)
+    {
+    }
+
+    public string BankName { get; set; }
+    public string AccountHolderName { get; set; }
+    public string IBAN { get; set; }
+    public string SwiftCode { get; set; }
+    public string BeneficiaryAddress { get; set; }
+    public bool IsDefault { get; set; }
+    public BankAccountStatusEnum Status { get; set; }
+    public Guid CountryId { get; set; }
+    public Guid CurrencyId { get; set; }
+}
