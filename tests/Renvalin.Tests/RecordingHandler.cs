@@ -10,6 +10,7 @@ public class RecordingHandler(string replyJson) : HttpMessageHandler
 {
     public HttpRequestMessage Request { get; private set; }
     public string RequestBody { get; private set; }
+    public int Count { get; private set; }
 
     public static (T Client, RecordingHandler Handler) For<T>(string replyJson)
     {
@@ -21,6 +22,7 @@ public class RecordingHandler(string replyJson) : HttpMessageHandler
     protected override async Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
     {
         Request = request;
+        Count++;
         RequestBody = request.Content == null ? null : await request.Content.ReadAsStringAsync(cancellationToken);
         return new HttpResponseMessage(HttpStatusCode.OK) { Content = new StringContent(replyJson, Encoding.UTF8, "application/json") };
     }

@@ -16,7 +16,7 @@ public partial class WithdrawSuccessfully : ComponentBase
     [Inject] private IFanAPI fanAPI { get; set; }
     [Inject] private IStringLocalizer<Texts> Localizer { get; set; }
     [Inject] private NavigationManager Navigation { get; set; }
-    [Inject] private Shared.History.HistoryState historyState { get; set; }
+    [Inject] private Renvalin.Shared.History.HistoryState historyState { get; set; }
     
     [CascadingParameter]
     protected EventCallback<string> ToggleNav { get; set; }

@@ -1,8 +1,9 @@
 namespace Renvalin.FanGateway.Contracts.User.Requests;
 
 /// <summary>
-/// Input of account deletion and password validation; no caller sets a member yet.
+/// Input of account deletion and password validation: the closure reason the user picked.
 /// </summary>
 public class DeleteAccountDto
 {
+    public Guid? ClosureReasonId { get; set; }
 }

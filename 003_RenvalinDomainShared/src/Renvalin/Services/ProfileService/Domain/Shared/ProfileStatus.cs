@@ -29,6 +29,10 @@ namespace Renvalin.Services.ProfileService.Domain.Shared
         [EnumOrder(Order = 5)]
         Blocked,
         [EnumOrder(Order = 7)]
-        Deleted
+        Deleted,
+        [EnumOrder(Order = 8)]
+        NotCompleted,
+        [EnumOrder(Order = 9)]
+        None
     }
 }

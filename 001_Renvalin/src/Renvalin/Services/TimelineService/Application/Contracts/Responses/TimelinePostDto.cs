@@ -22,6 +22,7 @@ public class TimelinePostDto : BaseEntityDto<Guid>
     public string Description { get; set; }
     public string Hashtags { get; set; }
     public DateTime PublishedDate { get; set; }
+    public DateTime CreatedDate { get; set; }
     public ContentDto[] Contents { get; set; }
     public string CoverPhotoUrl { get; set; }
     public string ThumbnailUrl { get; set; }

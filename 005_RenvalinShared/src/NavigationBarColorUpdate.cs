@@ -1,0 +1,50 @@
+namespace Renvalin.Shared;
+
+/// <summary>
+/// Navigation bar colour asked for in a StatusBarUpdate; the host maps each name to a colour.
+/// </summary>
+public enum NavigationBarColorUpdate
+{
+    DarkGray,
+    Default,
+    Light,
+    Black,
+    BlackOverlay,
+    WHITE,
+    Transparent,
+    VotingNavBarNone,
+    VotingNavBar,
+    White,
+    HideNavigationBar,
+    ShowNavigationBar,
+    Primary,
+    Background,
+    OffCanvasHidden,
+    Theme,
+    Hidden,
+    Dark,
+    RedClear,
+    OverlayBitBlack,
+    RegularGreen,
+    DarkBlack,
+    StandardReversedGreen,
+    Normal,
+    Contrast,
+    Show,
+    Hide,
+    ShowCentralPrompt,
+    Invisible,
+    Secondary,
+    DimBackGround,
+    General,
+    DarkNavigationbar,
+    RedNavigationbar,
+    Custom,
+    MaterialUI,
+    NoChange,
+    OffCanvas,
+    NoColor,
+    PRIMARY,
+    BackGroundColor,
+    Gray
+}

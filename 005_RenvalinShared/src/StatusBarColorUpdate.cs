@@ -1,0 +1,50 @@
+namespace Renvalin.Shared;
+
+/// <summary>
+/// Status bar colour asked for in a StatusBarUpdate; the host maps each name to a colour.
+/// </summary>
+public enum StatusBarColorUpdate
+{
+    Dark,
+    Default,
+    Light,
+    White,
+    BlackOverlay,
+    LIGHT,
+    Transparent,
+    Black,
+    Blur,
+    TransparentWithBlackGlyphs,
+    Custom,
+    Primary,
+    Theme,
+    Hidden,
+    RedClear,
+    OverlayBitBlack,
+    RegularGreen,
+    DarkBlack,
+    StandardReversedGreen,
+    Hide,
+    ShowCentralPrompt,
+    Show,
+    Invisible,
+    Secondary,
+    DimBackGround,
+    Normal,
+    DarkStatusBar,
+    RedStatusBar,
+    OnBackgroundColor,
+    NoChange,
+    OffCanvas,
+    NoColor,
+    PRIMARY,
+    SECONDARY,
+    WhiteTitleFont,
+    BlackTitleFont,
+    TransparentWhiteTitleFont,
+    DarkGray,
+    LightColor,
+    Gray,
+    Yellow,
+    StandardWhite
+}

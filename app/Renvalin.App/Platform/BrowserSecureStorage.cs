@@ -1,0 +1,67 @@
+using System.Text.Json;
+using Renvalin.Shared;
+
+namespace Renvalin.App.Platform;
+
+/// <summary>
+/// The device's secure storage, for a browser host: one JSON file in the app's data folder, so
+/// what is set survives a restart of the app. One instance serves the host, as one device.
+/// </summary>
+public class BrowserSecureStorage(string file) : IMySecureStorage
+{
+    private readonly object gate = new();
+    private readonly List<(string Key, TaskCompletionSource Written)> waiting = new();
+
+    public Task<string?> GetAsync(string key)
+    {
+        lock (gate)
+            return Task.FromResult(Read().GetValueOrDefault(key));
+    }
+
+    public Task SetAsync(string key, string value)
+    {
+        lock (gate)
+        {
+            var values = Read();
+            values[key] = value;
+            Write(values);
+            foreach (var wait in waiting.Where(x => x.Key == key).ToList())
+            {
+                waiting.Remove(wait);
+                wait.Written.TrySetResult();
+            }
+        }
+        return Task.CompletedTask;
+    }
+
+    public bool Remove(string key)
+    {
+        lock (gate)
+        {
+            var values = Read();
+            var removed = values.Remove(key);
+            Write(values);
+            return removed;
+        }
+    }
+
+    /// <summary>
+    /// Completes when the key is next written, or after the timeout.
+    /// </summary>
+    public Task WhenWrittenAsync(string key, TimeSpan timeout)
+    {
+        var written = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
+        lock (gate)
+            waiting.Add((key, written));
+        return Task.WhenAny(written.Task, Task.Delay(timeout));
+    }
+
+    private Dictionary<string, string> Read() =>
+        File.Exists(file) ? JsonSerializer.Deserialize<Dictionary<string, string>>(File.ReadAllText(file)) : new();
+
+    private void Write(Dictionary<string, string> values)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(file)!);
+        File.WriteAllText(file, JsonSerializer.Serialize(values));
+    }
+}
