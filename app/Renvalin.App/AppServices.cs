@@ -44,8 +44,7 @@ public static class AppServices
         services.AddAuthorizationCore();
 
         // The device: one for the host.
-        services.AddSingleton(new BrowserSecureStorage(Path.Combine(dataDirectory, "secure-storage.json")));
-        services.AddSingleton<IMySecureStorage>(sp => sp.GetRequiredService<BrowserSecureStorage>());
+        services.AddSingleton<IMySecureStorage>(new BrowserSecureStorage(Path.Combine(dataDirectory, "secure-storage.json")));
         services.AddSingleton<IMyDeviceInfo, BrowserDeviceInfo>();
         services.AddSingleton<OidcCallbacks>();
         services.AddScoped<IDeviceStatusBarService, BrowserStatusBarService>();

@@ -6,6 +6,9 @@ using Renvalin.App.Platform;
 using Renvalin.Pages.Maui;
 
 var builder = WebApplication.CreateBuilder(args);
+// Run from the build output, the referenced projects' wwwroot files and _framework are served
+// from where they were built, in every environment.
+builder.WebHost.UseStaticWebAssets();
 builder.Services.AddRazorPages();
 builder.Services.AddServerSideBlazor();
 builder.Services.AddRenvalinApp(builder.Configuration, builder.Environment.ContentRootPath);
@@ -18,14 +21,12 @@ if (Directory.Exists(npmPackages))
     app.UseStaticFiles(new StaticFileOptions { FileProvider = new PhysicalFileProvider(npmPackages), RequestPath = "/lib" });
 app.UseRouting();
 
-// The sign-in server sends the browser back here; the waiting sign-in takes the answer, and the
-// app starts again once it has stored the tokens.
-app.MapGet("/oidc-callback", async (HttpContext http, OidcCallbacks callbacks, BrowserSecureStorage storage) =>
+// The sign-in server sends its answer here, in the sign-in window; the waiting sign-in takes it,
+// and the window closes.
+app.MapGet("/oidc-callback", (HttpContext http, OidcCallbacks callbacks) =>
 {
-    var stored = storage.WhenWrittenAsync("tokens", TimeSpan.FromSeconds(10));
-    if (callbacks.Complete(http.Request.Query["state"], $"{http.Request.Scheme}://{http.Request.Host}{http.Request.Path}{http.Request.QueryString}"))
-        await stored;
-    return Results.Redirect("/");
+    var answered = callbacks.Complete(http.Request.Query["state"], $"{http.Request.Scheme}://{http.Request.Host}{http.Request.Path}{http.Request.QueryString}");
+    return Results.Content(answered ? "<!DOCTYPE html><p>Signed in.</p><script>window.close()</script>" : "<!DOCTYPE html><p>This sign-in has expired.</p>", "text/html");
 });
 app.MapBlazorHub();
 app.MapFallbackToPage("/_Host");

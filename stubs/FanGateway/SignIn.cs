@@ -114,7 +114,7 @@ public class SignIn
             ["name"] = account.UserName,
             ["given_name"] = account.FirstName,
             ["family_name"] = account.LastName,
-            ["profile_status"] = account.ProfileStatus,
+            ["profile_status"] = account.ProfileStatus.ToString(),
         };
         if (account.Celebrity) claims["celebrity"] = "true";
         if (account.AgreeTerms) claims["agree_terms"] = "true";

@@ -10,7 +10,6 @@ namespace Renvalin.App.Platform;
 public class BrowserSecureStorage(string file) : IMySecureStorage
 {
     private readonly object gate = new();
-    private readonly List<(string Key, TaskCompletionSource Written)> waiting = new();
 
     public Task<string?> GetAsync(string key)
     {
@@ -25,11 +24,6 @@ public class BrowserSecureStorage(string file) : IMySecureStorage
             var values = Read();
             values[key] = value;
             Write(values);
-            foreach (var wait in waiting.Where(x => x.Key == key).ToList())
-            {
-                waiting.Remove(wait);
-                wait.Written.TrySetResult();
-            }
         }
         return Task.CompletedTask;
     }
@@ -43,17 +37,6 @@ public class BrowserSecureStorage(string file) : IMySecureStorage
             Write(values);
             return removed;
         }
-    }
-
-    /// <summary>
-    /// Completes when the key is next written, or after the timeout.
-    /// </summary>
-    public Task WhenWrittenAsync(string key, TimeSpan timeout)
-    {
-        var written = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
-        lock (gate)
-            waiting.Add((key, written));
-        return Task.WhenAny(written.Task, Task.Delay(timeout));
     }
 
     private Dictionary<string, string> Read() =>

@@ -1,16 +1,17 @@
 using System.Collections.Concurrent;
 using IdentityModel.OidcClient.Browser;
-using Microsoft.AspNetCore.Components;
+using Microsoft.JSInterop;
 using Microsoft.AspNetCore.WebUtilities;
 
 namespace Renvalin.App.Platform;
 
 /// <summary>
-/// The sign-in browser of a web host: the page itself goes to the sign-in server's form, whose
-/// answer comes back to the host's callback address and completes the waiting sign-in. The
-/// hidden end-session call is made from the host, as the phone's hidden browser did.
+/// The sign-in browser of a web host: the sign-in server's form opens in a window of its own,
+/// whose answer comes back to the host's callback address and completes the waiting sign-in,
+/// while the app's page stays where it is. The hidden end-session call is made from the host, as
+/// the phone's hidden browser did.
 /// </summary>
-public class OidcBrowser(NavigationManager navigation, OidcCallbacks callbacks, IConfiguration configuration) : IBrowser
+public class OidcBrowser(IJSRuntime js, OidcCallbacks callbacks, IConfiguration configuration) : IBrowser
 {
     private static readonly HttpClient endSession = new(new HttpClientHandler { AllowAutoRedirect = false });
 
@@ -24,7 +25,7 @@ public class OidcBrowser(NavigationManager navigation, OidcCallbacks callbacks, 
 
         var state = QueryHelpers.ParseQuery(new Uri(options.StartUrl).Query)["state"].ToString();
         var answer = callbacks.Expect(state);
-        navigation.NavigateTo(options.StartUrl, forceLoad: true);
+        await js.InvokeVoidAsync("open", options.StartUrl, "_blank");
         var finished = await Task.WhenAny(answer, Task.Delay(options.Timeout, cancellationToken));
         return finished == answer
             ? new BrowserResult { ResultType = BrowserResultType.Success, Response = answer.Result }
