@@ -12,7 +12,7 @@ builder.WebHost.UseStaticWebAssets();
 builder.Services.AddRazorPages();
 builder.Services.AddServerSideBlazor();
 builder.Services.AddRenvalinApp(builder.Configuration, builder.Environment.ContentRootPath);
-builder.Logging.AddFile(Path.Combine(Path.GetDirectoryName(AppHelper.LogFile)!, "myapplog-{Date}.txt"));
+builder.Logging.AddFile(Path.Combine(Path.GetDirectoryName(AppHelper.LogFile)!, "myapplog{Date}.txt"));
 
 var app = builder.Build();
 app.UseStaticFiles();
