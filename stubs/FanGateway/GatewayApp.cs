@@ -1,6 +1,7 @@
 // Stand-in for the platform's gateway: the routes that the app's IFanAPI calls use, each doing
 // the work its name says on the in-memory state. The caller is read from the bearer token.
 using Microsoft.AspNetCore.Http.Json;
+using Renvalin.FanGateway.Contracts.Gift.Requests;
 using Renvalin.FanGateway.Contracts.Profile.Responses;
 using Renvalin.FanGateway.Contracts.User.Requests;
 using Renvalin.Services.ProfileService.Domain.Shared;
@@ -62,6 +63,12 @@ public static class GatewayApp
             var account = Caller(http);
             account.ProfileStatus = ProfileStatus.Deleted;
             account.ClosureReasonId = dto?.ClosureReasonId;
+            return Ok<object>(null);
+        });
+        caller.MapPost("/Gift/AddGiftNote", (AddGiftNoteInputDto dto) =>
+        {
+            lock (state.GiftNotes)
+                state.GiftNotes[dto.GiftTransactionId] = dto.Note;
             return Ok<object>(null);
         });
 

@@ -47,6 +47,7 @@ public class GatewayState
     public List<AccountClosureReasonModel> AccountClosureReasons { get; set; } = new();
     public List<ReportingReasonDto> ReportingReasons { get; set; } = new();
     public List<LocalizationDto> Localizations { get; set; } = new();
+    public Dictionary<Guid, string> GiftNotes { get; set; } = new();
 
     public static GatewayState Load(string seedFile) =>
         string.IsNullOrEmpty(seedFile) ? new GatewayState() : JsonSerializer.Deserialize<GatewayState>(File.ReadAllText(seedFile), Json);
