@@ -63,22 +63,14 @@ public interface IPostService
 
     [Post("/Posts/Like")]
     Task<APIServiceResponse<IDto>> LikePostAsync([Body] SubmitLikeDto dto);
-    /// <summary>
-    /// Unlike the members around it, this method has no HTTP attribute, so Refit maps no route for
-    /// it.
-    /// </summary>
     [Post("/Posts/SaveLike/{postId}/{profileId}/{like}")]
     Task<APIServiceResponse<IDto>> SaveLikeAsync(Guid postId, Guid profileId, bool like);
 
-    /// <summary>
-    /// No HTTP attribute here either, so Refit maps no route for this method.
-    /// </summary>
     [Post("/Posts/IncrementGiftReceived/{postId}")]
     Task<APIServiceResponse<IDto>> IncrementGiftReceivedAsync(Guid postId);
 
     /// <summary>
-    /// No HTTP attribute here either. The same SharePostInputModel is also posted by
-    /// SharePostAsync.
+    /// The same SharePostInputModel is also posted by SharePostAsync.
     /// </summary>
     [Post("/Posts/IncrementShare")]
     Task<APIServiceResponse<IDto>> IncrementShareAsync([Body] SharePostInputModel input);
@@ -204,9 +196,6 @@ public interface IPostService
     [Post("/Posts/Reject")]
     Task<APIServiceResponse<IDto>> RejectPostAsync([Body] UpdatePostStatusModel input);
 
-    /// <summary>
-    /// No HTTP attribute, so Refit maps no route for this notification.
-    /// </summary>
     [Post("/Posts/NotifyPostPublished/{id}/{profileId}")]
     Task NotifyPostPublished(Guid id, Guid profileId, Guid? seriesId);
 
