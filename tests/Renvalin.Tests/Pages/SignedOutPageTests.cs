@@ -61,6 +61,7 @@ public class SignedOutPageTests : PageTest
         await landing.Find(".btn-primary").ClickAsync(new());
         Assert.True(Service<MyAuthStateProvider>().IsAuthenticated);
         Assert.Equal("lena.fan", Service<UserProvider>().Username);
+        Assert.True(Service<UserProvider>().SettingsLoaded);
         Assert.Equal("/main-feed", Location);
     }
 
