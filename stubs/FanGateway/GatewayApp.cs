@@ -8,7 +8,7 @@ using Renvalin.Services.ProfileService.Domain.Shared;
 
 namespace FanGateway;
 
-public static class GatewayApp
+public static partial class GatewayApp
 {
     public static WebApplication Build(WebApplicationBuilder builder, GatewayState state)
     {
@@ -33,6 +33,8 @@ public static class GatewayApp
 
     private static IResult Unauthorized() => Results.Json(new { isSuccess = false, isUnAuthorized = true }, GatewayState.Json, statusCode: 401);
 
+    private static Account Caller(HttpContext http) => (Account)http.Items["caller"];
+
     private static void MapRoutes(WebApplication app, GatewayState state, SignIn signIn)
     {
         // Routes that act for the signed-in caller.
@@ -44,7 +46,6 @@ public static class GatewayApp
             context.HttpContext.Items["caller"] = state.FindAccount(id.Value);
             return await next(context);
         });
-        static Account Caller(HttpContext http) => (Account)http.Items["caller"];
 
         caller.MapGet("/Profiles/Settings", (HttpContext http) => Ok(new ProfileSettingsDto
         {

@@ -14,7 +14,7 @@ using Renvalin.Services.SettingsService.Application.Contracts.WorkStatus.Respons
 
 namespace FanGateway;
 
-public class Account
+public partial class Account
 {
     public Guid ProfileId { get; set; } = Guid.NewGuid();
     public string Email { get; set; }
@@ -30,7 +30,7 @@ public class Account
     public Guid? ClosureReasonId { get; set; }
 }
 
-public class GatewayState
+public partial class GatewayState
 {
     public static readonly JsonSerializerOptions Json = new(JsonSerializerDefaults.Web)
     {
