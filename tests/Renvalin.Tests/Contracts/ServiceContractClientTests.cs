@@ -3,6 +3,7 @@ using Renvalin.Services.PostService.Application.Contracts;
 using Renvalin.Services.SettingsService.Application.Contracts.Currency;
 using Renvalin.Services.SubscriptionsService.Application.Contracts;
 using Renvalin.Services.SubscriptionsService.Application.Contracts.Requests;
+using Renvalin.Services.WalletService.Application.Contracts;
 
 namespace Renvalin.Tests.Contracts;
 
@@ -62,6 +63,18 @@ public class ServiceContractClientTests
         Assert.Equal(HttpMethod.Post, handler.Request.Method);
         Assert.Equal("/Subscriptions/SubscribeUnsubscribe", handler.Request.RequestUri.AbsolutePath);
         Assert.Contains(Id.ToString(), handler.RequestBody);
+        Assert.True(reply.IsSuccess);
+    }
+
+    [Fact]
+    public async Task WalletServiceSendsTheBankAccountIdInItsRoute()
+    {
+        var (client, handler) = RecordingHandler.For<IWalletService>("""{"isSuccess":true}""");
+
+        var reply = await client.DeactivateBankAccountAsync(Id);
+
+        Assert.Equal(HttpMethod.Post, handler.Request.Method);
+        Assert.Equal($"/api/walletservice/banking/account/disable/{Id}", handler.Request.RequestUri.AbsolutePath);
         Assert.True(reply.IsSuccess);
     }
 }
