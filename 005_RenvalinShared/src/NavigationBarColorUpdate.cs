@@ -46,5 +46,6 @@ public enum NavigationBarColorUpdate
     NoColor,
     PRIMARY,
     BackGroundColor,
-    Gray
+    Gray,
+    Gray900
 }

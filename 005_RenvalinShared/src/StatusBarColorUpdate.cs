@@ -46,5 +46,6 @@ public enum StatusBarColorUpdate
     LightColor,
     Gray,
     Yellow,
-    StandardWhite
+    StandardWhite,
+    Gray200
 }

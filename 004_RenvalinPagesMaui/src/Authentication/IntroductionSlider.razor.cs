@@ -7,7 +7,6 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
-using Renvalin.Pages.Maui.Services;
 using Renvalin.Shared;
 using Renvalin.Shared.Resources;
 using System.Globalization;

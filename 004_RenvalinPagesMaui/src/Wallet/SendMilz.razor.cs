@@ -4,7 +4,6 @@ using Microsoft.JSInterop;
 using Microsoft.Extensions.Localization;
 using SixLabors.ImageSharp;
 using SixLabors.ImageSharp.Processing;
-using Renvalin.Components.Badge;
 using Renvalin.Components.BackButton;
 using Renvalin.Shared;
 using Renvalin.Shared.History;
@@ -18,7 +17,6 @@ using Renvalin.FanGateway.Contracts.Profile.Responses;
 using Renvalin.FanGateway.Contracts.Wallet.Requests;
 using Renvalin.FanGateway.Contracts;
 using Renvalin.Components.Loader;
-using static Renvalin.Components.DropDown.DropDown;
 using Renvalin.FanGateway.Contracts.Wallet.Requests;
 using CommunityToolkit.Mvvm.Messaging;
 

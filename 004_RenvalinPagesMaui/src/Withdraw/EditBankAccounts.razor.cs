@@ -6,7 +6,7 @@ using Microsoft.Extensions.Logging;
 using Renvalin.Components.Alert;
 using Renvalin.Domain.Shared;
 using Renvalin.Domain.Shared.APIService;
-using Renvalin.Domain.Shared.SharedConsts;
+using static Renvalin.Domain.Shared.SharedConsts;
 using Renvalin.FanGateway.Contracts;
 using Renvalin.FanGateway.Contracts.KYC.Requests;
 using Renvalin.FanGateway.Contracts.KYC.Responses;

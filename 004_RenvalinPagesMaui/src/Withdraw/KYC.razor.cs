@@ -7,7 +7,6 @@ using Microsoft.AspNetCore.Components.Routing;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Localization;
 using Microsoft.Extensions.Logging;
-using Renvalin.Domain.Shared.ExternalServices.Integration.AzureStorageService.Models;
 using Renvalin.FanGateway.Contracts;
 using Renvalin.FanGateway.Contracts.KYC.Responses;
 using Renvalin.FanGateway.Contracts.Wallet.Requests;
@@ -574,7 +573,7 @@ public class KYC : ComponentBase, IDisposable
             WeakReferenceMessenger.Default.Send(
                 new FullScreenMessage(
                     isFullScreen: true,
-                    overlaysSystemBars: true
+                    restoreTopBar: true
                 ));
         }
     }

@@ -7,7 +7,6 @@ using Renvalin.FanGateway.Contracts;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using CommunityToolkit.Mvvm.Messaging;
-using Renvalin.FanGateway.Contracts.Files.Requests;
 using Microsoft.Extensions.Logging;
 
 namespace Renvalin.Pages.Maui.Pages

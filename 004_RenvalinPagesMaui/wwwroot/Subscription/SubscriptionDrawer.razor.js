@@ -1,0 +1,14 @@
+// Opens and closes the subscription drawer and tells the component when it has been hidden.
+export function initializeCloseEvent(closeButton, dotNetHelper) {
+    closeButton.closest(".offcanvas").addEventListener("hidden.bs.offcanvas", () => {
+        dotNetHelper.invokeMethodAsync("OffcanvasHidden");
+    });
+}
+
+export function showOffCanvas() {
+    bootstrap.Offcanvas.getOrCreateInstance(document.getElementById("offCanvasSubscription")).show();
+}
+
+export function closeOffCanvas() {
+    bootstrap.Offcanvas.getOrCreateInstance(document.getElementById("offCanvasSubscription")).hide();
+}
