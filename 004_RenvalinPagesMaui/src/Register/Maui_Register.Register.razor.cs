@@ -696,6 +696,7 @@ public class Register : ComponentBase, IDisposable
             finally
             {
                 await ToggleLoading.InvokeAsync(false);
+                StateHasChanged();
             }
         }
     }
