@@ -50,6 +50,8 @@ public static class AppServices
         services.AddScoped<IDeviceStatusBarService, BrowserStatusBarService>();
         services.AddScoped<IRefreshService, BrowserRefreshService>();
         services.AddScoped<IShareService, BrowserShareService>();
+        services.AddScoped<IPermissionService, BrowserPermissionService>();
+        services.AddScoped<IMediaService, BrowserMediaService>();
 
         // Sign-in and the gateway.
         services.AddScoped<TokenProvider>();
