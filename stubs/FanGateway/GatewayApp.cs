@@ -72,6 +72,7 @@ public static partial class GatewayApp
                 state.GiftNotes[dto.GiftTransactionId] = dto.Note;
             return Ok<object>(null);
         });
+        MapRegister(app, caller, state, signIn);
 
         // Reference data, the same for every caller.
         app.MapGet("/settings/countries", () => Paged(state.Countries));
