@@ -51,6 +51,8 @@ public static class AppServices
         services.AddScoped<IRefreshService, BrowserRefreshService>();
         services.AddScoped<IShareService, BrowserShareService>();
         services.AddScoped<ITransferService, BrowserTransferService>();
+        services.AddScoped<IPermissionService, BrowserPermissionService>();
+        services.AddScoped<IMediaService, BrowserMediaService>();
 
         // Sign-in and the gateway.
         services.AddScoped<TokenProvider>();
