@@ -102,7 +102,7 @@ public class Settings : ComponentBase
             ("Settings.Language", Clicked(ViewLanguages)),
             ("Settings.About", Clicked(ShowAboutPrompt)));
 
-        RenderSection(builder, 21, "Settings.Interactions",
+        RenderSection(builder, 21, "Settings.InteractionsTitle",
             ("Settings.InviteFriends", Clicked(InviteFriends)));
 
         RenderSection(builder, 22, "Settings.TermsAndPoliciesTitle",

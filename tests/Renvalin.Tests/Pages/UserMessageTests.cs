@@ -19,7 +19,7 @@ public class UserMessageTests : PageTest
             .Add(x => x.Username, "omar.sings")
             .Add(x => x.TransactionId, gift)
             .Add(x => x.OnBack, EventCallback.Factory.Create<(bool, bool)>(this, () => closed++)));
-        Assert.Matches(@"^omar\.sings\s+Thanks$", page.Find(".description").TextContent.Trim());
+        Assert.Matches(@"^omar\.sings\s+thanks you for your gift!$", page.Find(".description").TextContent.Trim());
 
         page.Find("#noteInput").Input("Loved the show!");
         await page.Find(".send-icon").ClickAsync(new());
@@ -74,7 +74,7 @@ public class UserMessageTests : PageTest
         var back = 0;
         var page = Context.Render<WithdrawSuccessfully>(p => p
             .Add(x => x.OnBack, EventCallback.Factory.Create<(bool, bool)>(this, () => back++)));
-        Assert.Contains("Yourwithdrawal processed", page.Find(".description").TextContent);
+        Assert.Matches(@"^Your withdrawal\s+has been processed\.$", page.Find(".description").TextContent.Trim());
 
         page.Find("button").Click();
 
