@@ -13,11 +13,12 @@ namespace Renvalin.Tests.Pages;
 public class AccountPageTests : PageTest
 {
     [Fact]
-    public async Task DeleteAccountGoesToTheFormAndRemembersItself()
+    public async Task DeleteAccountNamesTheUserGoesToTheFormAndRemembersItself()
     {
         await SignInAsync();
         Navigation.NavigateTo("/delete-account");
         var page = Context.Render<DeleteAccount>();
+        Assert.Contains("Delete the account lena.fan?", page.Find(".delete-prompt").TextContent);
 
         await page.Find(".button-container button").ClickAsync(new());
 

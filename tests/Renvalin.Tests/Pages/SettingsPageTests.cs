@@ -2,6 +2,7 @@ using System.Globalization;
 using Bunit;
 using Microsoft.Extensions.DependencyInjection;
 using Renvalin.App;
+using Renvalin.App.Shared;
 using Renvalin.Pages.Maui;
 using Renvalin.Pages.Maui.Profile;
 using Renvalin.Shared;
@@ -66,6 +67,27 @@ public class SettingsPageTests : PageTest
             CultureInfo.DefaultThreadCurrentUICulture = null;
             await App.NewRun().GetRequiredService<AppLaunch>().RunAsync();
             Assert.Equal("ar", CultureInfo.DefaultThreadCurrentUICulture?.Name);
+        }
+        finally { CultureInfo.DefaultThreadCurrentUICulture = null; }
+    }
+
+    [Fact]
+    public void ChosenLanguageTurnsTheOpenPageAndTheNextOnes()
+    {
+        Navigation.NavigateTo("/language");
+        var layout = Context.Render<MainLayout>(p => p.Add(x => x.Body, b => { b.OpenComponent<LanguagePage>(0); b.CloseComponent(); }));
+        try
+        {
+            layout.FindAll(".language")[1].Click();
+
+            layout.WaitForAssertion(() => Assert.Equal("اللغة", layout.Find(".title").TextContent));
+            Assert.Equal("rtl", layout.Find("main").GetAttribute("dir"));
+            Assert.Equal("الإعدادات", Context.Render<Settings>().Find(".header .fs-15").TextContent);
+
+            layout.FindAll(".language")[0].Click();
+
+            layout.WaitForAssertion(() => Assert.Equal("Language", layout.Find(".title").TextContent));
+            Assert.Equal("ltr", layout.Find("main").GetAttribute("dir"));
         }
         finally { CultureInfo.DefaultThreadCurrentUICulture = null; }
     }
