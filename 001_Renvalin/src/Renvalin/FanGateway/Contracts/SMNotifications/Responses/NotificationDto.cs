@@ -16,4 +16,5 @@ public class NotificationDto
     public Guid? PeerProfileId { get; set; }
     public string PeerUsername { get; set; }
     public string PeerProfilePhoto { get; set; }
+    public bool IsRead { get; set; }
 }

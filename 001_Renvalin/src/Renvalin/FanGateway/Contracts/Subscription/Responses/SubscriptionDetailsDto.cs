@@ -11,6 +11,7 @@ public class SubscriptionDetailsDto : IDto
     public Guid ProfileId { get; set; }
     public string ProfilePicture { get; set; }
     public string Username { get; set; }
+    public string FullName { get; set; }
     public int PricePerMonth { get; set; }
     public bool AutoRenewal { get; set; }
     public DateTime? ExpiryDate { get; set; }
