@@ -8,6 +8,7 @@ using Renvalin.Pages.Maui;
 using Renvalin.Pages.Maui.Report;
 using Renvalin.Shared;
 using Renvalin.Shared.History;
+using Renvalin.Shared.Posts;
 using Renvalin.Shared.Refresh;
 using Renvalin.Shared.Subscriptions;
 using Renvalin.Shared.UserState.Comments;
@@ -50,6 +51,9 @@ public static class AppServices
         services.AddScoped<IDeviceStatusBarService, BrowserStatusBarService>();
         services.AddScoped<IRefreshService, BrowserRefreshService>();
         services.AddScoped<IShareService, BrowserShareService>();
+        services.AddScoped<IVibrateService, BrowserVibrateService>();
+        services.AddScoped<IPermissionService, BrowserPermissionService>();
+        services.AddScoped<ITransferService, BrowserTransferService>();
 
         // Sign-in and the gateway.
         services.AddScoped<TokenProvider>();
@@ -82,6 +86,7 @@ public static class AppServices
         // The shared state and caches, one set per run of the app.
         services.AddScoped<HistoryState>();
         services.AddScoped<SubscriptionState>();
+        services.AddScoped<ProfilePostsState>();
         services.AddScoped<CommentsCache>();
         services.AddScoped<LikesCache>();
         services.AddScoped<CreatorProfileCache>();

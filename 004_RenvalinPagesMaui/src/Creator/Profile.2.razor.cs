@@ -6,46 +6,22 @@ using IdentityModel;
 using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Logging;
 using Microsoft.JSInterop;
-using Renvalin.AccountService.Application.Contract.Commands;
-using Renvalin.AccountService.Application.Contract.Responses;
 using Renvalin.Components;
-using Renvalin.Components.InAppControls;
 using Renvalin.Domain.Shared;
 using Renvalin.Domain.Shared.APIService;
 using Renvalin.Domain.Shared.Base;
-using Renvalin.Domain.Shared.Base.Paged;
-using Renvalin.Domain.Shared.Infrastructure.Branch.Models;
-using Renvalin.Domain.Shared.Media;
-using Renvalin.Domain.Shared.Media.Amazon;
 using Renvalin.FanGateway.Contracts;
-using Renvalin.FanGateway.Contracts.Posts.Requests;
 using Renvalin.FanGateway.Contracts.Profile.Requests;
 using Renvalin.FanGateway.Contracts.Profile.Responses;
 using Renvalin.FanGateway.Contracts.Subscription.Responses;
-using Renvalin.Pages.Maui.Library;
-using Renvalin.Pages.Maui.Library.ClientServices.Profile;
-using Renvalin.Pages.Maui.Library.Implementations;
-using Renvalin.Pages.Maui.Library.Implementations.Authentication;
-using Renvalin.Pages.Maui.Library.Implementations.ProfileImageHandler;
-using Renvalin.Pages.Maui.Library.UserState;
-using Renvalin.Pages.Maui.Library.UserState.CreatorProfile;
-using Renvalin.Pages.Maui.Library.Utilities.Branch;
 using Renvalin.Post.Shared;
-using Renvalin.Services.AccountService.Domain.Shared;
-using Renvalin.Services.PostService.Application.Contracts.Commands;
 using Renvalin.Services.PostService.Application.Contracts.Responses;
 using Renvalin.Services.PostService.Domain.Shared;
-using Renvalin.Services.ProfileService.Application.Contracts.Commands;
 using Renvalin.Services.ProfileService.Application.Contracts.Responses;
 using Renvalin.Services.ProfileService.Domain.Shared;
-using Renvalin.Services.SettingsService.Application.Contracts.Requests;
-using Renvalin.Services.SettingsService.Application.Contracts.ResponseModels;
 using Renvalin.Services.SettingsService.Domain.Shared;
-using Renvalin.Services.SubscriptionsService.Application.Contracts.Enums;
 using Renvalin.Services.SubscriptionsService.Application.Contracts.Responses;
-using Renvalin.Services.TimelineService.Application.Contracts.Requests;
 using Renvalin.Shared;
-using Renvalin.Shared.Navigation;
 using Renvalin.Shared.Refresh;
 using Renvalin.Shared.UserState.CreatorProfile;
 using System;
@@ -61,8 +37,6 @@ using System.Threading.Tasks;
 
 namespace Renvalin.Pages.Maui.Creator;
 
-[Microsoft.AspNetCore.Authorization.Authorize]
-[Route($"/creator-profile/{{{nameof(ProfileId)}:guid?}}")]
 public partial class Profile
 {
 [CascadingParameter]
@@ -271,7 +245,7 @@ private void InitializeMenuTexts()
 
         // Later inserts use fixed indexes 0 to 3, so the final order depends on which flags are
         // set. With only LogsActivated set, Logs lands at index 2 after Settings and Logout.
-        if (userProvider.SubscriptionActivated && userProvider.ProfileStatus == ProfileStatus.Active)
+        if (userProvider.SubscriptionActivated && userProvider.ProfileStatus == ProfileStatus.Approved)
         {
             MenuOptionTexts.Insert(0, Localizer[$"DrawerMenu.Link6"]);
             Icons.Insert(0, "subscription");
@@ -279,7 +253,7 @@ private void InitializeMenuTexts()
             Colors.Insert(0, "mid-green");
         }
 
-        if (userProvider.ShowPodcastCreation && userProvider.ProfileStatus == ProfileStatus.Active)
+        if (userProvider.ShowPodcastCreation && userProvider.ProfileStatus == ProfileStatus.Approved)
         {
             MenuOptionTexts.Insert(1, Localizer[$"DrawerMenu.LinkMyPodcast"]);
             Icons.Insert(1, "upload-audio-cast");
@@ -398,10 +372,10 @@ private async Task FillProfile(ContentCreatorProfileDto result, bool invokeAsync
     if (ProfileId == null || ProfileId == userProvider.ProfileId)
     {
         userProvider.ProfileStatus = profile.ProfileStatus;
-        userProvider.IsCelebrity = profile.CelebrityStatus > ProfileCelebrityStatus.NoReview;
+        userProvider.IsCelebrity = profile.CelebrityStatus > CelebrityStatus.Fan;
 
         //if account is suspended log out
-        if (userProvider.ProfileStatus == ProfileStatus.Suspended)
+        if (userProvider.ProfileStatus == ProfileStatus.Blocked)
         {
             creatorProfileCache.ClearProfileCache();
             await Logout();

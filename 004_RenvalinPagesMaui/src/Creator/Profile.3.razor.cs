@@ -14,33 +14,25 @@ using Plugin.InAppBilling;
 using CommunityToolkit.Mvvm.Messaging;
 using CommunityToolkit.Mvvm.Messaging.Messages;
 using AsyncAwaitBestPractices;
-using Renvalin.OperationResults.Extensions;
 using Renvalin.Post.Shared;
 using Renvalin.Services.KYCService.Domain;
 using Renvalin.Services.KYCService;
 using Renvalin.Services.ProfileService.Application.Contracts;
 using Renvalin.Services.SettingsService.Application.Contracts;
 using Renvalin.Services.SubscriptionsService.Application.Contracts;
-using Renvalin.Services.TimelineService.Application.Contracts.Requests;
-using Renvalin.Shared.Media;
 using Renvalin.Shared.UserState.CreatorProfile;
 using IdentityModel.OidcClient;
 using Renvalin.Services.PostService.Application.Contracts.Requests;
 using Renvalin.Services.PostService.Application.Contracts;
 using System.Text.Json;
 using Microsoft.AspNetCore.Authorization;
-using Renvalin.Range.Services;
 using Renvalin.Services.WalletService.Domain;
 using Renvalin.Services.WalletService.Application.Contracts;
 using Microsoft.Maui.Dispatching;
 using FanGateway.Contracts.Subscription;
-using FanGateway.Contracts.Celebrities;
 using Renvalin.Services.ProfileService.Application.Contracts.Requests;
-using Renvalin.Components.Prompt;
-using Renvalin.Services.PostService.Contracts.Responses;
 using Renvalin.Services.TimelineService.Application.Contracts.Responses;
 using Renvalin.Components.Alert;
-using Renvalin.Components.Input;
 
 namespace Renvalin.Pages.Maui.Creator
 {

@@ -8,6 +8,7 @@ using Microsoft.JSInterop;
 using Renvalin.Components.Alert;
 using Renvalin.FanGateway.Contracts;
 using Renvalin.Post.Shared;
+using MyPostContentType = Renvalin.Post.Shared.ContentType;
 using Renvalin.Services.PostService.Application.Contracts.Responses;
 using Renvalin.Shared;
 using Renvalin.Shared.History;
@@ -534,9 +535,9 @@ public partial class Profile
 	/// </summary>
 	/// <param name="title"></param>
 	/// <param name="message"></param>
-	private void ShowAlert(string title, string message, Components.Alert.Icon iconToShow)
+	private void ShowAlert(string title, string message, Components.Alert.Icon icon)
 	{
-		WeakReferenceMessenger.Default.Send(new ShowAlertMessage(new AlertObject { AlertMessage = message, AlertTitle = title, IconToShow = iconToShow }));
+		WeakReferenceMessenger.Default.Send(new ShowAlertMessage(new AlertObject { AlertMessage = message, AlertTitle = title, IconToShow = icon }));
 	}
 
 	/// <summary>

@@ -4,56 +4,30 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
 using Renvalin.Components;
 using Renvalin.Components.CentralPrompt;
-using Renvalin.Components.ConfirmPaymentInfo;
-using Renvalin.Pages.Maui.DeleteAccountForm;
 using Renvalin.Pages.Maui.GiftingDrawer;
-using Renvalin.Pages.Maui.Reports;
 using Renvalin.Pages.Maui.UserMessages;
 using Renvalin.Shared;
-using Renvalin.Shared.Services.Abstract;
-using Renvalin.Shared.Services.Api.ExceptionHandler;
-using Renvalin.Shared.Shared;
-using Renvalin.Shared.Shared.AppState;
-using SettingsService.Shared.Dtos.Settings;
 using Renvalin.Pages.Maui.Subscription;
-using StarsDrawer = Renvalin.Pages.Maui.StarsDrawer.StarsDrawer;
 using Renvalin.Components.BottomMenu;
 using Microsoft.JSInterop;
 using System.Web;
-using Renvalin.Pages.Maui.QR;
-using FanGateway.Contracts.Request;
-using SettingsService.Domain.Shared;
-using Renvalin.Pages.Maui.IncorrectPlatform;
-using Renvalin.Pages.Maui.BecomeCreator;
 using BranchSDK;
 using Microsoft.AspNetCore.Components.Web;
-using ApplicationException = Renvalin.Shared.Shared.ApplicationException;
-using ProfileService.Application.Contracts.CreatorProfile.Request;
-using ProfileService.Application.Contracts.CreatorProfile.Dto;
-using PostService.Application.Contracts.CreatorPost.Dto;
-using KYCService.Domain.Shared;
-using Renvalin.Domain.Shared.Constants;
 using Plugin.InAppBilling;
-using PostService.Application.Contracts.CreatorPost.Response;
-using WalletService.Domain.Shared.Constants;
-using SubscriptionsService.Application.Contracts.Subscriptions.Dto.Request;
-using SubscriptionsService.Application.Contracts.Subscriptions.Dto.Response;
-using Renvalin.Post.Shared.Services.Abstract;
 using CancellationTokenSource = System.Threading.CancellationTokenSource;
-using WalletService.Application.Contracts.CurrencyConversion.Response;
 using IdentityModel;
 using System.Security.Claims;
 using Azure.Storage.Blobs.Specialized;
-using Renvalin.Pages.Maui.Portability;
 using System.Text.Json;
-using Renvalin.AppResource;
-using Renvalin.Shared.Models;
-using TimelineService.Application.Contracts.Feed.Response;
-using WalletService.Application.Contracts.Wallet.Response;
-using WalletService.Application.Contracts.Withdraw.Response;
 using System.Timers;
 using Timer = System.Timers.Timer;
 using Microsoft.Extensions.Localization;
+using Renvalin.FanGateway.Contracts.Profile.Requests;
+using Renvalin.FanGateway.Contracts.Profile.Responses;
+using Renvalin.FanGateway.Contracts.Subscription.Responses;
+using Renvalin.Services.PostService.Application.Contracts.Responses;
+using Renvalin.Services.ProfileService.Application.Contracts.Responses;
+using Renvalin.Services.SubscriptionsService.Application.Contracts.Responses;
 
 namespace Renvalin.Pages.Maui.Creator;
 
@@ -111,7 +85,7 @@ public partial class Profile : ComponentBase, IDisposable
 
     private BottomMenu bottomMenu;
 
-    private GiftingDrawer GiftingDrawerRef;
+    private GiftingDrawer.GiftingDrawer GiftingDrawerRef;
 
     private CentralPrompt centralPrompt;
     private CentralPrompt centralPromptSubscriptionInfo;
@@ -176,5 +150,67 @@ public partial class Profile : ComponentBase, IDisposable
     /// </summary>
     private Guid? postUploadToCancelId;
     private bool? postUploadToCancelIsPodcast;
+
+    /// <summary>
+    /// Shows the loader while the profile loads; the feed's profile slide asks for it.
+    /// </summary>
+    [Parameter] public bool ShowLoading { get; set; }
+
+    /// <summary>
+    /// The profile the page last loaded, so a new ProfileId resets the page before loading.
+    /// </summary>
+    private Guid? tempProfileId;
+    private bool accountAvailable;
+    private bool showCreatorProfile;
+    private bool truncateBio;
+    private string metricSelection;
+    private int? currentTab;
+    private Guid TransactionId;
+
+    private ProfileDto profile;
+    private ContentCreatorProfileDto profileDetails;
+    private UpdateCreatorProfileDto updateProfileDto;
+    private ChannelInfoModel channelInfo;
+    private List<ExternalLinkModel> Links;
+    private List<UserConnectionDetailDto> creators;
+
+    /// <summary>
+    /// Each post list as loaded, and the same list narrowed by its filter for display.
+    /// </summary>
+    private List<PostDto> posts;
+    private List<PostDto> exclusivePosts;
+    private List<PostDto> payToViewPosts;
+    private List<PostDto> subscribedPosts;
+    private List<PostDto> purchasedPosts;
+    private List<PostDto> postsToDisplay;
+    private List<PostDto> exclusivePostsToDisplay;
+    private List<PostDto> payToViewPostsToDisplay;
+    private List<PostDto> subscribedPostsToDisplay;
+    private List<PostDto> purchasedPostsToDisplay;
+
+    /// <summary>
+    /// Parallel lists of the menus and prompts: index i of each describes the same entry.
+    /// </summary>
+    private List<string> MenuOptionTexts = new();
+    private List<string> Icons = new();
+    private List<string> Events = new();
+    private List<string> Colors = new();
+    private List<string> LinksMenuOptionTexts = new();
+    private List<string> LinksMenuSubOptionTexts = new();
+    private List<string> LinksIcons = new();
+    private List<string> LinksEvents = new();
+    private List<string> LinksColors = new();
+    private List<string> PromptMenuOptionTexts = new();
+    private List<string> PromptMenuSubOptionTexts = new();
+    private List<string> PromptEvents = new();
+    private List<string> PromptColors = new();
+    private List<string> PromptMenuOptionTextsCancelUpload = new();
+    private List<string> PromptMenuSubOptionTextsCancelUpload = new();
+    private List<string> PromptEventsCancelUpload = new();
+    private List<string> PromptColorsCancelUpload = new();
+    private List<string> SubscriptionPromptMenuOptionTexts = new();
+    private List<string> SubscriptionPromptMenuSubOptionTexts = new();
+    private List<string> SubscriptionPromptEvents = new();
+    private List<string> SubscriptionPromptColors = new();
     #endregion
 }

@@ -4,62 +4,26 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
-using Renvalin.Blazor.Components.TargetedFeatures.Tour;
-using Renvalin.Blazor.Components.TargetedFeatures.Tour.Models;
-using Renvalin.Categories.Shared;
 using Renvalin.Components.BottomMenu;
 using Renvalin.Components.CentralPrompt;
 using Renvalin.FanGateway.Contracts.Subscription.Responses;
-using Renvalin.Interfaces;
-using Renvalin.Pages.Maui.Analytics;
 using Renvalin.Pages.Maui.Creator;
 using Renvalin.Pages.Maui.GiftingDrawer;
 using Renvalin.Pages.Maui.Post;
 using Renvalin.Pages.Maui.Report;
-using Renvalin.Pages.Maui.Search;
-using Renvalin.Pages.Maui.SearchDrawer;
-using Renvalin.Pages.Maui.SearchDrawer.Data;
 using Renvalin.Pages.Maui.Shared;
 using Renvalin.Pages.Maui.Subscription;
 using Renvalin.Pages.Maui.UserMessages;
 using Renvalin.Post.Shared;
-using Renvalin.Services.SearchService.Application.Contracts.Responses;
 using Renvalin.Services.TimelineService.Application.Contracts.Responses;
 using Renvalin.Shared;
 using System.Globalization;
 using static Renvalin.Pages.Maui.Creator.Profile;
-using Renvalin.Pages.Maui.Content;
-using static Renvalin.Pages.Maui.Extensions.DateTimeExtensions;
-using Renvalin.Pages.Maui.UserMessages.Model;
-using Renvalin.Services.TimelineService.Application.Contracts.Requests;
-using Renvalin.Pages.Maui.Extensions;
-using Renvalin.Pages.Maui.SearchV2;
-using Renvalin.Blazor.Components.TargetedFeatures.Scope;
-using Renvalin.Blazor.Components.TargetedFeatures.Scope.Models;
-using Renvalin.Services.AnalyticsService.Shared;
-using Renvalin.AzureBlobStorage.Interfaces;
-using Renvalin.Pages.Maui.Subscription.SetupNewSubscriptionDrawer.Enums;
-using Renvalin.Pages.Maui.Dashboard;
-using Renvalin.Pages.Maui.ExcludeInSearch;
 
 namespace Renvalin.Pages.Maui.Feed
 {
     public partial class MainFeed : ComponentBase, IAsyncDisposable
     {
-        private ElementReference? swiperParentElementRef;
-        private bool showReport = false;
-        private bool showLikes = false;
-        private bool showComments = false;
-        private bool showGifters = false;
-        private Guid PostLikesId;
-        private Guid PostCommentsId;
-        private Guid giftProfileId;
-
-        private Guid reportPostId;
-        private Guid reportProfileId;
-
-        private bool promptShown = false;
-
         protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder)
         {
             __builder.OpenElement(0, "div");

@@ -8,23 +8,8 @@ using Microsoft.AspNetCore.Components.Routing;
 using Microsoft.Extensions.Logging;
 using Microsoft.JSInterop;
 using Renvalin.FanGateway.Contracts;
-using Renvalin.FanGateway.Contracts.Posts;
-using Renvalin.FanGateway.Contracts.Posts.Requests;
-using Renvalin.FanGateway.Contracts.Posts.Responses;
 using Renvalin.FanGateway.Contracts.Profile.Responses;
 using Renvalin.FanGateway.Contracts.Subscription.Responses;
-using Renvalin.FanGateway.Contracts.Timeline;
-using Renvalin.FanGateway.Contracts.TriggerActivity;
-using Renvalin.FanGateway.Contracts.TriggerActivity.Requests;
-using Renvalin.FanGateway.Contracts.TriggerActivity.Responses;
-using Renvalin.Infrastructure.Storage;
-using Renvalin.Pages.Maui.Chat.StateContainers;
-using Renvalin.Pages.Maui.ProfileComponents.Profile;
-using Renvalin.Pages.Maui.ProfileComponents.Profile.UploadContent;
-using Renvalin.Pages.Maui.WalletComponents.Exchange;
-using Renvalin.Pages.Maui.WalletComponents.Exchange.PointsExchange;
-using Renvalin.Pages.Maui.WalletComponents.Transactions;
-using Renvalin.Pages.Maui.WalletComponents.Wallet;
 using Renvalin.Services.ProfileService.Application.Contracts;
 using Renvalin.Services.TimelineService.Application.Contracts.Responses;
 using Renvalin.Services.WalletService.Application.Contracts.Requests;
@@ -32,18 +17,12 @@ using Renvalin.Services.WalletService.Application.Contracts.Responses;
 using Renvalin.Shared;
 using Renvalin.Shared.History;
 using Renvalin.Shared.Refresh;
-using Renvalin.WalletComponents.Contracts.Wallet.Requests;
-using Renvalin.WalletComponents.Contracts.Wallet.Responses;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
-using Wallet = Renvalin.Pages.Maui.WalletComponents.Wallet.Wallet;
-using WalletTransactionDto = Renvalin.Pages.Maui.ProfileComponents.Profile.WalletTransactionDto;
 
 namespace Renvalin.Pages.Maui.Feed;
 
-[Authorize]
-[Route("/main-feed")]
 public partial class MainFeed : ComponentBase, IAsyncDisposable
 {
     [CascadingParameter]
@@ -328,7 +307,7 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
         {
             logger.LogInformation("MAINFEED - LoadTimeline started");
 
-            var result = await fanAPI.GetTimelineAsync(postToViewId: postToViewId, excludeId: excludeId);
+            var result = await fanAPI.GetTimelineAsync(firstId: postToViewId, excludeId: excludeId);
 
             LastId = result.Result.LastPostId;
 
@@ -456,7 +435,7 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
         // throws in the messenger.
         if (!WeakReferenceMessenger.Default.IsRegistered<TriggerRefreshMessage>(this))
         {
-            WeakReferenceMessenger.Default.Register<TriggerRefreshMessage>(this, HandleRefreshTrigger);
+            WeakReferenceMessenger.Default.Register<TriggerRefreshMessage>(this, (r, m) => HandleRefreshTrigger(m));
         }
     }
 
@@ -634,30 +613,6 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
         }
 
         logger.LogInformation("MAINFEED - RefreshFeed finished");
-    }
-
-    private async void HandleRefreshTrigger(object recipient, TriggerRefreshMessage message)
-    {
-        // Refresh is held off during the reload so a second pull cannot start another one; it is
-        // turned back on even when no new posts were found.
-        refreshService.DisableRefresh();
-
-        if (mainFeedCache.MainSwiperIndex == 1 && PublicFeedHasNewPosts())
-        {
-            // The cache is reset before the reload so the new list is not appended to stale posts;
-            // the reload then restarts at index 0.
-            mainFeedCache.ResetFeeds();
-            currentIndex = 0;
-            await LoadTimeline();
-        }
-        else if (mainFeedCache.MainSwiperIndex == 2 && SubscriberFeedHasNewPosts())
-        {
-            mainFeedCache.ResetFeeds();
-            subscriberCurrentIndex = 0;
-            await LoadExclusiveTimeline();
-        }
-
-        refreshService.EnableRefresh();
     }
 
     /// <summary>

@@ -6,26 +6,6 @@ using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.Logging;
 using Microsoft.JSInterop;
-using Renvalin.Components.Services.Signalr;
-using Renvalin.Components.Services.UserProvider;
-using Renvalin.Manager.Maui.Contracts.Blog;
-using Renvalin.Manager.Maui.Contracts.Kyc.Responses;
-using Renvalin.Manager.Maui.Contracts.Ktor;
-using Renvalin.Manager.Maui.Contracts.MediaItem.Responses;
-using Renvalin.Manager.Maui.Contracts.Sparkles.Responses;
-using Renvalin.Manager.Maui.Contracts.UserWallet.Responses;
-using Renvalin.Manager.Maui.Contracts.Wallet.Enums;
-using Renvalin.Manager.Maui.State.Authentication;
-using Renvalin.Manager.Maui.State.Blog;
-using Renvalin.Manager.Maui.State.FirebaseMessaging;
-using Renvalin.Manager.Maui.State.Nft;
-using Renvalin.Manager.Maui.State.Refresh;
-using Renvalin.Manager.Maui.State.Signalr;
-using Renvalin.Pages.Maui.Video;
-using Renvalin.Services.ProfileService.Application.Contracts.Authentication.Responses;
-using Renvalin.Services.ProfileService.Application.Contracts.Segmentation.Requests;
-using Renvalin.Services.ProfileService.Application.Contracts.Segmentation.Responses;
-using Renvalin.Services.TimelineService.Application.Contracts.Enums;
 using Renvalin.Services.TimelineService.Application.Contracts.Responses;
 using Renvalin.Shared.Refresh;
 using SixLabors.ImageSharp.Processing;
@@ -72,7 +52,7 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
                 SuggestedPosts = new List<TimelinePostDto>();
                 StateHasChanged();
 
-                var result = await fanAPI.GetTimelineAsync(postToViewId: PostToViewId);
+                var result = await fanAPI.GetTimelineAsync(firstId: PostToViewId);
 
                 LastId = result.Result.LastPostId;
                 // Posts with no contents are dropped before caching, so the cache and the screen
@@ -180,44 +160,6 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
         finally
         {
             refreshService.FinishRefresh();
-        }
-    }
-
-    /// <summary>
-    /// Loads the subscriber feed and caches it along with its last id and fetch marker. Errors,
-    /// including an empty list at ^1, are only logged.
-    /// </summary>
-    private async ValueTask LoadExclusiveTimeline()
-    {
-        logger.LogInformation("MAINFEED - LoadExclusiveTimeline started");
-
-        try
-        {
-            var result = await fanAPI.GetExclusiveTimelineAsync();
-            SubscriberLastId = result?.Result?.LastPostId;
-            ForYouPosts = result?.Result?.Posts?.ToList();
-            mainFeedCache.SetForYouPosts(ForYouPosts);
-            mainFeedCache.SubscriberLastId = SubscriberLastId;
-
-            var forYouPostPost = ForYouPosts[^1];
-            mainFeedCache.SetCachedForYouPost(userProvider.ProfileId, forYouPostPost);
-
-            if (ForYouPosts.Count >= 11)
-            {
-                SubscriberPostIdToFetch = ForYouPosts[^10].Id;
-                mainFeedCache.SubscriberPostIdToFetch = SubscriberPostIdToFetch;
-            }
-
-            // Flags the second swiper for update on the next render, which StateHasChanged then
-            // starts.
-            updateswiperSecondElementRef = true;
-            StateHasChanged();
-            logger.LogInformation("MAINFEED - LoadExclusiveTimeline finished");
-        }
-        catch (Exception ex)
-        {
-            logger.LogInformation("MAINFEED - LoadExclusiveTimeline exception");
-            logger.LogInformation(ex.Message);
         }
     }
 }

@@ -1,55 +1,20 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.JSInterop;
-using PostService.Application.Contracts.Categories;
-using PostService.Application.Contracts.Posts;
-using ProfileService.Application.Contracts.Profiles;
-using ProfileService.Application.Contracts.Profiles.GetFanFollowingList;
-using ProfileService.Application.Contracts.Profiles.GetFollowingList;
-using SettingsService.Application.Contracts.Features;
-using SettingsService.Domain.Shared.Features;
 using System.Text.Json;
-using Renvalin.ApiClients.PostService.Flowing;
-using Renvalin.ApiClients.PostService.Gifting;
-using Renvalin.ApiClients.PostService.Liking;
-using Renvalin.ApiClients.PostService.Likings;
-using Renvalin.ApiClients.PostService.Posts;
-using Renvalin.ApiClients.PostService.Purchases.Calculation;
-using Renvalin.ApiClients.PostService.Purchases.DummyPrompt;
-using Renvalin.ApiClients.PostService.Purchases.SelectedPayment;
-using Renvalin.ApiClients.PostService.Purchases.Summary;
-using Renvalin.ApiClients.SettingsService.Features;
-using Renvalin.ApiClients.TimelineService.TimelineItem;
 using Renvalin.Components.BottomMenu;
 using Renvalin.Components.CentralPrompt;
-using Renvalin.Domain.Shared.Constants;
 using Renvalin.Pages.Maui.Post;
-using Renvalin.Shared.Wrappers;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.Extensions.Options;
-using Renvalin.ApiClients.ProfileService.Profiles;
-using Renvalin.Configs;
-using Renvalin.Core.Extensions;
-using Renvalin.Core.Settings;
-using Renvalin.Domain.Shared.Constants.FanFollowing;
-using Renvalin.Pages.Maui.Account;
-using Renvalin.Pages.Maui.AccountBalance;
-using Renvalin.Pages.Maui.Auth.RemoteLogin;
 using Renvalin.Pages.Maui.Creator;
 using Renvalin.Pages.Maui.GiftingDrawer;
 using Renvalin.Pages.Maui.Notifications;
 using Renvalin.Pages.Maui.Report;
 using Renvalin.Pages.Maui.Subscription;
 using Renvalin.Pages.Maui.UserMessages;
-using Renvalin.ViewModels;
 using Blazorise;
-using Renvalin.ApiClients.PostService.Stripes;
-using Renvalin.Shared.Constants;
-using Renvalin.Shared.Interfaces;
-using Renvalin.Services.Blobs;
-using Renvalin.Services.Purchases.Summary;
 using Plugin.InAppBilling;
-using Message = UserMessagesService.Application.Contracts.UserMessages.Dtos.Message;
 
 namespace Renvalin.Pages.Maui.Feed;
 
@@ -127,7 +92,7 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
 
     bool promptShown;
     bool showProfile;
-    Profile? profileRef;
+    Creator.Profile? profileRef;
     SubscriptionDrawer? subscriptionRef;
     bool showSubscription;
     bool showProfilePicture;
@@ -135,9 +100,9 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
     PostPurchaseDrawer? postPurchaseRef;
     private double headerTopPadding;
 
-    CentralPrompt.CentralPrompt? centralPrompt;
-    CentralPrompt.CentralPrompt? centralPromptSubscriptionInfo;
-    CentralPrompt.CentralPrompt? logoutCentralPrompt;
+    Components.CentralPrompt.CentralPrompt? centralPrompt;
+    Components.CentralPrompt.CentralPrompt? centralPromptSubscriptionInfo;
+    Components.CentralPrompt.CentralPrompt? logoutCentralPrompt;
 
     private BottomMenu? bottomMenu;
 
@@ -163,16 +128,16 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
     /// </summary>
     Guid? SubscriberLastId;
 
-    Report? reportRef;
+    Report.Report? reportRef;
     bool showReport;
 
     private Guid reportPostId;
     private Guid reportProfileId;
     private FeedType? reportSource;
 
-    Notifications? notificationsRef;
+    Notifications.Notifications? notificationsRef;
     bool showNotification;
-    GiftingDrawer? giftingDrawerRef;
+    GiftingDrawer.GiftingDrawer? giftingDrawerRef;
     private Gifts? giftsRef;
     bool showGifters;
     private int NumberOfGiftsDisplay;

@@ -478,7 +478,7 @@ namespace Renvalin.Pages.Maui.MyProfile
 
             builder.OpenElement(0, "div");
             builder.AddAttribute(1, "class", "buttons-container");
-            if (item.Status == FollowStatus.UNFOLLOWED)
+            if (item.Status == FollowStatus.NotFollowing)
             {
                 builder.OpenElement(2, "button");
                 builder.AddAttribute(3, "class", "btn btn-primary fs-13");
@@ -487,11 +487,11 @@ namespace Renvalin.Pages.Maui.MyProfile
                 builder.AddContent(6, (string)Localizer["ProfileMetricsList.FollowButton"]);
                 builder.CloseElement();
             }
-            else if (item.Status == FollowStatus.REQUESTED)
+            else if (item.Status == FollowStatus.Requested)
             {
                 builder.AddMarkupContent(7, "<div class=\"fs-13 fw-600\">Requested</div>");
             }
-            else if (item.Status == FollowStatus.FOLLOWED)
+            else if (item.Status == FollowStatus.Following)
             {
                 builder.OpenElement(8, "button");
                 builder.AddAttribute(9, "class", "btn btn-gray fs-13");
@@ -1220,13 +1220,13 @@ namespace Renvalin.Pages.Maui.MyProfile
 
                 if (peopleIfollow != null)
                 {
-                    if (peopleIfollow.Status == FollowStatus.UNFOLLOWED)
+                    if (peopleIfollow.Status == FollowStatus.NotFollowing)
                     {
-                        peopleIfollow.Status = FollowStatus.FOLLOWED;
+                        peopleIfollow.Status = FollowStatus.Following;
                     }
                     else
                     {
-                        peopleIfollow.Status = FollowStatus.UNFOLLOWED;
+                        peopleIfollow.Status = FollowStatus.NotFollowing;
                     }
                 }
 
@@ -1234,13 +1234,13 @@ namespace Renvalin.Pages.Maui.MyProfile
 
                 if (peopleFollowMe != null)
                 {
-                    if (peopleFollowMe.Status == FollowStatus.UNFOLLOWED)
+                    if (peopleFollowMe.Status == FollowStatus.NotFollowing)
                     {
-                        peopleFollowMe.Status = FollowStatus.FOLLOWED;
+                        peopleFollowMe.Status = FollowStatus.Following;
                     }
                     else
                     {
-                        peopleFollowMe.Status = FollowStatus.UNFOLLOWED;
+                        peopleFollowMe.Status = FollowStatus.NotFollowing;
                     }
                 }
 

@@ -56,7 +56,7 @@ public partial class Notifications
 
 	public void InitializeStatusAndNavBars()
 	{
-		WeakReferenceMessenger.Default.Send(new UpdateStatusBarMessage(new Shared.StatusBarUpdate
+		WeakReferenceMessenger.Default.Send(new UpdateStatusBarMessage(new StatusBarUpdate
 		{
 			StatusBarColor = StatusBarColorUpdate.TransparentWithBlackGlyphs,
 			StatusBarStyle = StatusBarStyleUpdate.ShowWithSafeAreaMargins,

@@ -42,7 +42,7 @@ namespace Renvalin.Pages.Maui.Post
         [Parameter]
         public EventCallback<(Guid ProfileId, string Username)> OnMute { get; set; }
         [Parameter]
-        public EventCallback<(Guid CommentId, bool isReply, Guid? ParentCommentId)> OnDeleteComment { get; set; }
+        public EventCallback<(Guid CommentId, bool IsReply, Guid? ParentCommentId)> OnDeleteComment { get; set; }
         [Parameter]
         public EventCallback OnCommentAdded { get; set; }
         [Parameter]
@@ -600,7 +600,7 @@ namespace Renvalin.Pages.Maui.Post
         /// </summary>
         private bool CheckProfileStatus()
         {
-            if (userProvider.ProfileStatus == ProfileStatus.AccountLocked)
+            if (userProvider.ProfileStatus == ProfileStatus.Locked)
             {
                 WeakReferenceMessenger.Default.Send(new ShowAlertMessage(new AlertObject { AlertMessage = Localizer["Alert.CommentAccountLocked"], IconToShow = Icon.Error }));
                 return false;

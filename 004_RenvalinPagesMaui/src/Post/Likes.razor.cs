@@ -174,7 +174,7 @@ CultureInfo.DefaultThreadCurrentUICulture?.Name.StartsWith("ar") == true ? "rtl"
                     builder.OpenElement(56, "div");
                     builder.AddAttribute(57, "class", "buttons-container");
                     builder.AddAttribute(58, CssScope);
-                    if (item.FollowStatus == FollowStatus.NotFollowed)
+                    if (item.FollowStatus == FollowStatus.NotFollowing)
                     {
                         builder.OpenElement(59, "button");
                         builder.AddAttribute(60, "class", "btn btn-primary fs-13");
@@ -186,7 +186,7 @@ CultureInfo.DefaultThreadCurrentUICulture?.Name.StartsWith("ar") == true ? "rtl"
                         builder.AddContent(64, Localizer["Likes.Follow"].Value);
                         builder.CloseElement();
                     }
-                    else if (item.FollowStatus == FollowStatus.Pending)
+                    else if (item.FollowStatus == FollowStatus.Requested)
                     {
                         builder.OpenElement(65, "div");
                         builder.AddAttribute(66, "class", "fs-13 fw-600");
@@ -194,7 +194,7 @@ CultureInfo.DefaultThreadCurrentUICulture?.Name.StartsWith("ar") == true ? "rtl"
                         builder.AddContent(68, Localizer["Likes.Requested"].Value);
                         builder.CloseElement();
                     }
-                    else if (item.FollowStatus == FollowStatus.Accepted)
+                    else if (item.FollowStatus == FollowStatus.Following)
                     {
                         builder.OpenElement(69, "button");
                         builder.AddAttribute(70, "class", "btn btn-gray fs-13");
@@ -354,13 +354,13 @@ CultureInfo.DefaultThreadCurrentUICulture?.Name.StartsWith("ar") == true ? "rtl"
         var LikeItem = LikeList.Where(a => a.ProfileId == ProfileIdToFollow).FirstOrDefault();
         // This is a local two-way toggle. NotFollowed becomes Accepted and any other status
         // becomes NotFollowed, independent of what the API call returned.
-        if (LikeItem.FollowStatus == FollowStatus.NotFollowed)
+        if (LikeItem.FollowStatus == FollowStatus.NotFollowing)
         {
-            LikeItem.FollowStatus = FollowStatus.Accepted;
+            LikeItem.FollowStatus = FollowStatus.Following;
         }
         else
         {
-            LikeItem.FollowStatus = FollowStatus.NotFollowed;
+            LikeItem.FollowStatus = FollowStatus.NotFollowing;
         }
         StateHasChanged();
 

@@ -252,13 +252,13 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
     public EventCallback<bool> Back { get; set; }
 
     [Parameter]
-    public EventCallback<(Guid PostId, string Caption, string Hashtags, int? PriceInMilz, int? PriceInMilzForSubscribers)> OnCaptionChanged { get; set; }
+    public EventCallback<(Guid PostId, string Caption, string Hashtags, int? Price, int? ForSubscribers)> OnCaptionChanged { get; set; }
 
     [Parameter]
-    public EventCallback<(Guid episodeId, int numberOfLikes)> OnViewLikes { get; set; }
+    public EventCallback<(Guid PostId, int NumberOfLikes)> OnViewLikes { get; set; }
 
     [Parameter]
-    public EventCallback<(Guid episodeId, int numberOfComments, string Username, string ProfilePicture)> OnViewComments { get; set; }
+    public EventCallback<(Guid PostId, int NumberOfComments, string Username, string ProfilePicture)> OnViewComments { get; set; }
 
     [Parameter]
     public EventCallback OnViewProfile { get; set; }
@@ -267,7 +267,7 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
     public EventCallback<(Guid profileId, string Username, string ProfilePicture)> OnViewSubscription { get; set; }
 
     [Parameter]
-    public EventCallback<(Guid episodeId, Guid profileId, string ProfileName, int milz, bool is24Hours)> OnViewPurchase { get; set; }
+    public EventCallback<(Guid PostId, Guid ContentId, string ProfilePicture, int PriceInMilz, bool Is24Hours)> OnViewPurchase { get; set; }
 
     [Parameter]
     public EventCallback<bool> IsScrollEnabled { get; set; }
@@ -276,10 +276,10 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
     public EventCallback<(Guid PostId, Guid ProfileId)> OnReport { get; set; }
 
     [Parameter]
-    public EventCallback<(Guid profileId, bool isFollowed)> OnFollowerUser { get; set; }
+    public EventCallback<(Guid ProfileId, bool NewIsFollowing)> OnFollowerUser { get; set; }
 
     [Parameter]
-    public EventCallback<(Guid EpisodeId, Guid ProfileId, string ProfileName, int NumberOfGifts)> OnViewGifting { get; set; }
+    public EventCallback<(Guid PostId, Guid ProfileId, string Username, int NumberOfGifts)> OnViewGifting { get; set; }
 
     [Parameter]
     public EventCallback OnViewNotifications { get; set; }
@@ -293,7 +293,7 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
     private string componentKey => ContentId.ToString() + IsLocked.ToString() + AutoPlay.ToString();
 
     [Parameter]
-    public EventCallback<(Guid episodeId, bool IsLiked)> OnLikeUnlike { get; set; }
+    public EventCallback<(Guid PostId, bool newIsLiked)> OnLikeUnlike { get; set; }
 
     [Parameter]
     public Guid PostId { get; set; }
@@ -3288,5 +3288,9 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
         BackAndEditButtons = 4,
         ReportAndNotificationRight = 5,
         ReportAndNotificationSpaced = 6,
+        // Combined with | by PostList, so each is a bit of its own.
+        LikeAndComments = 8,
+        Gift = 16,
+        Sub = 32,
     }
 }

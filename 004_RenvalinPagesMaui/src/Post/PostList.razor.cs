@@ -1,7 +1,6 @@
 namespace Renvalin.Pages.Maui.Post
 {
     using Renvalin.Domain.Shared.Base;
-    using Renvalin.Pages.Maui.Download;
     using Renvalin.Post.Shared;
     using Renvalin.Services.PostService.Application.Contracts.Responses;
     using Microsoft.AspNetCore.Components;
@@ -14,12 +13,9 @@ namespace Renvalin.Pages.Maui.Post
     using Renvalin.Shared.Resources;
     using System.Numerics;
     using Renvalin.Components.CentralPrompt;
-    using Renvalin.Shared.Subscription;
-    using Renvalin.Pages.Maui.User_Profile;
     using Renvalin.Services.ProfileService.Application.Contracts.Responses;
     using Renvalin.Pages.Maui.Report;
     using Renvalin.Shared.Posts;
-    using Common.Shared.Post;
     using Renvalin.Shared;
     using Renvalin.Shared.History;
     using Renvalin.Shared.UserState;

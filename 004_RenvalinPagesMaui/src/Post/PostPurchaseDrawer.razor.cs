@@ -85,7 +85,7 @@ public class PostPurchaseDrawer : ComponentBase, IAsyncDisposable
     /// request.
     /// </summary>
     [Parameter]
-    public EventCallback<(Guid postId, int mainFeedSource, string videoContentId)> OnContentPurchased { get; set; }
+    public EventCallback<(Guid PostId, int FeedSource, string ContentUrl)> OnContentPurchased { get; set; }
     #endregion
 
     private decimal BalanceInMilz = 0;

@@ -56,29 +56,29 @@ public partial class PostView : ComponentBase, IBranchUrlInterface, IAsyncDispos
     [Parameter]
     public EventCallback<bool> Back { get; set; }
     [Parameter]
-    public EventCallback<(Guid viewModelPostId, string description, string hashtags, int? amount, int? amount0)> OnCaptionChanged { get; set; }
+    public EventCallback<(Guid PostId, string Caption, string Hashtags, int? Price, int? ForSubscribers)> OnCaptionChanged { get; set; }
     [Parameter]
-    public EventCallback<(Guid viewModelPostId, int numberOfLikes)> OnViewLikes { get; set; }
+    public EventCallback<(Guid PostId, int NumberOfLikes)> OnViewLikes { get; set; }
     [Parameter]
-    public EventCallback<(Guid viewModelPostId, int numberOfComments, string username, string profilePicture)> OnViewComments { get; set; }
+    public EventCallback<(Guid PostId, int NumberOfComments, string Username, string ProfilePicture)> OnViewComments { get; set; }
     [Parameter]
     public EventCallback OnViewProfile { get; set; }
     [Parameter]
     public EventCallback<(Guid profileId, string username, string profilePicture)> OnViewSubscription { get; set; }
     [Parameter]
-    public EventCallback<(Guid viewModelPostId, Guid profileId, string profilePicture, int priceInMilz, bool is24Hours)> OnViewPurchase { get; set; }
+    public EventCallback<(Guid PostId, Guid ContentId, string ProfilePicture, int PriceInMilz, bool Is24Hours)> OnViewPurchase { get; set; }
     [Parameter]
     public EventCallback<bool> IsScrollEnabled { get; set; }
     [Parameter]
-    public EventCallback<(Guid viewmodelpostid, Guid profileId)> OnReport { get; set; }
+    public EventCallback<(Guid PostId, Guid ProfileId)> OnReport { get; set; }
     [Parameter]
-    public EventCallback<(Guid profileId, bool isFollowing)> OnFollowerUser { get; set; }
+    public EventCallback<(Guid ProfileId, bool NewIsFollowing)> OnFollowerUser { get; set; }
     [Parameter]
-    public EventCallback<(Guid viewModelPostId,Guid profileId, string profilePicture, int numberOfGifts)> OnViewGifting { get; set; }
+    public EventCallback<(Guid PostId, Guid ProfileId, string Username, int NumberOfGifts)> OnViewGifting { get; set; }
     [Parameter]
     public EventCallback OnViewNotifications { get; set; }
     [Parameter]
-    public EventCallback<(Guid viewModelPostId, bool isLiked)> OnLikeUnlike { get; set; }
+    public EventCallback<(Guid PostId, bool newIsLiked)> OnLikeUnlike { get; set; }
 
     /// <summary>
     /// The key includes the locked state, so unlocking a video recreates the player with looping on
@@ -1320,6 +1320,10 @@ public partial class PostView : ComponentBase, IBranchUrlInterface, IAsyncDispos
         BackButton,
         BackAndEditButtons,
         ReportAndNotificationRight,
-        ReportAndNotificationSpaced
+        ReportAndNotificationSpaced,
+        // Combined with | by PostList, so each is a bit of its own.
+        LikeAndComments = 8,
+        Gift = 16,
+        Sub = 32
     }
 }

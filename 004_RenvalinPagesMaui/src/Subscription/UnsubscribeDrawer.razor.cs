@@ -99,7 +99,7 @@ public partial class UnsubscribeDrawer
     {
         try
         {
-            APIServiceResponse<Services.SubscriptionsService.Application.Contracts.Responses.ChannelInfoModel> response =
+            APIServiceResponse<Renvalin.Services.SubscriptionsService.Application.Contracts.Responses.ChannelInfoModel> response =
                 await fanAPI.GetChannelInfoAsync(this.ProfileId);
 
             if (response.IsSuccess)

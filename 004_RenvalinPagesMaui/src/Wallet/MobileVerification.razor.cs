@@ -10,6 +10,7 @@ using Microsoft.Extensions.Localization;
 using Microsoft.Extensions.Logging;
 using Microsoft.JSInterop;
 using Renvalin.Components;
+using Alert = Renvalin.Components.Alert;
 using Renvalin.Domain.Shared.APIService;
 using Renvalin.FanGateway.Contracts;
 using Renvalin.FanGateway.Contracts.User.Requests;

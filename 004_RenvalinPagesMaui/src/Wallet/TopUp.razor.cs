@@ -1,8 +1,6 @@
 using Renvalin.FanGateway.Contracts;
 using Renvalin.FanGateway.Contracts.Enums;
 using Renvalin.FanGateway.Contracts.Settings.Responses;
-using Renvalin.FanGateway.Contracts.Support.Requests;
-using Renvalin.FanGateway.Contracts.Support.Responses;
 using Renvalin.FanGateway.Contracts.Wallet.Requests;
 using Renvalin.FanGateway.Contracts.Wallet.Responses;
 using Renvalin.FanGateway.Contracts.Wallet.Requests;
@@ -14,17 +12,15 @@ using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
 using Renvalin.Shared.Resources;
 using CommunityToolkit.Mvvm.Messaging;
-using Renvalin.Shared.Enums;
 using Microsoft.Extensions.Logging;
 using Plugin.InAppBilling;
 using Microsoft.AspNetCore.Components.Forms;
 using Renvalin.Services.SettingsService.Application.Contracts.Country.Responses;
 using Renvalin.Pages.Maui.Profile;
 using System.Threading.Tasks;
-using Renvalin.Pages.Maui.Support;
 using static Plugin.InAppBilling.CrossInAppBilling;
 using System.Linq;
-using Renvalin.Domain.Shared.SharedConsts;
+using static Renvalin.Domain.Shared.SharedConsts;
 
 namespace Renvalin.Pages.Maui.Wallet;
 
