@@ -51,6 +51,7 @@ public static class AppServices
         services.AddScoped<IDeviceStatusBarService, BrowserStatusBarService>();
         services.AddScoped<IRefreshService, BrowserRefreshService>();
         services.AddScoped<IShareService, BrowserShareService>();
+        services.AddScoped<IMediaService, BrowserMediaService>();
         services.AddScoped<IVibrateService, BrowserVibrateService>();
         services.AddScoped<IPermissionService, BrowserPermissionService>();
         services.AddScoped<ITransferService, BrowserTransferService>();
