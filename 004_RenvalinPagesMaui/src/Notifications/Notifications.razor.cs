@@ -81,6 +81,7 @@ public partial class Notifications
 			}
 			// Cleared on an unsuccessful response too, so the empty message can show.
 			Loading = false;
+			await InvokeAsync(StateHasChanged);
 		}		
 		catch (Exception ex)
 		{
