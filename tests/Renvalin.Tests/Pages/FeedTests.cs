@@ -1,0 +1,150 @@
+using Bunit;
+using FanGateway;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
+using Renvalin.Pages.Maui;
+using Renvalin.Pages.Maui.Feed;
+using Renvalin.Pages.Maui.Notifications;
+using Renvalin.Pages.Maui.Post;
+using Renvalin.Shared.Resources;
+
+namespace Renvalin.Tests.Pages;
+
+/// <summary>
+/// The signed-in fan's main feed: the followed creator's posts and what each post offers.
+/// </summary>
+public class FeedTests : PageTest
+{
+    private const string PayPerView = "Backstage: the full rehearsal set", Free = "On tour, stop 12";
+
+    private Account Creator => App.State.FindAccount("creator@example.test", "creator-pass-1");
+
+    private string Text(string key) => Service<IStringLocalizer<Texts>>()[key].Value;
+
+    private async Task<IRenderedComponent<MainFeed>> FeedAsync()
+    {
+        await SignInAsync();
+        await LoadSettingsAsync();
+        var feed = Context.Render<MainFeed>();
+        feed.WaitForAssertion(() => Assert.Equal(12, PublicSlides(feed)));
+        return feed;
+    }
+
+    /// <summary>The slides of the public feed, one per post loaded.</summary>
+    private static int PublicSlides(IRenderedComponent<MainFeed> feed) => feed.FindAll(".swiper-wrapper.bg-contrast")[0].Children.Length;
+
+    private static IRenderedComponent<VotingPostView> Post(IRenderedComponent<MainFeed> feed, string description) =>
+        feed.FindComponents<VotingPostView>().First(x => x.Instance.Description == description);
+
+    /// <summary>The post's like, comments, share and gift buttons, in that order.</summary>
+    private static AngleSharp.Dom.IElement Button(IRenderedComponent<MainFeed> feed, string description, int index) =>
+        Post(feed, description).FindAll(".post-interaction")[index];
+
+    private static void Click(IRenderedComponent<MainFeed> feed, string text) =>
+        feed.FindAll("button").Single(x => x.TextContent.Trim() == text).Click();
+
+    [Fact]
+    public async Task FeedShowsTheFollowedCreatorsPostsAndPagesOn()
+    {
+        var feed = await FeedAsync();
+        Assert.True(Post(feed, PayPerView).Instance.IsLocked);
+        Assert.False(Post(feed, "Subscribers only: a song in progress").Instance.IsLocked);
+
+        // The post ten from the end of the page asks for the next page.
+        await feed.InvokeAsync(() => feed.Instance.SetCurrentIndex(2));
+
+        feed.WaitForAssertion(() => Assert.Equal(13, PublicSlides(feed)));
+    }
+
+    [Fact]
+    public async Task LikeAndCommentCountOnThePostAndReachTheCreatorsNotifications()
+    {
+        var feed = await FeedAsync();
+
+        Button(feed, Free, 0).QuerySelector("div").Click();
+        Button(feed, Free, 1).Click();
+        feed.WaitForElement("#commentInput").Input("Great show!");
+        feed.Find(".comment-input form").Submit();
+
+        feed.WaitForAssertion(() => Assert.Equal((1, 1), (Post(feed, Free).Instance.NumberOfLikes, Post(feed, Free).Instance.NumberOfComments)));
+        App.Email = "creator@example.test";
+        App.Password = "creator-pass-1";
+        await using var creator = new BunitContext();
+        creator.JSInterop.Mode = JSRuntimeMode.Loose;
+        App.AddServices(creator.Services);
+        await creator.Services.GetRequiredService<MyAuthStateProvider>().LogInAsync();
+        var notifications = creator.Render<Notifications>();
+        notifications.WaitForAssertion(() => Assert.Equal(
+            new[] { "lena.fan commented: Great show!", "lena.fan liked your post." },
+            notifications.FindAll(".notification-row p").Select(x => string.Join(" ", x.TextContent.Split(default(char[]), StringSplitOptions.RemoveEmptyEntries)[..^1]))));
+    }
+
+    [Fact]
+    public async Task AnEmptyCommentIsNotSent()
+    {
+        var feed = await FeedAsync();
+        Button(feed, Free, 1).Click();
+
+        feed.WaitForElement("#commentInput").Input("   ");
+        feed.Find(".comment-input form").Submit();
+
+        Assert.Empty(feed.FindAll(".send-icon"));
+        Assert.Empty(App.State.Comments);
+        Assert.Equal(0, Post(feed, Free).Instance.NumberOfComments);
+    }
+
+    [Fact]
+    public async Task GiftMovesMilzFromTheFanToTheCreator()
+    {
+        var feed = await FeedAsync();
+        Button(feed, Free, 3).Click();
+        feed.WaitForAssertion(() => Assert.NotEmpty(feed.FindAll(".send-chip")));
+
+        feed.FindAll(".borderd")[1].Click();
+        Click(feed, Text("Wallet.Send"));
+
+        feed.WaitForAssertion(() => Assert.Equal(1, Post(feed, Free).Instance.NumberOfGifts), TimeSpan.FromSeconds(10));
+        Assert.Equal((450m, 50m), (Fan.Balance, Creator.Balance));
+    }
+
+    [Fact]
+    public async Task PayPerViewPostOpensOnceBoughtAtTheSubscribersPrice()
+    {
+        var feed = await FeedAsync();
+        Post(feed, PayPerView).Find(".purchase-button").Click();
+        feed.WaitForAssertion(() => Click(feed, Text("PostPurchase.PurchaseButton")));
+
+        feed.WaitForAssertion(() => Assert.False(Post(feed, PayPerView).Instance.IsLocked), TimeSpan.FromSeconds(5));
+        Assert.Equal((470m, 30m), (Fan.Balance, Creator.Balance));
+        Assert.EndsWith("SliderIntro02.png", Post(feed, PayPerView).Instance.ContentURL);
+    }
+
+    [Fact]
+    public async Task AShortBalanceIsOfferedATopUpInsteadOfAGiftOrAPurchase()
+    {
+        Fan.Balance = 20;
+        var feed = await FeedAsync();
+
+        Button(feed, Free, 3).Click();
+        feed.WaitForAssertion(() => feed.FindAll(".borderd")[1].Click());
+        Assert.Empty(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("Wallet.Send")));
+        Post(feed, PayPerView).Find(".purchase-button").Click();
+        feed.WaitForAssertion(() => Assert.Single(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("PostPurchase.TopUpWalletButton"))));
+
+        Assert.Empty(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("PostPurchase.PurchaseButton")));
+        Assert.Equal((20m, 0m), (Fan.Balance, Creator.Balance));
+    }
+
+    [Fact]
+    public async Task AFeedLinkOpensTheFeedAtThePostItNames()
+    {
+        await SignInAsync();
+        await LoadSettingsAsync();
+        Navigation.NavigateTo("/main-feed?PostToViewId=0b1e7d20-0100-4c00-8000-000000000105");
+
+        var feed = Context.Render<MainFeed>();
+
+        feed.WaitForAssertion(() => Assert.Equal("On tour, stop 8", feed.FindComponents<VotingPostView>().First(x => x.Instance.AutoPlay).Instance.Description));
+        Assert.Equal("/main-feed", Location);
+    }
+}
