@@ -104,7 +104,7 @@ public class FeedTests : PageTest
         Click(feed, Text("Wallet.Send"));
 
         feed.WaitForAssertion(() => Assert.Equal(1, Post(feed, Free).Instance.NumberOfGifts), TimeSpan.FromSeconds(10));
-        Assert.Equal((450m, 50m), (Fan.Balance, Creator.Balance));
+        Assert.Equal((450m, 2050m), (Fan.Balance, Creator.Balance));
     }
 
     [Fact]
@@ -115,7 +115,7 @@ public class FeedTests : PageTest
         feed.WaitForAssertion(() => Click(feed, Text("PostPurchase.PurchaseButton")));
 
         feed.WaitForAssertion(() => Assert.False(Post(feed, PayPerView).Instance.IsLocked), TimeSpan.FromSeconds(5));
-        Assert.Equal((470m, 30m), (Fan.Balance, Creator.Balance));
+        Assert.Equal((470m, 2030m), (Fan.Balance, Creator.Balance));
         Assert.EndsWith("SliderIntro02.png", Post(feed, PayPerView).Instance.ContentURL);
     }
 
@@ -132,7 +132,7 @@ public class FeedTests : PageTest
         feed.WaitForAssertion(() => Assert.Single(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("PostPurchase.TopUpWalletButton"))));
 
         Assert.Empty(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("PostPurchase.PurchaseButton")));
-        Assert.Equal((20m, 0m), (Fan.Balance, Creator.Balance));
+        Assert.Equal((20m, 2000m), (Fan.Balance, Creator.Balance));
     }
 
     [Fact]
