@@ -77,8 +77,15 @@ public partial class MyWallet : ComponentBase
 
     private async Task SearchRecipients()
     {
-        var response = await fanAPI.SearchProfilesAsync(new SearchProfilesInputDto { Term = searchTerm, StartIndex = 0, NumberOfRecords = 20 });
-        recipients = response.IsSuccess ? response.Result.Items.Where(x => x.Id != userProvider.ProfileId).ToList() : new();
+        try
+        {
+            var response = await fanAPI.SearchProfilesAsync(new SearchProfilesInputDto { Term = searchTerm, StartIndex = 0, NumberOfRecords = 20 });
+            recipients = response.IsSuccess ? response.Result.Items.Where(x => x.Id != userProvider.ProfileId).ToList() : new();
+        }
+        catch (Exception)
+        {
+            recipients = new();
+        }
     }
 
     private void SendTo(SearchProfileDto recipient)
