@@ -380,6 +380,9 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
                 var lastPost = ForYouPosts[ForYouPosts.Count - 1];
                 mainFeedCache.SetCachedForYouPost(userProvider.ProfileId, lastPost);
 
+                // As after the public timeline, the exclusive swiper is told about its new slides
+                // on the next render.
+                updateswiperSecondElementRef = true;
                 StateHasChanged();
             }
             catch (Exception ex)
