@@ -171,22 +171,23 @@ public partial class Profile : ComponentBase, IDisposable
     private ContentCreatorProfileDto profileDetails;
     private UpdateCreatorProfileDto updateProfileDto;
     private ChannelInfoModel channelInfo;
-    private List<ExternalLinkModel> Links;
+    private List<ExternalLinkModel> Links = new();
     private List<UserConnectionDetailDto> creators;
 
     /// <summary>
-    /// Each post list as loaded, and the same list narrowed by its filter for display.
+    /// Each post list as loaded, and the same list narrowed by its filter for display; empty
+    /// until the profile has loaded, as the page renders them before.
     /// </summary>
-    private List<PostDto> posts;
-    private List<PostDto> exclusivePosts;
-    private List<PostDto> payToViewPosts;
-    private List<PostDto> subscribedPosts;
-    private List<PostDto> purchasedPosts;
-    private List<PostDto> postsToDisplay;
-    private List<PostDto> exclusivePostsToDisplay;
-    private List<PostDto> payToViewPostsToDisplay;
-    private List<PostDto> subscribedPostsToDisplay;
-    private List<PostDto> purchasedPostsToDisplay;
+    private List<PostDto> posts = new();
+    private List<PostDto> exclusivePosts = new();
+    private List<PostDto> payToViewPosts = new();
+    private List<PostDto> subscribedPosts = new();
+    private List<PostDto> purchasedPosts = new();
+    private List<PostDto> postsToDisplay = new();
+    private List<PostDto> exclusivePostsToDisplay = new();
+    private List<PostDto> payToViewPostsToDisplay = new();
+    private List<PostDto> subscribedPostsToDisplay = new();
+    private List<PostDto> purchasedPostsToDisplay = new();
 
     /// <summary>
     /// Parallel lists of the menus and prompts: index i of each describes the same entry.
