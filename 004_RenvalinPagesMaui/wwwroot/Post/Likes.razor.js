@@ -1,0 +1,4 @@
+// Measures a drawer, by its id.
+export function getElementHeight(id) {
+    return document.getElementById(id)?.offsetHeight ?? 0;
+}

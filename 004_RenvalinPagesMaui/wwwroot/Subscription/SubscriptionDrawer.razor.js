@@ -1,0 +1,14 @@
+// Opens and closes the subscription drawer and tells the component when it has been hidden.
+const drawer = () => bootstrap.Offcanvas.getOrCreateInstance(document.getElementById("offCanvasSubscription"));
+
+export function initializeCloseEvent(closeButton, dotNetHelper) {
+    document.getElementById("offCanvasSubscription").addEventListener("hidden.bs.offcanvas", () => dotNetHelper.invokeMethodAsync("OffcanvasHidden"));
+}
+
+export function showOffCanvas() {
+    drawer().show();
+}
+
+export function closeOffCanvas() {
+    drawer().hide();
+}
