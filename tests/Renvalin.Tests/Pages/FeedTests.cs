@@ -6,6 +6,7 @@ using Renvalin.Pages.Maui;
 using Renvalin.Pages.Maui.Feed;
 using Renvalin.Pages.Maui.Notifications;
 using Renvalin.Pages.Maui.Post;
+using Renvalin.Pages.Maui.Report;
 using Renvalin.Shared.Resources;
 
 namespace Renvalin.Tests.Pages;
@@ -146,5 +147,30 @@ public class FeedTests : PageTest
 
         feed.WaitForAssertion(() => Assert.Equal("On tour, stop 8", feed.FindComponents<VotingPostView>().First(x => x.Instance.AutoPlay).Instance.Description));
         Assert.Equal("/main-feed", Location);
+    }
+
+    [Fact]
+    public async Task AReportedPostLeavesTheFeed()
+    {
+        var feed = await FeedAsync();
+        Post(feed, Free).Find("img[alt=megaphone]").Click();
+
+        var report = feed.FindComponent<Report>();
+        report.WaitForAssertion(() => report.FindAll("input[type=radio]")[0].Change(true));
+        report.Find(".button-container button").Click();
+
+        feed.WaitForAssertion(() => Assert.Equal(11, PublicSlides(feed)));
+        Assert.Equal(Guid.Parse("0b1e7d20-0100-4c00-8000-000000000101"), App.State.Complaints.Single().PostId);
+    }
+
+    [Fact]
+    public async Task APostOpensOnItsOwnPage()
+    {
+        await SignInAsync();
+        await LoadSettingsAsync();
+
+        var page = Context.Render<SinglePostView>(p => p.Add(x => x.PostId, Guid.Parse("0b1e7d20-0100-4c00-8000-000000000101")));
+
+        page.WaitForAssertion(() => Assert.Equal(Free, page.FindComponent<PostView>().Instance.Description));
     }
 }
