@@ -1,14 +1,14 @@
 // Opens and closes the unsubscribe drawer and tells the component when it has been hidden.
+const drawer = () => bootstrap.Offcanvas.getOrCreateInstance(document.getElementById("offcanvasBottomUnsubscribe"));
+
 export function initializeCloseEvent(closeButton, dotNetHelper) {
-    closeButton.closest(".offcanvas").addEventListener("hidden.bs.offcanvas", () => {
-        dotNetHelper.invokeMethodAsync("OffcanvasHidden");
-    });
+    document.getElementById("offcanvasBottomUnsubscribe").addEventListener("hidden.bs.offcanvas", () => dotNetHelper.invokeMethodAsync("OffcanvasHidden"));
 }
 
 export function showOffCanvas() {
-    bootstrap.Offcanvas.getOrCreateInstance(document.getElementById("offcanvasBottomUnsubscribe")).show();
+    drawer().show();
 }
 
 export function closeOffCanvas() {
-    bootstrap.Offcanvas.getOrCreateInstance(document.getElementById("offcanvasBottomUnsubscribe")).hide();
+    drawer().hide();
 }

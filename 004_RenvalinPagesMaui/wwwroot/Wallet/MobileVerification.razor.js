@@ -1,1 +1,1 @@
-// The phone verification form imports this module but calls none of its functions.
+// The phone number verification page imports this module but calls none of its functions.

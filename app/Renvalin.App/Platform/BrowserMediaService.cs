@@ -4,38 +4,35 @@ using Renvalin.Pages.Maui;
 namespace Renvalin.App.Platform;
 
 /// <summary>
-/// The phone's photo picker and camera, for a browser: the browser's file picker, asking for an
-/// image (from the camera, where the browser has one, for TakePhoto). The picked file comes back
-/// as bytes with its content type; null bytes when nothing was picked. No built page picks video
-/// or audio.
+/// The phone's media pickers and camera, for a browser: the browser's file picker, with the
+/// camera offered where the browser has one.
 /// </summary>
 public class BrowserMediaService(IJSRuntime js) : IMediaService
 {
-    private const long MaxPhotoSize = 20 * 1024 * 1024;
+    private record PickedFile(string Data, string ContentType, string Name);
 
-    public Task<(byte[] bytes, string contentType)> PickPhoto() => PickImage(false);
+    public async Task<(byte[] bytes, string contentType)> PickPhoto() => Bytes(await Pick("image/*", null));
+    public async Task<(byte[] bytes, string contentType)> TakePhoto() => Bytes(await Pick("image/*", "environment"));
 
-    public Task<(byte[] bytes, string contentType)> TakePhoto() => PickImage(true);
+    public Task<MediaServiceResult> PickPhotoOrVideo(bool VideoOnly, bool PhotoOnly) =>
+        Result(VideoOnly ? "video/*" : PhotoOnly ? "image/*" : "image/*,video/*");
 
-    public Task<MediaServiceResult> PickPhotoOrVideo(bool VideoOnly, bool PhotoOnly) => throw new NotSupportedException("No built page picks video.");
-    public Task<MediaServiceResult> PickAudio() => throw new NotSupportedException("No built page picks audio.");
-    public Task<MediaServiceResult> PickVideo() => throw new NotSupportedException("No built page picks video.");
+    public Task<MediaServiceResult> PickAudio() => Result("audio/*");
+    public Task<MediaServiceResult> PickVideo() => Result("video/*");
 
-    private async Task<(byte[] bytes, string contentType)> PickImage(bool camera)
+    private async Task<PickedFile> Pick(string accept, string capture)
     {
         await using var module = await js.InvokeAsync<IJSObjectReference>("import", "./media.js");
-        var file = await module.InvokeAsync<PickedFile>("pickFile", "image/*", camera);
-        if (file == null)
-            return (null, null);
-        await using var data = await file.Data.OpenReadStreamAsync(MaxPhotoSize);
-        using var bytes = new MemoryStream();
-        await data.CopyToAsync(bytes);
-        return (bytes.ToArray(), file.ContentType);
+        return await module.InvokeAsync<PickedFile>("pick", accept, capture);
     }
 
-    private class PickedFile
+    private static (byte[], string) Bytes(PickedFile file) => file == null ? (null, null) : (Convert.FromBase64String(file.Data), file.ContentType);
+
+    private async Task<MediaServiceResult> Result(string accept)
     {
-        public string ContentType { get; set; }
-        public IJSStreamReference Data { get; set; }
+        var file = await Pick(accept, null);
+        return file == null
+            ? new MediaServiceResult { Error = "Nothing was picked." }
+            : new MediaServiceResult(new MemoryStream(Convert.FromBase64String(file.Data)), file.ContentType, file.Name, null, null, file.Name);
     }
 }

@@ -56,7 +56,7 @@ public partial class Notifications
 
 	public void InitializeStatusAndNavBars()
 	{
-		WeakReferenceMessenger.Default.Send(new UpdateStatusBarMessage(new Shared.StatusBarUpdate
+		WeakReferenceMessenger.Default.Send(new UpdateStatusBarMessage(new StatusBarUpdate
 		{
 			StatusBarColor = StatusBarColorUpdate.TransparentWithBlackGlyphs,
 			StatusBarStyle = StatusBarStyleUpdate.ShowWithSafeAreaMargins,
@@ -81,6 +81,7 @@ public partial class Notifications
 			}
 			// Cleared on an unsuccessful response too, so the empty message can show.
 			Loading = false;
+			await InvokeAsync(StateHasChanged);
 		}		
 		catch (Exception ex)
 		{
