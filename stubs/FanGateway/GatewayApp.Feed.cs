@@ -254,7 +254,7 @@ public static partial class GatewayApp
                 CommentsCount = state.Comments.Count(x => x.PostId == post.Id),
                 GiftsReceived = state.Gifts.Count(x => x.PostId == post.Id),
                 IsFollowing = state.IsFollowing(me.ProfileId, post.ProfileId),
-                HasSubscription = true,
+                HasSubscription = state.FindAccount(post.ProfileId).Celebrity,
             }).ToList(),
         };
     }
@@ -283,7 +283,7 @@ public static partial class GatewayApp
             GiftsReceived = state.Gifts.Count(x => x.PostId == post.Id),
             IsFollowing = state.IsFollowing(me.ProfileId, post.ProfileId),
             IsFan = state.IsSubscribed(me.ProfileId, post.ProfileId),
-            HasSubscription = true,
+            HasSubscription = creator.Celebrity,
         };
     }
 
