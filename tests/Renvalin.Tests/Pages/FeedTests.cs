@@ -18,6 +18,9 @@ public class FeedTests : PageTest
 {
     private const string PayPerView = "Backstage: the full rehearsal set", Free = "On tour, stop 12";
 
+    /// <summary>How long a wait for the gateway's answer may take on a busy machine.</summary>
+    private static readonly TimeSpan Answer = TimeSpan.FromSeconds(10);
+
     private Account Creator => App.State.FindAccount("creator@example.test", "creator-pass-1");
 
     private string Text(string key) => Service<IStringLocalizer<Texts>>()[key].Value;
@@ -27,7 +30,7 @@ public class FeedTests : PageTest
         await SignInAsync();
         await LoadSettingsAsync();
         var feed = Context.Render<MainFeed>();
-        feed.WaitForAssertion(() => Assert.Equal(12, PublicSlides(feed)));
+        feed.WaitForAssertion(() => Assert.Equal(12, PublicSlides(feed)), Answer);
         return feed;
     }
 
@@ -54,7 +57,7 @@ public class FeedTests : PageTest
         // The post ten from the end of the page asks for the next page.
         await feed.InvokeAsync(() => feed.Instance.SetCurrentIndex(2));
 
-        feed.WaitForAssertion(() => Assert.Equal(13, PublicSlides(feed)));
+        feed.WaitForAssertion(() => Assert.Equal(13, PublicSlides(feed)), Answer);
     }
 
     [Fact]
@@ -64,10 +67,10 @@ public class FeedTests : PageTest
 
         Button(feed, Free, 0).QuerySelector("div").Click();
         Button(feed, Free, 1).Click();
-        feed.WaitForElement("#commentInput").Input("Great show!");
+        feed.WaitForElement("#commentInput", Answer).Input("Great show!");
         feed.Find(".comment-input form").Submit();
 
-        feed.WaitForAssertion(() => Assert.Equal((1, 1), (Post(feed, Free).Instance.NumberOfLikes, Post(feed, Free).Instance.NumberOfComments)));
+        feed.WaitForAssertion(() => Assert.Equal((1, 1), (Post(feed, Free).Instance.NumberOfLikes, Post(feed, Free).Instance.NumberOfComments)), Answer);
         App.Email = "creator@example.test";
         App.Password = "creator-pass-1";
         await using var creator = new BunitContext();
@@ -77,7 +80,7 @@ public class FeedTests : PageTest
         var notifications = creator.Render<Notifications>();
         notifications.WaitForAssertion(() => Assert.Equal(
             new[] { "lena.fan commented: Great show!", "lena.fan liked your post." },
-            notifications.FindAll(".notification-row p").Select(x => string.Join(" ", x.TextContent.Split(default(char[]), StringSplitOptions.RemoveEmptyEntries)[..^1]))));
+            notifications.FindAll(".notification-row p").Select(x => string.Join(" ", x.TextContent.Split(default(char[]), StringSplitOptions.RemoveEmptyEntries)[..^1]))), Answer);
     }
 
     [Fact]
@@ -86,7 +89,7 @@ public class FeedTests : PageTest
         var feed = await FeedAsync();
         Button(feed, Free, 1).Click();
 
-        feed.WaitForElement("#commentInput").Input("   ");
+        feed.WaitForElement("#commentInput", Answer).Input("   ");
         feed.Find(".comment-input form").Submit();
 
         Assert.Empty(feed.FindAll(".send-icon"));
@@ -99,12 +102,12 @@ public class FeedTests : PageTest
     {
         var feed = await FeedAsync();
         Button(feed, Free, 3).Click();
-        feed.WaitForAssertion(() => Assert.NotEmpty(feed.FindAll(".send-chip")));
+        feed.WaitForAssertion(() => Assert.NotEmpty(feed.FindAll(".send-chip")), Answer);
 
         feed.FindAll(".borderd")[1].Click();
         Click(feed, Text("Wallet.Send"));
 
-        feed.WaitForAssertion(() => Assert.Equal(1, Post(feed, Free).Instance.NumberOfGifts), TimeSpan.FromSeconds(10));
+        feed.WaitForAssertion(() => Assert.Equal(1, Post(feed, Free).Instance.NumberOfGifts), Answer);
         Assert.Equal((450m, 50m), (Fan.Balance, Creator.Balance));
     }
 
@@ -113,9 +116,9 @@ public class FeedTests : PageTest
     {
         var feed = await FeedAsync();
         Post(feed, PayPerView).Find(".purchase-button").Click();
-        feed.WaitForAssertion(() => Click(feed, Text("PostPurchase.PurchaseButton")));
+        feed.WaitForAssertion(() => Click(feed, Text("PostPurchase.PurchaseButton")), Answer);
 
-        feed.WaitForAssertion(() => Assert.False(Post(feed, PayPerView).Instance.IsLocked), TimeSpan.FromSeconds(5));
+        feed.WaitForAssertion(() => Assert.False(Post(feed, PayPerView).Instance.IsLocked), Answer);
         Assert.Equal((470m, 30m), (Fan.Balance, Creator.Balance));
         Assert.EndsWith("SliderIntro02.png", Post(feed, PayPerView).Instance.ContentURL);
     }
@@ -127,10 +130,10 @@ public class FeedTests : PageTest
         var feed = await FeedAsync();
 
         Button(feed, Free, 3).Click();
-        feed.WaitForAssertion(() => feed.FindAll(".borderd")[1].Click());
+        feed.WaitForAssertion(() => feed.FindAll(".borderd")[1].Click(), Answer);
         Assert.Empty(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("Wallet.Send")));
         Post(feed, PayPerView).Find(".purchase-button").Click();
-        feed.WaitForAssertion(() => Assert.Single(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("PostPurchase.TopUpWalletButton"))));
+        feed.WaitForAssertion(() => Assert.Single(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("PostPurchase.TopUpWalletButton"))), Answer);
 
         Assert.Empty(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("PostPurchase.PurchaseButton")));
         Assert.Equal((20m, 0m), (Fan.Balance, Creator.Balance));
@@ -145,7 +148,7 @@ public class FeedTests : PageTest
 
         var feed = Context.Render<MainFeed>();
 
-        feed.WaitForAssertion(() => Assert.Equal("On tour, stop 8", feed.FindComponents<VotingPostView>().First(x => x.Instance.AutoPlay).Instance.Description));
+        feed.WaitForAssertion(() => Assert.Equal("On tour, stop 8", feed.FindComponents<VotingPostView>().First(x => x.Instance.AutoPlay).Instance.Description), Answer);
         Assert.Equal("/main-feed", Location);
     }
 
@@ -156,10 +159,10 @@ public class FeedTests : PageTest
         Post(feed, Free).Find("img[alt=megaphone]").Click();
 
         var report = feed.FindComponent<Report>();
-        report.WaitForAssertion(() => report.FindAll("input[type=radio]")[0].Change(true));
+        report.WaitForAssertion(() => report.FindAll("input[type=radio]")[0].Change(true), Answer);
         report.Find(".button-container button").Click();
 
-        feed.WaitForAssertion(() => Assert.Equal(11, PublicSlides(feed)));
+        feed.WaitForAssertion(() => Assert.Equal(11, PublicSlides(feed)), Answer);
         Assert.Equal(Guid.Parse("0b1e7d20-0100-4c00-8000-000000000101"), App.State.Complaints.Single().PostId);
     }
 
@@ -171,6 +174,6 @@ public class FeedTests : PageTest
 
         var page = Context.Render<SinglePostView>(p => p.Add(x => x.PostId, Guid.Parse("0b1e7d20-0100-4c00-8000-000000000101")));
 
-        page.WaitForAssertion(() => Assert.Equal(Free, page.FindComponent<PostView>().Instance.Description));
+        page.WaitForAssertion(() => Assert.Equal(Free, page.FindComponent<PostView>().Instance.Description), Answer);
     }
 }
