@@ -47,6 +47,10 @@ public class FeedTests : PageTest
     private static void Click(IRenderedComponent<MainFeed> feed, string text) =>
         feed.FindAll("button").Single(x => x.TextContent.Trim() == text).Click();
 
+    /// <summary>The gifting drawer's send buttons (a report's link is sent by a button of the same text).</summary>
+    private IEnumerable<AngleSharp.Dom.IElement> GiftSendButtons(IRenderedComponent<MainFeed> feed) =>
+        feed.FindComponents<Renvalin.Pages.Maui.GiftingDrawer.GiftingDrawer>().SelectMany(x => x.FindAll("button")).Where(x => x.TextContent.Trim() == Text("Wallet.Send"));
+
     [Fact]
     public async Task FeedShowsTheFollowedCreatorsPostsAndPagesOn()
     {
@@ -105,7 +109,7 @@ public class FeedTests : PageTest
         feed.WaitForAssertion(() => Assert.NotEmpty(feed.FindAll(".send-chip")), Answer);
 
         feed.FindAll(".borderd")[1].Click();
-        Click(feed, Text("Wallet.Send"));
+        GiftSendButtons(feed).Single().Click();
 
         feed.WaitForAssertion(() => Assert.Equal(1, Post(feed, Free).Instance.NumberOfGifts), Answer);
         Assert.Equal((450m, 2050m), (Fan.Balance, Creator.Balance));
@@ -131,7 +135,7 @@ public class FeedTests : PageTest
 
         Button(feed, Free, 3).Click();
         feed.WaitForAssertion(() => feed.FindAll(".borderd")[1].Click(), Answer);
-        Assert.Empty(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("Wallet.Send")));
+        Assert.Empty(GiftSendButtons(feed));
         Post(feed, PayPerView).Find(".purchase-button").Click();
         feed.WaitForAssertion(() => Assert.Single(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("PostPurchase.TopUpWalletButton"))), Answer);
 
