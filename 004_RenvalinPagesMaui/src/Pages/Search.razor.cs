@@ -544,7 +544,7 @@ public class Search : ComponentBase, IAsyncDisposable
             var input = new GenericPostSearchInputDto
             {
                 Term = SearchText,
-                ContentType = PostContentType.Audio
+                ContentType = PostContentType.Audiocast
             };
 
             input.PageNumber = 1;
