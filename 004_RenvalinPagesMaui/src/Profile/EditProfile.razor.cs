@@ -89,9 +89,9 @@ namespace Renvalin.Pages.Maui.Profile
         private string ConfirmPassword { get; set; } = "";
         private DateTime? DateOfBirth { get; set; }
         private Guid Gender { get; set; } = Guid.Empty;
-        private IEnumerable<Services.SettingsService.Application.Contracts.Gender.Responses.GenderModel> Genders = new Services.SettingsService.Application.Contracts.Gender.Responses.GenderModel[0];
+        private IEnumerable<Renvalin.Services.SettingsService.Application.Contracts.Gender.Responses.GenderModel> Genders = new Renvalin.Services.SettingsService.Application.Contracts.Gender.Responses.GenderModel[0];
         private Guid Location { get; set; } = Guid.Empty;
-        private IEnumerable<Services.SettingsService.Application.Contracts.Country.Responses.CountryModel> Countries = new Services.SettingsService.Application.Contracts.Country.Responses.CountryModel[0];
+        private IEnumerable<Renvalin.Services.SettingsService.Application.Contracts.Country.Responses.CountryModel> Countries = new Renvalin.Services.SettingsService.Application.Contracts.Country.Responses.CountryModel[0];
         private string Bio { get; set; } = "";
         private string OldBio { get; set; } = "";
 
@@ -104,9 +104,9 @@ namespace Renvalin.Pages.Maui.Profile
         private bool isLinkHidden { get; set; }
         private string tempLinkUrl { get; set; } = "";
         private string tempLinkTitle { get; set; } = "";
-        private List<Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel> Links { get; set; } = new List<Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel>();
-        private List<Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel> LinkPrimaryList { get; set; } = new List<Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel>();
-        private List<Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel> LinkSecondaryList { get; set; } = new List<Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel>();
+        private List<Renvalin.Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel> Links { get; set; } = new List<Renvalin.Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel>();
+        private List<Renvalin.Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel> LinkPrimaryList { get; set; } = new List<Renvalin.Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel>();
+        private List<Renvalin.Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel> LinkSecondaryList { get; set; } = new List<Renvalin.Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel>();
         private Dictionary<string, string> ValidationErrors = new Dictionary<string, string>();
         private bool ShowOldPassword { get; set; }
         private bool ShowPassword { get; set; }
@@ -583,7 +583,7 @@ namespace Renvalin.Pages.Maui.Profile
         /// </summary>
         private void AddHandleField(RenderTreeBuilder builder, string logo, string placeholder, string value, Action<string> setValue, Action<ChangeEventArgs> onChange, string fieldName, string errorKey)
         {
-            var isReadOnly = celebrityStatus == CelebrityStatus.Approved;
+            var isReadOnly = celebrityStatus == CelebrityStatus.Accepted;
             builder.OpenElement(0, "div");
             builder.AddAttribute(1, "class", "input-group");
             builder.AddAttribute(2, ScopeId);
@@ -2235,7 +2235,7 @@ namespace Renvalin.Pages.Maui.Profile
                         hasMadeChanges = true;
                         tempLinkTitle = LinkTitle;
                         tempLinkUrl = LinkUrl;
-                        var editedLink = new Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel(LinkId.Value)
+                        var editedLink = new Renvalin.Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel(LinkId.Value)
                         {
                             Url = LinkUrl,
                             Title = LinkTitle,
@@ -2365,7 +2365,7 @@ namespace Renvalin.Pages.Maui.Profile
                 StateHasChanged();
                 await ToggleLoading.InvokeAsync(true);
 
-                var orderLinkList = new List<Services.ProfileService.Application.Contracts.Requests.ExternalLinkOrderDto>();
+                var orderLinkList = new List<Renvalin.Services.ProfileService.Application.Contracts.Requests.ExternalLinkOrderDto>();
                 for (int i=0; i < Links.Count;i++)
                 {
                     orderLinkList.Add(new(Links[i].Id) { Order = (i + 1)});
