@@ -8,6 +8,7 @@ using Renvalin.Pages.Maui;
 using Renvalin.Pages.Maui.Report;
 using Renvalin.Shared;
 using Renvalin.Shared.History;
+using Renvalin.Shared.Posts;
 using Renvalin.Shared.Refresh;
 using Renvalin.Shared.Subscriptions;
 using Renvalin.Shared.UserState.Comments;
@@ -53,6 +54,8 @@ public static class AppServices
         services.AddScoped<IQRCodeService, BrowserQRCodeService>();
         services.AddScoped<IPermissionService, BrowserPermissionService>();
         services.AddScoped<IMediaService, BrowserMediaService>();
+        services.AddScoped<IVibrateService, BrowserVibrateService>();
+        services.AddScoped<ITransferService, BrowserTransferService>();
 
         // Sign-in and the gateway.
         services.AddScoped<TokenProvider>();
@@ -85,6 +88,7 @@ public static class AppServices
         // The shared state and caches, one set per run of the app.
         services.AddScoped<HistoryState>();
         services.AddScoped<SubscriptionState>();
+        services.AddScoped<ProfilePostsState>();
         services.AddScoped<CommentsCache>();
         services.AddScoped<LikesCache>();
         services.AddScoped<CreatorProfileCache>();
