@@ -157,14 +157,21 @@ public partial class Profile : ComponentBase, IDisposable
     [Parameter] public bool ShowLoading { get; set; }
 
     /// <summary>
-    /// The profile the page last loaded, so a new ProfileId resets the page before loading.
+    /// The profile the page last loaded, so a new ProfileId resets the page before loading. It
+    /// starts apart from every ProfileId, null (one's own profile) included, so the first
+    /// parameters always load.
     /// </summary>
-    private Guid? tempProfileId;
+    private Guid? tempProfileId = Guid.Empty;
     private bool accountAvailable;
     private bool showCreatorProfile;
     private bool truncateBio;
     private string metricSelection;
-    private int? currentTab;
+
+    /// <summary>
+    /// The tab FollowersAndFollowing had open when it left for another profile, put in the query
+    /// so that it opens there again.
+    /// </summary>
+    [SupplyParameterFromQuery] public int? currentTab { get; set; }
     private Guid TransactionId;
 
     private ProfileDto profile;

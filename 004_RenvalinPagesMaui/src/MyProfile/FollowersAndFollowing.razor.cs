@@ -1193,8 +1193,8 @@ namespace Renvalin.Pages.Maui.MyProfile
         /// Unfollowing a creator the user is subscribed to is refused before any request is sent.
         /// On success, the person's status is flipped locally in both the following and follower
         /// lists, since the same profile can appear in each. The item objects are shared with the
-        /// *ToDisplay lists, so the visible rows change too. Any status other than UNFOLLOWED,
-        /// including REQUESTED, flips to UNFOLLOWED.
+        /// *ToDisplay lists, so the visible rows change too. Any status other than NotFollowing,
+        /// including Requested, flips to NotFollowing.
         /// </summary>
         private async void FollowOrUnfollow(Guid ProfileIdToFollow, bool isCreator, bool toUnfollow)
         {
