@@ -74,6 +74,8 @@ public static partial class GatewayApp
         });
         MapRegister(app, caller, state, signIn);
 
+        MapFeed(app, caller, state, signIn);
+
         // Reference data, the same for every caller.
         app.MapGet("/settings/countries", () => Paged(state.Countries));
         app.MapGet("/settings/genders", () => Ok(state.Genders));
