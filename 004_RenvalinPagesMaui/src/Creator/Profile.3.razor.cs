@@ -536,6 +536,9 @@ namespace Renvalin.Pages.Maui.Creator
             showEditProfile = false;
             if (madeChanges)
             {
+                // As after a refresh: without this the cache may serve the profile from before
+                // the changes.
+                creatorProfileCache.TriggerFetchOnNextLoad();
                 await LoadProfile();
             }
         }
@@ -590,6 +593,7 @@ namespace Renvalin.Pages.Maui.Creator
             }), false, true);
             if (madeChanges)
             {
+                creatorProfileCache.TriggerFetchOnNextLoad();
                 await LoadProfile();
             }
         }

@@ -182,16 +182,17 @@ public partial class Profile : ComponentBase, IDisposable
     private List<UserConnectionDetailDto> creators;
 
     /// <summary>
-    /// Each post list as loaded, and the same list narrowed by its filter for display.
+    /// Each post list as loaded, and the same list narrowed by its filter for display. The three
+    /// tabs' display lists start empty: the page counts them when it renders before the first load.
     /// </summary>
     private List<PostDto> posts;
     private List<PostDto> exclusivePosts;
     private List<PostDto> payToViewPosts;
     private List<PostDto> subscribedPosts;
     private List<PostDto> purchasedPosts;
-    private List<PostDto> postsToDisplay;
-    private List<PostDto> exclusivePostsToDisplay;
-    private List<PostDto> payToViewPostsToDisplay;
+    private List<PostDto> postsToDisplay = new();
+    private List<PostDto> exclusivePostsToDisplay = new();
+    private List<PostDto> payToViewPostsToDisplay = new();
     private List<PostDto> subscribedPostsToDisplay;
     private List<PostDto> purchasedPostsToDisplay;
 
