@@ -46,6 +46,10 @@ public static partial class GatewayApp
         TikTokLink = account.TikTokLink,
         ProfileStatus = account.ProfileStatus,
         IsCelebrity = account.Celebrity,
+        CelebrityStatus = !account.Celebrity ? Renvalin.Domain.Shared.CelebrityStatus.Fan
+            : account.ProfileStatus == ProfileStatus.Approved ? Renvalin.Domain.Shared.CelebrityStatus.Accepted : Renvalin.Domain.Shared.CelebrityStatus.Pending,
+        DateOfBirth = account.DateOfBirth,
+        ExternalLinks = account.ExternalLinks.ToList(),
         ReceiveCommunications = account.ReceiveCommunications,
         InvitedById = account.InvitedById,
     };

@@ -75,6 +75,7 @@ public static partial class GatewayApp
         MapRegister(app, caller, state, signIn);
 
         MapFeed(app, caller, state, signIn);
+        MapProfile(app, caller, state, signIn);
 
         // Reference data, the same for every caller.
         app.MapGet("/settings/countries", () => Paged(state.Countries));

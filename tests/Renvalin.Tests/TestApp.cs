@@ -66,6 +66,7 @@ public sealed class TestApp : IAsyncDisposable
     public void AddServices(IServiceCollection services)
     {
         services.AddLogging();
+        services.AddSingleton(Configuration);
         services.AddRenvalinApp(Configuration, DataDirectory);
         services.AddScoped<IBrowser>(_ => new FormBrowser(this));
     }

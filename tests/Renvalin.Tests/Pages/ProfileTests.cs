@@ -1,0 +1,130 @@
+using Bunit;
+using FanGateway;
+using Microsoft.Extensions.Localization;
+using Renvalin.Pages.Maui.Creator;
+using Renvalin.Pages.Maui.MyProfile;
+using Renvalin.Pages.Maui.Profile;
+using Renvalin.Post.Shared;
+using Renvalin.Shared.Resources;
+
+namespace Renvalin.Tests.Pages;
+
+/// <summary>
+/// The creator profile, its followers and its edit page, against the gateway stand-in's posts,
+/// follows and accounts.
+/// </summary>
+public class ProfileTests : PageTest
+{
+    private const string CreatorEmail = "creator@example.test", CreatorPassword = "creator-pass-1";
+
+    private Account Creator => App.State.FindAccount(CreatorEmail, CreatorPassword);
+
+    private string Text(string key) => Service<IStringLocalizer<Texts>>()[key].Value;
+
+    private async Task SignInAsCreatorAsync()
+    {
+        (App.Email, App.Password) = (CreatorEmail, CreatorPassword);
+        await SignInAsync();
+        await LoadSettingsAsync();
+    }
+
+    private IRenderedComponent<Profile> CreatorProfile(Guid? profileId = null)
+    {
+        var page = Context.Render<Profile>(p => p.Add(x => x.ProfileId, profileId));
+        page.WaitForAssertion(() => Assert.Equal($"{Creator.FirstName} {Creator.LastName}", page.Find(".user-container h2").TextContent), TimeSpan.FromSeconds(10));
+        return page;
+    }
+
+    [Fact]
+    public async Task ACreatorsProfileShowsItsPostsAndEachFilterNarrowsThem()
+    {
+        App.State.Posts.Add(new global::FanGateway.Post { ProfileId = Creator.ProfileId, Description = "Rehearsal clip", Contents = { new PostContent { ContentType = ContentType.Video } } });
+        App.State.Posts.Add(new global::FanGateway.Post { ProfileId = Creator.ProfileId, Type = PostType.Podcast, Description = "Episode 1", Contents = { new PostContent { ContentType = ContentType.Audio } } });
+        await SignInAsync();
+        await LoadSettingsAsync();
+        var page = CreatorProfile(Creator.ProfileId);
+        int PublicPosts() => page.FindAll(".swiper-slide")[0].QuerySelectorAll(".post").Length;
+        page.WaitForAssertion(() => Assert.Equal(14, PublicPosts()));
+
+        // All, photos, videos, podcasts, in the Public tab's menu.
+        foreach (var (filter, count) in new[] { (1, 12), (2, 1), (3, 1), (0, 14) })
+        {
+            page.FindAll("#button1dropdown li")[filter].Click();
+            Assert.Equal(count, PublicPosts());
+        }
+    }
+
+    [Fact]
+    public async Task FollowAndUnfollowChangeTheCreatorsFollowers()
+    {
+        // A subscriber counts as following and cannot unfollow, so the fan starts apart.
+        App.State.Follows.Clear();
+        App.State.Subscriptions.Clear();
+        await SignInAsync();
+        await LoadSettingsAsync();
+        var page = CreatorProfile(Creator.ProfileId);
+        string[] Followers()
+        {
+            var list = Context.Render<FollowersAndFollowing>(p => p.Add(x => x.ProfileId, Creator.ProfileId).Add(x => x.FollowerOrFollowingChoice, "Follower"));
+            list.WaitForState(() => list.FindAll(".follow-username").Count > 0 || list.Find(".swiper-slide").TextContent.Contains(Text("ProfileMetricsList.Followers")));
+            return list.FindAll(".follow-username .fs-13").Select(x => x.TextContent).ToArray();
+        }
+
+        page.WaitForAssertion(() => Assert.Equal(Text("Profile.Follow"), page.Find("button.follow-button").TextContent.Trim()));
+        await page.Find("button.follow-button").ClickAsync(new());
+        page.WaitForAssertion(() => Assert.Equal(Text("Profile.Following"), page.Find("button.follow-button").TextContent.Trim()));
+        Assert.Equal([Fan.UserName], Followers());
+
+        await page.Find("button.follow-button").ClickAsync(new());
+        page.WaitForAssertion(() => Assert.Empty(App.State.Follows));
+        Assert.Empty(Followers());
+    }
+
+    [Fact]
+    public async Task AnEditedNameAndANewLinkShowOnTheProfile()
+    {
+        await SignInAsCreatorAsync();
+        var page = CreatorProfile();
+        await page.FindAll(".text-button").First(x => x.TextContent == Text("Profile.EditProfile")).ClickAsync(new());
+        var edit = page.WaitForComponent<EditProfile>();
+        edit.WaitForAssertion(() => Assert.Equal(Creator.FirstName, edit.Find("#first-name").GetAttribute("value")));
+
+        // Links: with none yet, the section opens on the new link's form.
+        await edit.FindAll("button.navigation-button")[2].ClickAsync(new());
+        await edit.WaitForElement("#url").ChangeAsync(new() { Value = "example.test/omar" });
+        await edit.Find("#urltitle").ChangeAsync(new() { Value = "My site" });
+        await edit.Find(".header-container .text-button").ClickAsync(new());
+        edit.WaitForElement(".link-item-view");
+        await edit.Find(".header-container > div").ClickAsync(new());
+
+        await edit.WaitForElement("#first-name").ChangeAsync(new() { Value = "Omari" });
+        await edit.Find(".header-container .text-button").ClickAsync(new());
+
+        page.WaitForAssertion(() => Assert.Equal("Omari Haddad", page.Find(".user-container h2").TextContent), TimeSpan.FromSeconds(10));
+        Assert.Contains("My site", page.Find(".links").TextContent);
+    }
+
+    [Fact]
+    public async Task AWrongCurrentPasswordIsRefused()
+    {
+        await SignInAsCreatorAsync();
+        var edit = Context.Render<EditProfile>();
+        edit.WaitForAssertion(() => Assert.Equal(Creator.FirstName, edit.Find("#first-name").GetAttribute("value")));
+        await edit.FindAll("button.navigation-button")[0].ClickAsync(new());
+
+        // The current, new and confirmed password fields share one id.
+        edit.WaitForElements("#old-password", 3);
+        foreach (var (index, value) in new[] { (0, "Not-the-pass-1"), (1, "New-pass-2"), (2, "New-pass-2") })
+            await edit.FindAll("#old-password")[index].ChangeAsync(new() { Value = value });
+        await edit.Find(".header-container .text-button").ClickAsync(new());
+
+        // The layout renders the page again when the loader goes; here the test does.
+        for (var i = 0; i < 100 && edit.FindAll(".alert").Count == 0; i++)
+        {
+            await Task.Delay(100);
+            edit.Render();
+        }
+        Assert.Equal("The current password is not correct.", edit.Find(".alert").TextContent);
+        Assert.Equal(CreatorPassword, Creator.Password);
+    }
+}
