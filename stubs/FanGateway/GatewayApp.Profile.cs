@@ -142,6 +142,7 @@ public static partial class GatewayApp
             var purchases = state.Purchases.Where(x => x.Date >= monthStart && sold.Any(s => s.content == x.ContentId)).ToList();
             // A subscription runs a month, so it began a month before it ends.
             var subscribers = state.Subscriptions.Where(x => x.ProfileId == me.ProfileId && x.ExpiryDate.AddMonths(-1) >= monthStart && x.ExpiryDate.AddMonths(-1) <= DateTime.UtcNow).ToList();
+            // The stand-in's subscriptions carry no price, so they are counted without milz.
             var subscriptionMilz = 0m;
             var total = gifts.Sum(x => x.Milz) + purchases.Sum(x => x.Milz) + subscriptionMilz;
             var dollars = decimal.TryParse(state.AppSettings.values?.milz_to_usd, System.Globalization.CultureInfo.InvariantCulture, out var rate) ? rate : 0;
