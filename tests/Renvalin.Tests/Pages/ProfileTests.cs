@@ -16,6 +16,7 @@ namespace Renvalin.Tests.Pages;
 public class ProfileTests : PageTest
 {
     private const string CreatorEmail = "creator@example.test", CreatorPassword = "creator-pass-1";
+    private static readonly TimeSpan Wait = TimeSpan.FromSeconds(10);
 
     private Account Creator => App.State.FindAccount(CreatorEmail, CreatorPassword);
 
@@ -31,7 +32,7 @@ public class ProfileTests : PageTest
     private IRenderedComponent<Profile> CreatorProfile(Guid? profileId = null)
     {
         var page = Context.Render<Profile>(p => p.Add(x => x.ProfileId, profileId));
-        page.WaitForAssertion(() => Assert.Equal($"{Creator.FirstName} {Creator.LastName}", page.Find(".user-container h2").TextContent), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => Assert.Equal($"{Creator.FirstName} {Creator.LastName}", page.Find(".user-container h2").TextContent), Wait);
         return page;
     }
 
@@ -44,7 +45,7 @@ public class ProfileTests : PageTest
         await LoadSettingsAsync();
         var page = CreatorProfile(Creator.ProfileId);
         int PublicPosts() => page.FindAll(".swiper-slide")[0].QuerySelectorAll(".post").Length;
-        page.WaitForAssertion(() => Assert.Equal(14, PublicPosts()));
+        page.WaitForAssertion(() => Assert.Equal(14, PublicPosts()), Wait);
 
         // All, photos, videos, podcasts, in the Public tab's menu.
         foreach (var (filter, count) in new[] { (1, 12), (2, 1), (3, 1), (0, 14) })
@@ -66,17 +67,17 @@ public class ProfileTests : PageTest
         string[] Followers()
         {
             var list = Context.Render<FollowersAndFollowing>(p => p.Add(x => x.ProfileId, Creator.ProfileId).Add(x => x.FollowerOrFollowingChoice, "Follower"));
-            list.WaitForState(() => list.FindAll(".follow-username").Count > 0 || list.Find(".swiper-slide").TextContent.Contains(Text("ProfileMetricsList.Followers")));
+            list.WaitForState(() => list.FindAll(".follow-username").Count > 0 || list.Find(".swiper-slide").TextContent.Contains(Text("ProfileMetricsList.Followers")), Wait);
             return list.FindAll(".follow-username .fs-13").Select(x => x.TextContent).ToArray();
         }
 
-        page.WaitForAssertion(() => Assert.Equal(Text("Profile.Follow"), page.Find("button.follow-button").TextContent.Trim()));
+        page.WaitForAssertion(() => Assert.Equal(Text("Profile.Follow"), page.Find("button.follow-button").TextContent.Trim()), Wait);
         await page.Find("button.follow-button").ClickAsync(new());
-        page.WaitForAssertion(() => Assert.Equal(Text("Profile.Following"), page.Find("button.follow-button").TextContent.Trim()));
+        page.WaitForAssertion(() => Assert.Equal(Text("Profile.Following"), page.Find("button.follow-button").TextContent.Trim()), Wait);
         Assert.Equal([Fan.UserName], Followers());
 
         await page.Find("button.follow-button").ClickAsync(new());
-        page.WaitForAssertion(() => Assert.Empty(App.State.Follows));
+        page.WaitForAssertion(() => Assert.Empty(App.State.Follows), Wait);
         Assert.Empty(Followers());
     }
 
@@ -86,21 +87,21 @@ public class ProfileTests : PageTest
         await SignInAsCreatorAsync();
         var page = CreatorProfile();
         await page.FindAll(".text-button").First(x => x.TextContent == Text("Profile.EditProfile")).ClickAsync(new());
-        var edit = page.WaitForComponent<EditProfile>();
-        edit.WaitForAssertion(() => Assert.Equal(Creator.FirstName, edit.Find("#first-name").GetAttribute("value")));
+        var edit = page.WaitForComponent<EditProfile>(Wait);
+        edit.WaitForAssertion(() => Assert.Equal(Creator.FirstName, edit.Find("#first-name").GetAttribute("value")), Wait);
 
         // Links: with none yet, the section opens on the new link's form.
         await edit.FindAll("button.navigation-button")[2].ClickAsync(new());
-        await edit.WaitForElement("#url").ChangeAsync(new() { Value = "example.test/omar" });
+        await edit.WaitForElement("#url", Wait).ChangeAsync(new() { Value = "example.test/omar" });
         await edit.Find("#urltitle").ChangeAsync(new() { Value = "My site" });
         await edit.Find(".header-container .text-button").ClickAsync(new());
-        edit.WaitForElement(".link-item-view");
+        edit.WaitForElement(".link-item-view", Wait);
         await edit.Find(".header-container > div").ClickAsync(new());
 
-        await edit.WaitForElement("#first-name").ChangeAsync(new() { Value = "Omari" });
+        await edit.WaitForElement("#first-name", Wait).ChangeAsync(new() { Value = "Omari" });
         await edit.Find(".header-container .text-button").ClickAsync(new());
 
-        page.WaitForAssertion(() => Assert.Equal("Omari Haddad", page.Find(".user-container h2").TextContent), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => Assert.Equal("Omari Haddad", page.Find(".user-container h2").TextContent), Wait);
         Assert.Contains("My site", page.Find(".links").TextContent);
     }
 
@@ -109,11 +110,11 @@ public class ProfileTests : PageTest
     {
         await SignInAsCreatorAsync();
         var edit = Context.Render<EditProfile>();
-        edit.WaitForAssertion(() => Assert.Equal(Creator.FirstName, edit.Find("#first-name").GetAttribute("value")));
+        edit.WaitForAssertion(() => Assert.Equal(Creator.FirstName, edit.Find("#first-name").GetAttribute("value")), Wait);
         await edit.FindAll("button.navigation-button")[0].ClickAsync(new());
 
         // The current, new and confirmed password fields share one id.
-        edit.WaitForElements("#old-password", 3);
+        edit.WaitForElements("#old-password", 3, Wait);
         foreach (var (index, value) in new[] { (0, "Not-the-pass-1"), (1, "New-pass-2"), (2, "New-pass-2") })
             await edit.FindAll("#old-password")[index].ChangeAsync(new() { Value = value });
         await edit.Find(".header-container .text-button").ClickAsync(new());

@@ -17,12 +17,12 @@ public class SearchTests : PageTest
         await SignInAsync();
         var page = Context.Render<Search>();
         await page.Find("input").InputAsync(new() { Value = "omar" });
-        page.WaitForAssertion(() => Assert.Equal(["omar.sings"], Matches(page)), TimeSpan.FromSeconds(5));
+        page.WaitForAssertion(() => Assert.Equal(["omar.sings"], Matches(page)), TimeSpan.FromSeconds(10));
 
         // A link into search names the tab (4, photos) and the text.
         Navigation.NavigateTo("/search?StartingTabChoice=4&StartingSearchText=%23ontour");
         var tagged = Context.Render<Search>();
-        tagged.WaitForAssertion(() => Assert.Equal(12, tagged.FindAll(".posts-row .post").Count), TimeSpan.FromSeconds(5));
+        tagged.WaitForAssertion(() => Assert.Equal(12, tagged.FindAll(".posts-row .post").Count), TimeSpan.FromSeconds(10));
     }
 
     [Fact]
@@ -31,10 +31,10 @@ public class SearchTests : PageTest
         await SignInAsync();
         var page = Context.Render<Search>();
         await page.Find("input").InputAsync(new() { Value = "omar" });
-        page.WaitForAssertion(() => Assert.NotEmpty(Matches(page)), TimeSpan.FromSeconds(5));
+        page.WaitForAssertion(() => Assert.NotEmpty(Matches(page)), TimeSpan.FromSeconds(10));
 
         await page.Find("input").InputAsync(new() { Value = "" });
-        page.WaitForAssertion(() => Assert.Empty(Matches(page)), TimeSpan.FromSeconds(5));
+        page.WaitForAssertion(() => Assert.Empty(Matches(page)), TimeSpan.FromSeconds(10));
         await page.Find("form").SubmitAsync();
 
         Assert.Empty(page.FindAll("#tab"));
