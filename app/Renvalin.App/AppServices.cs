@@ -55,6 +55,7 @@ public static class AppServices
         services.AddScoped<IPermissionService, BrowserPermissionService>();
         services.AddScoped<IMediaService, BrowserMediaService>();
         services.AddScoped<IVibrateService, BrowserVibrateService>();
+        services.AddScoped<IQRCodeService, BrowserQRCodeService>();
 
         // Sign-in and the gateway.
         services.AddScoped<TokenProvider>();

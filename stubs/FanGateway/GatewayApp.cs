@@ -76,6 +76,7 @@ public static partial class GatewayApp
 
         MapFeed(app, caller, state, signIn);
         MapMoney(app, caller, state, signIn);
+        MapProfile(app, caller, state, signIn);
 
         // Reference data, the same for every caller.
         app.MapGet("/settings/countries", () => Paged(state.Countries));

@@ -1,20 +1,19 @@
-// The profile's browser work: the swiper of its post tabs, and keeping the page's scroll place
-// while a post or the profile picture covers it.
-export function initializeCarousel(element, activeTab) {
-    if (!element || element.swiper) return;
-    new Swiper(element, { initialSlide: activeTab ?? 0, autoHeight: true });
+// The creator profile's post tabs as a Swiper slider (Swiper is loaded globally by the host page):
+// a tab button moves to its slide, in the order the slides are rendered; and the page's scroll
+// position, kept while a post is open over it.
+export function initializeCarousel(swiperElement, activeTab) {
+    const swiper = new Swiper(swiperElement, { autoHeight: true, initialSlide: activeTab });
+    const tabs = swiperElement.parentElement.querySelectorAll(".tabs .nav-tabs > .nav-item > .nav-link");
+    tabs.forEach((tab, index) => tab.addEventListener("click", () => swiper.slideTo(index)));
+    swiper.on("slideChange", () => tabs.forEach((tab, index) => tab.classList.toggle("active", index === swiper.activeIndex)));
 }
 
-export function updateAutoHeight(element) {
-    element?.swiper?.updateAutoHeight();
+export function updateSwiper(swiperElement) {
+    swiperElement.swiper?.update();
 }
 
-export function updateSwiper(element) {
-    element?.swiper?.update();
-}
-
-export function TogglFeedFullScreen(fullScreen) {
-    document.body.classList.toggle("profile-full-screen", fullScreen);
+export function updateAutoHeight(swiperElement) {
+    swiperElement.swiper?.updateAutoHeight();
 }
 
 export function updateFeedSwiperWrapperAndGetScrollLocation() {
@@ -23,4 +22,8 @@ export function updateFeedSwiperWrapperAndGetScrollLocation() {
 
 export function updateFeedSwiperWrapperAndScrollToLocation(location) {
     document.scrollingElement.scrollTop = location;
+}
+
+// The phone host drew the picture over its bars; a browser page has none to hide.
+export function TogglFeedFullScreen(fullScreen) {
 }

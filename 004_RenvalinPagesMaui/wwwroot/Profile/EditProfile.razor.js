@@ -1,9 +1,10 @@
-// The profile editor's browser work: growing the bio box with its text, and reordering the links
-// by dragging, each move reported to the component by its old and new index.
-let dotNet;
+// Edit Profile's bio box, which grows with its text, and the links list, whose items can be dragged
+// into a new order while sorting is on; each move is handed to the page as (old index, new index).
+let dotNetHelper;
+let draggedItem;
 
-export function initializeDotNetHelper(dotNetHelper) {
-    dotNet = dotNetHelper;
+export function initializeDotNetHelper(helper) {
+    dotNetHelper = helper;
 }
 
 export function autoResize(textArea) {
@@ -11,23 +12,25 @@ export function autoResize(textArea) {
     textArea.style.height = textArea.scrollHeight + "px";
 }
 
-export function initializeSort(list) {
-    let from = -1;
-    [...list.children].forEach((item, index) => {
-        item.draggable = true;
-        item.ondragstart = () => { from = index; };
-        item.ondragover = event => event.preventDefault();
-        item.ondrop = event => {
-            event.preventDefault();
-            if (from >= 0 && from !== index) dotNet.invokeMethodAsync("UpdateLinkIndex", from, index);
-            from = -1;
-        };
-    });
+export function initializeSort(listElement) {
+    listElement.ondragstart = e => { draggedItem = e.target.closest("[draggable]"); };
+    listElement.ondragover = e => e.preventDefault();
+    listElement.ondrop = e => {
+        e.preventDefault();
+        const target = e.target.closest("[draggable]");
+        if (!draggedItem || !target || target === draggedItem) {
+            return;
+        }
+        const items = [...listElement.children];
+        const oldIndex = items.indexOf(draggedItem);
+        const newIndex = items.indexOf(target);
+        listElement.insertBefore(draggedItem, oldIndex < newIndex ? target.nextSibling : target);
+        dotNetHelper.invokeMethodAsync("UpdateLinkIndex", oldIndex, newIndex);
+    };
+    [...listElement.children].forEach(item => item.setAttribute("draggable", "true"));
 }
 
-export function disableSort(list) {
-    [...list.children].forEach(item => {
-        item.draggable = false;
-        item.ondragstart = item.ondragover = item.ondrop = null;
-    });
+export function disableSort(listElement) {
+    listElement.ondragstart = listElement.ondragover = listElement.ondrop = null;
+    [...listElement.children].forEach(item => item.removeAttribute("draggable"));
 }
