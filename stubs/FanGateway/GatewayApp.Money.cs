@@ -91,7 +91,7 @@ public static partial class GatewayApp
                 return Refused("This creator has no subscription plan.");
             if (!state.Transfer(me, creator, price))
                 return Refused("The balance is short of the subscription price.");
-            state.Subscriptions.Add(new Subscription { SubscriberId = me.ProfileId, ProfileId = creator.ProfileId, ExpiryDate = DateTime.UtcNow.AddMonths(1) });
+            state.Subscriptions.Add(new Subscription { SubscriberId = me.ProfileId, ProfileId = creator.ProfileId, ExpiryDate = DateTime.UtcNow.AddMonths(1), Milz = price });
             state.Notify(creator.ProfileId, me, $"subscribed to you for {price} Milz.", RedirectionTypeEnum.Wallet, null);
             return Ok<object>(null);
         }));

@@ -106,7 +106,7 @@ public static partial class GatewayApp
                 return new SubscriptionDetailsDto
                 {
                     ProfileId = creator.ProfileId, ProfilePicture = creator.ProfilePicture, Username = creator.UserName,
-                    FullName = $"{creator.FirstName} {creator.LastName}", AutoRenewal = true, ExpiryDate = x.ExpiryDate,
+                    FullName = $"{creator.FirstName} {creator.LastName}", AutoRenewal = true, ExpiryDate = x.ExpiryDate, PricePerMonth = (int)x.Milz,
                 };
             }))));
         caller.MapGet("/Gift/GetGiftersList", (HttpContext http, [AsParameters] GiftersListInputDto input) => state.Locked(() =>
@@ -142,8 +142,7 @@ public static partial class GatewayApp
             var purchases = state.Purchases.Where(x => x.Date >= monthStart && sold.Any(s => s.content == x.ContentId)).ToList();
             // A subscription runs a month, so it began a month before it ends.
             var subscribers = state.Subscriptions.Where(x => x.ProfileId == me.ProfileId && x.ExpiryDate.AddMonths(-1) >= monthStart && x.ExpiryDate.AddMonths(-1) <= DateTime.UtcNow).ToList();
-            // The stand-in's subscriptions carry no price, so they are counted without milz.
-            var subscriptionMilz = 0m;
+            var subscriptionMilz = subscribers.Sum(x => x.Milz);
             var total = gifts.Sum(x => x.Milz) + purchases.Sum(x => x.Milz) + subscriptionMilz;
             var dollars = decimal.TryParse(state.AppSettings.values?.milz_to_usd, System.Globalization.CultureInfo.InvariantCulture, out var rate) ? rate : 0;
             IncomeModel Income(string name, decimal milz, params int[] items) => new()

@@ -56,6 +56,7 @@ public class Subscription
     public Guid SubscriberId { get; set; }
     public Guid ProfileId { get; set; }
     public DateTime ExpiryDate { get; set; }
+    public decimal Milz { get; set; }
 }
 
 /// <summary>A comment on a post, or a reply to one (ParentId set).</summary>
