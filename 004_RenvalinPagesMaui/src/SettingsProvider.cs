@@ -313,7 +313,7 @@ public class SettingsProvider : ISettingsProvider
         userProvider.ProfileStatus = settings.ProfileStatus;
         // Any status above NotCelebrity counts as a celebrity.
         userProvider.IsCelebrity = ((Domain.Shared.Enums.CelebrityStatus)settings.CelebrityStatus > Domain.Shared.Enums.CelebrityStatus.NotCelebrity) ? true : false;
-        userProvider.VotingActivated = false;
+        userProvider.VotingActivated = settings.AppSettings.features.voting;
         userProvider.WalletActivated = settings.AppSettings.features.wallet;
         userProvider.FanRegistration = settings.AppSettings.features.fan_registration;
         userProvider.SubscriptionActivated = settings.AppSettings.features.subscription;

@@ -101,6 +101,10 @@ public class AppSettingsModel
         /// defaults to false when the value is absent.
         /// </summary>
         public bool ppv_24hour_creation { get; set; }
+        /// <summary>
+        /// Switch for voting mode: fans vote on the creators' voting posts instead of the feed.
+        /// </summary>
+        public bool voting { get; set; }
     }
 
     /// <summary>

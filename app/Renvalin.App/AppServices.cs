@@ -50,6 +50,7 @@ public static class AppServices
         services.AddScoped<IDeviceStatusBarService, BrowserStatusBarService>();
         services.AddScoped<IRefreshService, BrowserRefreshService>();
         services.AddScoped<IShareService, BrowserShareService>();
+        services.AddScoped<ITransferService, BrowserTransferService>();
 
         // Sign-in and the gateway.
         services.AddScoped<TokenProvider>();

@@ -18,7 +18,6 @@ using Renvalin.Shared;
 using Renvalin.Shared.History;
 using Renvalin.Shared.Resources;
 using Renvalin.Shared.UserState.CreatorProfile;
-using Renvalin.UserManager;
 using System.Globalization;
 
 namespace Renvalin.Pages.Maui.Post

@@ -8,29 +8,19 @@ using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Web;
 using Renvalin.Components.BackButton;
 using Renvalin.Components.BottomMenu;
-using Renvalin.Components.ExternalScripts;
 using Renvalin.Components.Loader;
 using Renvalin.Components.Post;
-using Renvalin.Domain.Shared.SharedConsts.SettingsConsts;
-using Renvalin.Io.Interfaces;
-using Renvalin.Pages.Maui.Settings;
+using static Renvalin.Domain.Shared.SharedConsts.SettingsConsts;
 using Renvalin.Post.Shared;
-using Renvalin.Provider;
-using Renvalin.Service;
 using Renvalin.Shared;
 using Microsoft.Extensions.Localization;
-using Renvalin.Shared.LiveCamera;
 using Convert = System.Convert;
 using Microsoft.JSInterop;
 using BranchSDK;
 using Branch = BranchSDK.Branch;
-using Renvalin.Shared.Security;
 
 namespace Renvalin.Pages.Maui.Post
 {
-    [Authorize]
-    [Route("/podcast-creation/{IsAudio:bool?}")]
-    [Route("/podcast-creation/{IsAudio:bool?}/{SeriesId:guid?}")]
     public partial class CreatePodcast : ComponentBase, IDisposable
     {
         /// <summary>

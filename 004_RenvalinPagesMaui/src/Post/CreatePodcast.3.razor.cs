@@ -304,7 +304,7 @@ namespace Renvalin.Pages.Maui.Post
 
                         // Publish is requested while IsReady stays false, because the media file
                         // itself is uploaded afterwards in the background.
-                        var notifiedResult = await fanAPI.NotifyContentUploadedAsync(new ContentUploadedDto
+                        await fanAPI.NotifyContentUploadedAsync(new ContentUploadedDto
                         {
                             PostId = PostId.Value,
                             Publish = true,
@@ -339,7 +339,7 @@ namespace Renvalin.Pages.Maui.Post
 
                         await coverContentStream.DisposeAsync();
 
-                        var notifiedResult = await fanAPI.NotifyContentUploadedAsync(new ContentUploadedDto
+                        await fanAPI.NotifyContentUploadedAsync(new ContentUploadedDto
                         {
                             PostId = PostId.Value,
                             Publish = true,
@@ -421,7 +421,7 @@ namespace Renvalin.Pages.Maui.Post
                 {
                     if (postId != null)
                     {
-                        await postManagement.AddPostToDelete(postId.Value);
+                        await postManagement.AddPostToDelete(postId.Value, true);
                     }
                 }
 
@@ -499,7 +499,7 @@ namespace Renvalin.Pages.Maui.Post
                     }
                 }
 
-                var submitPostCommand = new CreateOrUpdateSeriesDto
+                var submitPostCommand = new CreateOrUpdateSeriesDto(null)
                 {
                     Title = SeriesTitle,
                     Description = SeriesDescription,

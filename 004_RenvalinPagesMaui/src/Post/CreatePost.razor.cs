@@ -31,7 +31,7 @@ using Renvalin.Shared.Resources;
 using Plugin.InAppBilling;
 using Renvalin.Shared.UserState.CreatorProfile;
 using Renvalin.Shared.UserState.VotingProfile;
-using Renvalin.Domain.Shared.SharedConsts;
+using static Renvalin.Domain.Shared.SharedConsts;
 using Humanizer;
 using Renvalin.Shared.History;
 using FanGateway.Contracts.Subscription;
@@ -667,7 +667,7 @@ namespace Renvalin.Pages.Maui.Post
                     // queued with postManagement so deletion can be retried later.
                     if (postId != null)
                     {
-						await postManagement.AddPostToDelete((Guid)postId, isVoting: false);
+						await postManagement.AddPostToDelete((Guid)postId, isPodcast: false);
 					}
 				}
 
@@ -886,7 +886,7 @@ namespace Renvalin.Pages.Maui.Post
 
         private void ShowCoverDrawer()
         {
-            bottomMenuCover.ShowOffCanvas(force: false);
+            bottomMenuCover.ShowOffCanvas(false);
         }
 
         private void StartCoverSelection()
@@ -1341,7 +1341,7 @@ namespace Renvalin.Pages.Maui.Post
 
         private void ShowWelcomePostOptions()
         {
-			bottomMenu.ShowOffCanvas(force: false);
+			bottomMenu.ShowOffCanvas(false);
 		}
 
 		private async void BottomMenuCallback(string eventName)

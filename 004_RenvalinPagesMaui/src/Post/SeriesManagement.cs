@@ -19,8 +19,6 @@ namespace Renvalin.Pages.Maui.Post
     using Microsoft.Extensions.Localization;
     using Microsoft.JSInterop;
     using Renvalin.Components.Alert;
-    using Renvalin.Components.LoadingSpinner;
-    using Renvalin.Components.Skeleton;
     using Renvalin.Domain.Shared.APIService;
     using Renvalin.Domain.Shared.Base;
     using Renvalin.FanGateway.Contracts;
@@ -34,11 +32,8 @@ namespace Renvalin.Pages.Maui.Post
     using Renvalin.Services.SubscriptionsService.Application.Contracts.Requests;
     using Renvalin.Shared;
     using Renvalin.Shared.History;
-    using Renvalin.Shared.Profile;
     using Renvalin.Shared.Resources;
     using Renvalin.Shared.UserState.CreatorProfile;
-    using Renvalin.Shared.UserState.RenvalinUserState;
-    using Renvalin.Shared.UserState.UserPostVote;
 
 
     [Authorize]

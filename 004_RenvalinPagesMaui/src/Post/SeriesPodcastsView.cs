@@ -1,7 +1,5 @@
 using AsyncAwaitBestPractices;
 using CommunityToolkit.Mvvm.Messaging;
-using FanGateway.Contracts.Filter;
-using FanGateway.Contracts.Filter.Requests;
 using FanGateway.Contracts.Post;
 using Humanizer;
 using Microsoft.AspNetCore.Components;
@@ -9,22 +7,14 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.Localization;
 using Microsoft.JSInterop;
 using Renvalin.Domain.Shared.APIService;
-using Renvalin.Domain.Shared.Extensions;
 using Renvalin.FanGateway.Contracts.Post.Responses;
 using Renvalin.FanGateway.Contracts.Post.Requests;
-using Renvalin.Post.Shared.Caching;
 using Renvalin.Shared;
-using Renvalin.Shared.Abstractions;
-using Renvalin.Shared.Caching;
-using Renvalin.Shared.Cards;
-using Renvalin.Shared.Devices;
 using Renvalin.Shared.History;
-using Renvalin.Shared.Posts;
 using Plugin.InAppBilling;
 using Plugin.InAppBilling.Abstractions;
 using System.Linq.Expressions;
 using Renvalin.Shared.Resources;
-using Renvalin.Shared.Resources.Browser;
 
 namespace Renvalin.Pages.Maui.Post;
 

@@ -11,7 +11,6 @@ using Microsoft.Extensions.Localization;
 using Renvalin.Shared.Resources;
 using Microsoft.AspNetCore.Components.Authorization;
 using Renvalin.Services.ProfileService.Domain.Shared;
-using Renvalin.Pages.Maui.Navigation;
 using Renvalin.Components.Alert;
 using Renvalin.Shared.History;
 using System.Linq;
@@ -519,7 +518,7 @@ public class VotingNavBar : ComponentBase, IAsyncDisposable
 
     private async void ShowUploadPrompt()
     {
-        // Creators see the upload menu only while their profile status is InProgress. Every other
+        // Creators see the upload menu only while their profile status is Approved. Every other
         // status shows an alert.
         if (userProvider.IsCelebrity)
         {
@@ -561,9 +560,9 @@ public class VotingNavBar : ComponentBase, IAsyncDisposable
 
     private bool CheckProfileStatus()
     {
-        // Blocked shows the locked-account alert. Any other status except InProgress shows the
+        // Blocked shows the locked-account alert. Any other status except Approved shows the
         // wait-for-validation alert.
-        if (userProvider.ProfileStatus != ProfileStatus.InProgress)
+        if (userProvider.ProfileStatus != ProfileStatus.Approved)
         {
             (LocalizedString message, Icon icon) = userProvider.ProfileStatus switch
             {

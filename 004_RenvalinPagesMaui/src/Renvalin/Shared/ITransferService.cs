@@ -1,0 +1,17 @@
+using Azure.Storage.Blobs;
+
+namespace Renvalin.Shared;
+
+/// <summary>
+/// The host's background uploads: a large file (a video or an audio file) goes with the given
+/// headers to the blob address requestUrl names, from the file at filePath or from the stream;
+/// uploadId names the transfer (the post id).
+/// </summary>
+public interface ITransferService
+{
+    Task Upload(string uploadId, string requestUrl, string filePath, Dictionary<string, string> headers, BlobClient blobClient,
+        string contentType, bool overrideAPIKey = false, string requestData = null);
+
+    Task UploadFromStream(string uploadId, string requestUrl, Stream stream, string extension, Dictionary<string, string> headers,
+        BlobClient blobClient, string contentType, bool overrideAPIKey = false);
+}

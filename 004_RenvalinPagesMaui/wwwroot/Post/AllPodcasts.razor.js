@@ -1,0 +1,1 @@
+// The series list page imports this module and calls none of its functions.
