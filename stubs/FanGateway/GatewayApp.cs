@@ -73,6 +73,8 @@ public static partial class GatewayApp
             return Ok<object>(null);
         });
 
+        MapContent(app, caller, state, signIn);
+
         // Reference data, the same for every caller.
         app.MapGet("/settings/countries", () => Paged(state.Countries));
         app.MapGet("/settings/genders", () => Ok(state.Genders));
