@@ -11,6 +11,7 @@ using Renvalin.FanGateway.Contracts.Post.Responses;
 using Renvalin.FanGateway.Contracts.Post.Requests;
 using Renvalin.Shared;
 using Renvalin.Shared.History;
+using Renvalin.Shared.Posts;
 using Plugin.InAppBilling;
 using Plugin.InAppBilling.Abstractions;
 using System.Linq.Expressions;

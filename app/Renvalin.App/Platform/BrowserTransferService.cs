@@ -4,9 +4,9 @@ using Renvalin.Shared;
 namespace Renvalin.App.Platform;
 
 /// <summary>
-/// The phone's background upload, for a browser host: the content is sent at once with a blob PUT
-/// to the address the page names, with the page's headers; the call returns when the blob is
-/// written.
+/// The phone's background uploads, for a browser host: the content is sent at once with a blob PUT
+/// to the address the page names, with the page's headers, and the call returns when the blob is
+/// written; so there are never transfers in progress to list or cancel.
 /// </summary>
 public class BrowserTransferService : ITransferService
 {
@@ -30,4 +30,8 @@ public class BrowserTransferService : ITransferService
         using var response = await http.SendAsync(request);
         response.EnsureSuccessStatusCode();
     }
+
+    public Task<Dictionary<string, double>> GetTransfers() => Task.FromResult(new Dictionary<string, double>());
+    public Task CancelTransfer(string id) => Task.CompletedTask;
+    public void StopMonitor() { }
 }
