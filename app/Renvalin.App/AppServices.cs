@@ -54,6 +54,7 @@ public static class AppServices
         services.AddScoped<IVibrateService, BrowserVibrateService>();
         services.AddScoped<IPermissionService, BrowserPermissionService>();
         services.AddScoped<ITransferService, BrowserTransferService>();
+        services.AddScoped<IMediaService, BrowserMediaService>();
 
         // Sign-in and the gateway.
         services.AddScoped<TokenProvider>();

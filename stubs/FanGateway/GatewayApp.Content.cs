@@ -13,8 +13,6 @@ namespace FanGateway;
 
 public static partial class GatewayApp
 {
-    private static IResult Refused(string message) => Results.Json(new { isSuccess = false, message }, GatewayState.Json);
-
     private static void MapContent(WebApplication app, RouteGroupBuilder caller, GatewayState state, SignIn signIn)
     {
         MapVoting(caller, state);

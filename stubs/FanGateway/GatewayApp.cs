@@ -72,6 +72,7 @@ public static partial class GatewayApp
                 state.GiftNotes[dto.GiftTransactionId] = dto.Note;
             return Ok<object>(null);
         });
+        MapRegister(app, caller, state, signIn);
 
         MapContent(app, caller, state, signIn);
 

@@ -5,12 +5,6 @@ using Renvalin.Services.PostService.Application.Contracts.Responses;
 
 namespace FanGateway;
 
-public partial class Account
-{
-    /// <summary>The interest category a creator competes in when voting.</summary>
-    public Guid? CategoryId { get; set; }
-}
-
 /// <summary>A fan's vote for a creator, through one of its voting posts or its voting link.</summary>
 public record Vote(Guid FanId, Guid CelebrityId, Guid? VotingPostId, DateTime Date);
 
