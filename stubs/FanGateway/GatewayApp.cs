@@ -76,6 +76,8 @@ public static partial class GatewayApp
 
         MapContent(app, caller, state, signIn);
 
+        MapFeed(app, caller, state, signIn);
+
         // Reference data, the same for every caller.
         app.MapGet("/settings/countries", () => Paged(state.Countries));
         app.MapGet("/settings/genders", () => Ok(state.Genders));
