@@ -1169,6 +1169,7 @@ namespace Renvalin.Pages.Maui.Post
             }
             __builder.CloseElement();
             __builder.CloseElement();
+            __builder.CloseElement();
             }
             else if(showCreateSeries)
             {
