@@ -50,6 +50,8 @@ public static partial class GatewayApp
         caller.MapGet("/Profiles/Settings", (HttpContext http) => Ok(new ProfileSettingsDto
         {
             ProfileStatus = Caller(http).ProfileStatus,
+            CelebrityStatus = !Caller(http).Celebrity ? Renvalin.Domain.Shared.CelebrityStatus.Fan
+                : Caller(http).ProfileStatus == ProfileStatus.Approved ? Renvalin.Domain.Shared.CelebrityStatus.Accepted : Renvalin.Domain.Shared.CelebrityStatus.Pending,
             AppSettings = state.AppSettings,
         }));
         caller.MapGet("/Profiles/InvitationLink", (HttpContext http) =>

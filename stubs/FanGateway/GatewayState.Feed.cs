@@ -13,7 +13,7 @@ public partial class Account
     public decimal Balance { get; set; }
 }
 
-public class Post
+public partial class Post
 {
     public Guid Id { get; set; } = Guid.NewGuid();
     public Guid ProfileId { get; set; }
