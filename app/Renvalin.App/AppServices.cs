@@ -51,9 +51,10 @@ public static class AppServices
         services.AddScoped<IDeviceStatusBarService, BrowserStatusBarService>();
         services.AddScoped<IRefreshService, BrowserRefreshService>();
         services.AddScoped<IShareService, BrowserShareService>();
+        services.AddScoped<IQRCodeService, BrowserQRCodeService>();
+        services.AddScoped<IPermissionService, BrowserPermissionService>();
         services.AddScoped<IMediaService, BrowserMediaService>();
         services.AddScoped<IVibrateService, BrowserVibrateService>();
-        services.AddScoped<IPermissionService, BrowserPermissionService>();
         services.AddScoped<ITransferService, BrowserTransferService>();
 
         // Sign-in and the gateway.

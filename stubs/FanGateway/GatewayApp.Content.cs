@@ -467,10 +467,16 @@ public static partial class GatewayApp
         return null;
     }
 
-    private static bool RemovePost(GatewayState state, Account me, Guid id) =>
-        state.Posts.RemoveAll(x => x.Id == id && x.ProfileId == me.ProfileId)
-        + state.Uploads.RemoveAll(x => x.Id == id && x.ProfileId == me.ProfileId)
-        + state.WelcomePosts.RemoveAll(x => x.Id == id && x.ProfileId == me.ProfileId) > 0;
+    /// <summary>Removes one of the caller's posts, uploading or published, with its comments.</summary>
+    private static bool RemovePost(GatewayState state, Account me, Guid id)
+    {
+        if (state.Posts.RemoveAll(x => x.Id == id && x.ProfileId == me.ProfileId)
+            + state.Uploads.RemoveAll(x => x.Id == id && x.ProfileId == me.ProfileId)
+            + state.WelcomePosts.RemoveAll(x => x.Id == id && x.ProfileId == me.ProfileId) == 0)
+            return false;
+        state.Comments.RemoveAll(x => x.PostId == id);
+        return true;
+    }
 
     /// <summary>The post service's name of an audience, whichever name a page sends.</summary>
     private static AccessType StoredAccess(AccessType access) => access switch

@@ -252,7 +252,7 @@ public static partial class GatewayApp
                 CommentsCount = state.Comments.Count(x => x.PostId == post.Id),
                 GiftsReceived = state.Gifts.Count(x => x.PostId == post.Id),
                 IsFollowing = state.IsFollowing(me.ProfileId, post.ProfileId),
-                HasSubscription = true,
+                HasSubscription = state.FindAccount(post.ProfileId).Celebrity,
             }).ToList(),
         };
     }
@@ -281,7 +281,7 @@ public static partial class GatewayApp
             GiftsReceived = state.Gifts.Count(x => x.PostId == post.Id),
             IsFollowing = state.IsFollowing(me.ProfileId, post.ProfileId),
             IsFan = state.IsSubscribed(me.ProfileId, post.ProfileId),
-            HasSubscription = true,
+            HasSubscription = creator.Celebrity,
         };
     }
 

@@ -157,36 +157,44 @@ public partial class Profile : ComponentBase, IDisposable
     [Parameter] public bool ShowLoading { get; set; }
 
     /// <summary>
-    /// The profile the page last loaded, so a new ProfileId resets the page before loading.
+    /// The profile the page last loaded, so a new ProfileId resets the page before loading. It
+    /// starts apart from every ProfileId, null (one's own profile) included, so the first
+    /// parameters always load.
     /// </summary>
-    private Guid? tempProfileId;
+    private Guid? tempProfileId = Guid.Empty;
     private bool accountAvailable;
     private bool showCreatorProfile;
     private bool truncateBio;
     private string metricSelection;
-    private int? currentTab;
+
+    /// <summary>
+    /// The tab FollowersAndFollowing had open when it left for another profile, put in the query
+    /// so that it opens there again.
+    /// </summary>
+    [SupplyParameterFromQuery] public int? currentTab { get; set; }
     private Guid TransactionId;
 
     private ProfileDto profile;
     private ContentCreatorProfileDto profileDetails;
     private UpdateCreatorProfileDto updateProfileDto;
     private ChannelInfoModel channelInfo;
-    private List<ExternalLinkModel> Links;
+    private List<ExternalLinkModel> Links = new();
     private List<UserConnectionDetailDto> creators;
 
     /// <summary>
-    /// Each post list as loaded, and the same list narrowed by its filter for display.
+    /// Each post list as loaded, and the same list narrowed by its filter for display; empty
+    /// until the profile has loaded, as the page renders them before.
     /// </summary>
-    private List<PostDto> posts;
-    private List<PostDto> exclusivePosts;
-    private List<PostDto> payToViewPosts;
-    private List<PostDto> subscribedPosts;
-    private List<PostDto> purchasedPosts;
-    private List<PostDto> postsToDisplay;
-    private List<PostDto> exclusivePostsToDisplay;
-    private List<PostDto> payToViewPostsToDisplay;
-    private List<PostDto> subscribedPostsToDisplay;
-    private List<PostDto> purchasedPostsToDisplay;
+    private List<PostDto> posts = new();
+    private List<PostDto> exclusivePosts = new();
+    private List<PostDto> payToViewPosts = new();
+    private List<PostDto> subscribedPosts = new();
+    private List<PostDto> purchasedPosts = new();
+    private List<PostDto> postsToDisplay = new();
+    private List<PostDto> exclusivePostsToDisplay = new();
+    private List<PostDto> payToViewPostsToDisplay = new();
+    private List<PostDto> subscribedPostsToDisplay = new();
+    private List<PostDto> purchasedPostsToDisplay = new();
 
     /// <summary>
     /// Parallel lists of the menus and prompts: index i of each describes the same entry.

@@ -1,41 +1,48 @@
-// The podcast episode view: previews of a picked cover, the video frame taken as the cover, the
-// caption and title boxes and the price inputs of its edit form.
-let coverCanvas;
+// The post view's browser work: fetching the next video ahead, growing the caption box with its
+// text, putting a price back into its field, and the cover picture of a video (a picked file, or
+// the video's current frame).
+let coverDataUrl = "";
 
-export async function createUrlFromStream(streamRef, contentType) {
-    const buffer = await streamRef.arrayBuffer();
+export function initializeNextVideo(id, url, isIOS) {
+    if (!url || document.querySelector(`link[rel=prefetch][href="${CSS.escape(url)}"]`)) return;
+    const link = document.createElement("link");
+    link.rel = "prefetch";
+    link.href = url;
+    document.head.appendChild(link);
+}
+
+
+export function autoResize(textArea) {
+    textArea.style.height = "auto";
+    textArea.style.height = textArea.scrollHeight + "px";
+}
+
+export function updatePublicAmount(amount) {
+    const field = document.getElementById("publicAmount");
+    if (field) field.value = amount ?? "";
+}
+
+export function updateSubscribersAmount(amount) {
+    const field = document.getElementById("subscribersAmount");
+    if (field) field.value = amount ?? "";
+}
+
+export async function createUrlFromStream(streamReference, contentType) {
+    const buffer = await streamReference.arrayBuffer();
     return URL.createObjectURL(new Blob([buffer], { type: contentType }));
 }
 
-export function getCoverImage(firstFrame, container, videoElement) {
-    if (!videoElement || !videoElement.videoWidth) return "";
-    coverCanvas = document.createElement("canvas");
-    coverCanvas.width = videoElement.videoWidth;
-    coverCanvas.height = videoElement.videoHeight;
-    coverCanvas.getContext("2d").drawImage(videoElement, 0, 0, coverCanvas.width, coverCanvas.height);
-    return coverCanvas.toDataURL("image/png");
+// Draws the video's current frame; the picture is kept for getCoverImageDataURL.
+export function getCoverImage(fromStart, container, video) {
+    if (!video || !video.videoWidth) return "";
+    const canvas = document.createElement("canvas");
+    canvas.width = video.videoWidth;
+    canvas.height = video.videoHeight;
+    canvas.getContext("2d").drawImage(video, 0, 0);
+    coverDataUrl = canvas.toDataURL("image/png");
+    return coverDataUrl;
 }
 
 export function getCoverImageDataURL() {
-    return coverCanvas ? coverCanvas.toDataURL("image/png") : "";
-}
-
-export function autoResize(element) {
-    if (!element) return;
-    element.style.height = "auto";
-    element.style.height = element.scrollHeight + "px";
-}
-
-// The browser loads the next video when it is played; nothing is fetched ahead.
-export function initializeNextVideo(nextVideoId, nextVideoUrl, isiOS) {
-}
-
-export function updatePublicAmount(value) {
-    const input = document.getElementById("publicAmount");
-    if (input) input.value = value ?? "";
-}
-
-export function updateSubscribersAmount(value) {
-    const input = document.getElementById("subscribersAmount");
-    if (input) input.value = value ?? "";
+    return coverDataUrl;
 }

@@ -1,24 +1,28 @@
-// The voting post view: the caption box and the price inputs of its edit form.
-export function autoResize(element) {
-    if (!element) return;
-    element.style.height = "auto";
-    element.style.height = element.scrollHeight + "px";
+// The post view's browser work: fetching the next video ahead, growing the caption box with its
+// text, and putting a price back into its field when the typed one was not a number.
+export function initializeNextVideo(id, url, isIOS) {
+    if (!url || document.querySelector(`link[rel=prefetch][href="${CSS.escape(url)}"]`)) return;
+    const link = document.createElement("link");
+    link.rel = "prefetch";
+    link.href = url;
+    document.head.appendChild(link);
 }
 
-// Pinch zoom is a touch screen's; a browser page needs none.
+// The phone pinch-zoomed pictures in the web view; a browser zooms the page itself.
 export function initializeImageZoom(container) {
 }
 
-// The browser loads the next video when it is played; nothing is fetched ahead.
-export function initializeNextVideo(nextVideoId, nextVideoUrl, isiOS) {
+export function autoResize(textArea) {
+    textArea.style.height = "auto";
+    textArea.style.height = textArea.scrollHeight + "px";
 }
 
-export function updatePublicAmount(value) {
-    const input = document.getElementById("publicAmount");
-    if (input) input.value = value ?? "";
+export function updatePublicAmount(amount) {
+    const field = document.getElementById("publicAmount");
+    if (field) field.value = amount ?? "";
 }
 
-export function updateSubscribersAmount(value) {
-    const input = document.getElementById("subscribersAmount");
-    if (input) input.value = value ?? "";
+export function updateSubscribersAmount(amount) {
+    const field = document.getElementById("subscribersAmount");
+    if (field) field.value = amount ?? "";
 }
