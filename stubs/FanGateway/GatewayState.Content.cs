@@ -7,12 +7,6 @@ using Renvalin.Services.PostService.Application.Contracts.Responses;
 
 namespace FanGateway;
 
-public partial class Account
-{
-    /// <summary>The price of the creator's subscription plan; null while it has none.</summary>
-    public int? SubscriptionPrice { get; set; }
-}
-
 public partial class Post
 {
     /// <summary>The series an episode belongs to, and its place in it (from 1).</summary>

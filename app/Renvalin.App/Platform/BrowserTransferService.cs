@@ -1,5 +1,5 @@
 using Azure.Storage.Blobs;
-using Renvalin.Shared;
+using Renvalin.Pages.Maui;
 
 namespace Renvalin.App.Platform;
 
