@@ -302,9 +302,9 @@ public class VotingNavBar : ComponentBase, IAsyncDisposable
     private void HandleLocalizationUpdate(object recipient, UpdateLocalizationMessage updateLocalizationMessage)
     {
         // The menu texts are rebuilt with the new culture before re-rendering, so the upload menu
-        // shows the new language.
+        // shows the new language. The message may come from another thread than the renderer's.
         InitializeMenuTexts();
-        StateHasChanged();
+        InvokeAsync(StateHasChanged);
     }
 
     /// <summary>
