@@ -42,8 +42,6 @@ public static partial class GatewayApp
             me.SubscriptionPrice = dto.PricePerMonth;
             return Ok<object>(null);
         }));
-        caller.MapGet("/Subscription/GetSubscriptionPrice", (HttpContext http) => state.Locked(() =>
-            Caller(http).SubscriptionPrice is int price ? Ok(new SubscriptionPriceModel { PriceInMilz = price }) : Refused("No subscription plan yet.")));
         caller.MapGet("/Subscription/GetCreatorSubscriptionDetails/{profileId:guid}", (Guid profileId) => state.Locked(() =>
             state.FindAccount(profileId)?.SubscriptionPrice is int price
                 ? Ok(new CreatorSubscriptionDetailsDto { PriceInMilz = price, PriceInUSD = price * dollarRate, Benefits = state.Benefits })

@@ -1,7 +1,8 @@
 // Stand-in for the gateway's profile and search routes: a creator's and a fan's profile built from
 // the accounts and their posts, follows, subscriptions, gifts and purchases; the follower, gifter
 // and purchaser lists; a creator's income this month; profile edits, external links and the
-// password; deleting one's own posts; and search over the profiles, the posts and their hashtags.
+// password; and search over the profiles, the posts and their hashtags. Deleting a post is in the
+// content routes.
 using Renvalin.Domain.Shared;
 using Renvalin.Domain.Shared.Base;
 using Renvalin.FanGateway.Contracts.Gift.Requests;
@@ -164,10 +165,6 @@ public static partial class GatewayApp
             });
         }));
 
-        // One's own posts go, with what hangs on them; an episode is a podcast post.
-        caller.MapDelete("/Posts/Delete/{id:guid}", (HttpContext http, Guid id) => DeletePost(state, Caller(http), id, podcast: false));
-        caller.MapDelete("/Posts/DeleteEpisodeById/{episodeId:guid}", (HttpContext http, Guid episodeId) => DeletePost(state, Caller(http), episodeId, podcast: true));
-
         caller.MapPost("/User/ChangePassword", (HttpContext http, ChangePasswordDto dto) => state.Locked(() =>
         {
             var me = Caller(http);
@@ -310,14 +307,4 @@ public static partial class GatewayApp
             _ => false,
         };
     }
-
-    private static IResult DeletePost(GatewayState state, Account me, Guid id, bool podcast) => state.Locked(() =>
-    {
-        var post = state.Posts.FirstOrDefault(x => x.Id == id && x.ProfileId == me.ProfileId && (x.Type is PostType.Podcast or PostType.PodCast) == podcast);
-        if (post == null)
-            return Refused("Only one's own post is deleted.");
-        state.Posts.Remove(post);
-        state.Comments.RemoveAll(x => x.PostId == id);
-        return Ok<object>(null);
-    });
 }
