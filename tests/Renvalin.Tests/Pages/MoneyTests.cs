@@ -60,7 +60,7 @@ public class MoneyTests : PageTest
         page.WaitForAssertion(() => Assert.Contains("500", page.Find(".balance-wrapper").TextContent));
 
         page.Find("#amount").Input("501");
-        Assert.Equal("Top up wallet", page.Find(".button-container button").TextContent);
+        page.WaitForAssertion(() => Assert.Equal("Top up wallet", page.Find(".button-container button").TextContent));
         page.Find("#amount").Input("120");
         await page.Find(".button-container button").ClickAsync(new());
 
