@@ -255,8 +255,16 @@ public static partial class GatewayApp
                     CelebrityUsername = creator.UserName, CelebrityProfilePictureThumbnail = creator.ProfilePicture,
                 };
             }))));
-        // Series are not among the stand-in's posts, so a series search finds none.
-        caller.MapGet("/postsContents", ([AsParameters] GenericSeriesSearchInputDto input) => PagedBy(input, Array.Empty<SeriesContentDto>()));
+        caller.MapGet("/postsContents", ([AsParameters] GenericSeriesSearchInputDto input) => state.Locked(() =>
+            PagedBy(input, state.Series.Where(x => $"{x.Title} {x.Description} {x.Hashtags}".Contains(input.Term ?? "", StringComparison.OrdinalIgnoreCase)).OrderByDescending(x => x.CreatedDate).Select(x =>
+            {
+                var creator = state.FindAccount(x.ProfileId);
+                return new SeriesContentDto
+                {
+                    Id = x.Id, Title = x.Title, Description = x.Description, Date = x.CreatedDate, ThumbnailUrl = x.CoverPhotoUrl,
+                    CelebrityId = creator.ProfileId.ToString(), CelebrityUsername = creator.UserName, CelebrityProfilePictureThumbnail = creator.ProfilePicture,
+                };
+            }))));
         caller.MapGet("/Posts/GetHashtagSuggestionsWithCount/{topHashtagsNumber:int}", (int topHashtagsNumber, string hashtag) => state.Locked(() =>
             Ok(state.Posts.SelectMany(x => (x.Hashtags ?? "").Split(' ', StringSplitOptions.RemoveEmptyEntries))
                 .Where(x => x.StartsWith(hashtag ?? "#", StringComparison.OrdinalIgnoreCase))
