@@ -328,6 +328,7 @@ public class SubscriptionDrawer : ComponentBase, IAsyncDisposable
                 });
 
                 subscriptionDetails = result.Result;
+                StateHasChanged();
 
                 // The flag is set only after the show call returns. Until then the back-button
                 // handler does not treat the drawer as open.

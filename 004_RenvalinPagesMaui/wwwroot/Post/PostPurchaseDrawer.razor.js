@@ -3,7 +3,7 @@
 const drawer = () => bootstrap.Offcanvas.getOrCreateInstance(document.getElementById("offcanvasBottomPostPurchase"));
 
 export function initializeCloseEvent(closeButton) {
-    document.getElementById("offcanvasBottomPostPurchase").addEventListener("hidden.bs.offcanvas", () => closeButton.click());
+    document.getElementById("offcanvasBottomPostPurchase")?.addEventListener("hidden.bs.offcanvas", () => closeButton.click());
 }
 
 export function showOffCanvas(disableMainFeedSwiper) {

@@ -2,7 +2,8 @@
 const drawer = () => bootstrap.Offcanvas.getOrCreateInstance(document.getElementById("offCanvasSubscription"));
 
 export function initializeCloseEvent(closeButton, dotNetHelper) {
-    document.getElementById("offCanvasSubscription").addEventListener("hidden.bs.offcanvas", () => dotNetHelper.invokeMethodAsync("OffcanvasHidden"));
+    // The page may already have left (a navigation right after the first render).
+    document.getElementById("offCanvasSubscription")?.addEventListener("hidden.bs.offcanvas", () => dotNetHelper.invokeMethodAsync("OffcanvasHidden"));
 }
 
 export function showOffCanvas() {

@@ -2,7 +2,7 @@
 const drawer = () => bootstrap.Offcanvas.getOrCreateInstance(document.getElementById("offcanvasBottomUnsubscribe"));
 
 export function initializeCloseEvent(closeButton, dotNetHelper) {
-    document.getElementById("offcanvasBottomUnsubscribe").addEventListener("hidden.bs.offcanvas", () => dotNetHelper.invokeMethodAsync("OffcanvasHidden"));
+    document.getElementById("offcanvasBottomUnsubscribe")?.addEventListener("hidden.bs.offcanvas", () => dotNetHelper.invokeMethodAsync("OffcanvasHidden"));
 }
 
 export function showOffCanvas() {
