@@ -55,7 +55,7 @@ public class FeedTests : PageTest
     public async Task FeedShowsTheFollowedCreatorsPostsAndPagesOn()
     {
         var feed = await FeedAsync();
-        Assert.True(Post(feed, PayPerView).Instance.IsLocked);
+        feed.WaitForAssertion(() => Assert.True(Post(feed, PayPerView).Instance.IsLocked), Answer);
         Assert.False(Post(feed, "Subscribers only: a song in progress").Instance.IsLocked);
 
         // The post ten from the end of the page asks for the next page.
