@@ -1,49 +1,10 @@
-// The podcast episode creation page: previews of the picked file and cover, the video cover frame
-// drawn on the hidden canvas, the ratio of the media, the text boxes and the price inputs.
-export async function createUrlFromStream(streamRef, contentType) {
-    const buffer = await streamRef.arrayBuffer();
-    return URL.createObjectURL(new Blob([buffer], { type: contentType }));
-}
-
-export function getImageRatio() {
-    const image = document.querySelector(".post-image");
-    return image && image.naturalHeight ? image.naturalWidth / image.naturalHeight : 0;
-}
-
-export function getVideoRatio() {
-    const video = document.querySelector("video");
-    return video && video.videoHeight ? video.videoWidth / video.videoHeight : 0;
-}
-
-export function getCoverImage(firstFrame, videoElement) {
-    const canvas = document.getElementById("canvas");
-    if (!videoElement || !videoElement.videoWidth) return "";
-    canvas.width = videoElement.videoWidth;
-    canvas.height = videoElement.videoHeight;
-    canvas.getContext("2d").drawImage(videoElement, 0, 0, canvas.width, canvas.height);
-    return canvas.toDataURL("image/png");
-}
-
-export function getCoverImageDataURL() {
-    return document.getElementById("canvas").toDataURL("image/png");
-}
-
-// Pinch zoom is a touch screen's; a browser page needs none.
-export function initializeZoom() {
-}
+// The podcast episode creation page: as the post creation page (previews of the picked file and
+// cover, the video cover frame drawn on the hidden canvas, the ratio of the media, the price
+// inputs), with text boxes of its own passed in.
+export { createUrlFromStream, getImageRatio, getVideoRatio, getCoverImage, getCoverImageDataURL, initializeZoom, updatePublicAmount, updateSubscribersAmount } from "./CreatePost.razor.js";
 
 export function autoResize(element) {
     if (!element) return;
     element.style.height = "auto";
     element.style.height = element.scrollHeight + "px";
-}
-
-export function updatePublicAmount(value) {
-    const input = document.getElementById("publicAmount");
-    if (input) input.value = value ?? "";
-}
-
-export function updateSubscribersAmount(value) {
-    const input = document.getElementById("subscribersAmount");
-    if (input) input.value = value ?? "";
 }
