@@ -26,8 +26,7 @@ public static partial class GatewayApp
 {
     private static void MapContent(WebApplication app, RouteGroupBuilder caller, GatewayState state, SignIn signIn)
     {
-        var blobEndpoint = (app.Configuration["Storage:BlobEndpoint"] ?? $"http://127.0.0.1:10000/{BlobAccount}").TrimEnd('/');
-        var blobs = new BlobContainerClient(new Uri(blobEndpoint + "/posts"), new StorageSharedKeyCredential(BlobAccount, BlobAccountKey));
+        var blobs = BlobContainer(app, "posts");
         var uploads = new ContentBlobs(blobs);
 
         // A post is made with its contents' upload addresses and waits, unseen, for its upload;

@@ -23,6 +23,11 @@ public static partial class GatewayApp
     private const string BlobAccount = "devstoreaccount1";
     private const string BlobAccountKey = "Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==";
 
+    /// <summary>A blob container on Azurite (setting Storage:BlobEndpoint), signed with the account key.</summary>
+    private static BlobContainerClient BlobContainer(WebApplication app, string name) =>
+        new(new Uri((app.Configuration["Storage:BlobEndpoint"] ?? $"http://127.0.0.1:10000/{BlobAccount}").TrimEnd('/') + "/" + name),
+            new StorageSharedKeyCredential(BlobAccount, BlobAccountKey));
+
     /// <summary>A refused call: the envelope with the reason the page shows.</summary>
     private static IResult Refused(string message) => Results.Json(new { isSuccess = false, message }, GatewayState.Json);
 
@@ -57,8 +62,7 @@ public static partial class GatewayApp
     private static void MapRegister(WebApplication app, RouteGroupBuilder caller, GatewayState state, SignIn signIn)
     {
         var log = app.Services.GetRequiredService<ILoggerFactory>().CreateLogger("FanGateway.Register");
-        var blobEndpoint = (app.Configuration["Storage:BlobEndpoint"] ?? $"http://127.0.0.1:10000/{BlobAccount}").TrimEnd('/');
-        var pictures = new BlobContainerClient(new Uri(blobEndpoint + "/profile-pictures"), new StorageSharedKeyCredential(BlobAccount, BlobAccountKey));
+        var pictures = BlobContainer(app, "profile-pictures");
         static string Code() => RandomNumberGenerator.GetInt32(1_000_000).ToString("D6");
 
         // Before the account exists: the email address is confirmed with a mailed code, whose
