@@ -33,7 +33,7 @@ namespace Renvalin.Pages.Maui.Post
 {
 
     [Microsoft.AspNetCore.Authorization.Authorize]
-    [Route("/episode-details/{EpisodeId:guid?}")]
+    [Route("/episode-details/{PostId:guid?}")]
     public partial class EpisodeDetails : IBranchUrlInterface
     {
         [Inject]
