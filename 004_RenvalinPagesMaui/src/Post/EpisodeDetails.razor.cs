@@ -233,8 +233,8 @@ namespace Renvalin.Pages.Maui.Post
         {
             if (reset)
             {
-                EpisodeTitle = Title;
-                EpisodeDescription = Description;
+                EpisodeTitle = Title ?? "";
+                EpisodeDescription = Description ?? "";
 
                 episodeCoverImageDisplay = CoverPhotoUrl;
 
