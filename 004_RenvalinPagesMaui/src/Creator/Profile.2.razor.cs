@@ -134,7 +134,7 @@ protected override async Task OnAfterRenderAsync(bool firstRender)
 protected override async Task OnInitializedAsync()
 {
     // Messenger handlers are async lambdas, so exceptions in them are not observed by the sender.
-    WeakReferenceMessenger.Default.Register<Renvalin.Shared.UserState.CreatorProfile.CreatorProfileMessage>(this, async (r, m) => await HandleLoadProfile(r, m));
+    WeakReferenceMessenger.Default.Register<Renvalin.Shared.UserState.CreatorProfile.CreatorProfileMessage>(this, async (r, m) => await InvokeAsync(() => HandleLoadProfile(r, m)));
     WeakReferenceMessenger.Default.Register<BackgroundUploadFinishedMessage>(this, async (r, m) => await HandleBackgroundUploadFinished(r, m));
     WeakReferenceMessenger.Default.Register<BackgroundUploadProgressChangedMessage>(this, async (r, m) => await HandleBackgroundProgressChange(r, m));
     await InitializeStatusAndNavBars();
@@ -354,7 +354,7 @@ $"",$"",$"",
 
 private async Task HandleLoadProfile(object recipient, CreatorProfileMessage message)
 {
-    if (message.Value != null)
+    if (message.Value != null && message.Value.Profile.Id == (ProfileId ?? userProvider.ProfileId))
     {
         await FillProfile(message.Value);
         StateHasChanged();
