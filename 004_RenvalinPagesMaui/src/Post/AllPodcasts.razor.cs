@@ -440,6 +440,7 @@ namespace Renvalin.Pages.Maui.Post
             if (toRefresh)
             {
                 await LoadSeries();
+                StateHasChanged();
             }
         }
 
