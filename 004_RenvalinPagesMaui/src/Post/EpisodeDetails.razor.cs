@@ -33,7 +33,7 @@ namespace Renvalin.Pages.Maui.Post
 {
 
     [Microsoft.AspNetCore.Authorization.Authorize]
-    [Route("/episode-details/{EpisodeId:guid?}")]
+    [Route("/episode-details/{PostId:guid?}")]
     public partial class EpisodeDetails : IBranchUrlInterface
     {
         [Inject]
@@ -233,8 +233,8 @@ namespace Renvalin.Pages.Maui.Post
         {
             if (reset)
             {
-                EpisodeTitle = Title;
-                EpisodeDescription = Description;
+                EpisodeTitle = Title ?? "";
+                EpisodeDescription = Description ?? "";
 
                 episodeCoverImageDisplay = CoverPhotoUrl;
 
