@@ -119,13 +119,18 @@ public class ProfileTests : PageTest
             await edit.FindAll("#old-password")[index].ChangeAsync(new() { Value = value });
         await edit.Find(".header-container .text-button").ClickAsync(new());
 
-        // The layout renders the page again when the loader goes; here the test does.
-        for (var i = 0; i < 100 && edit.FindAll(".alert").Count == 0; i++)
-        {
-            await Task.Delay(100);
-            edit.Render();
-        }
-        Assert.Equal("The current password is not correct.", edit.Find(".alert").TextContent);
+        edit.WaitForAssertion(() => Assert.Equal("The current password is not correct.", edit.Find(".alert").TextContent), Wait);
         Assert.Equal(CreatorPassword, Creator.Password);
+    }
+
+    [Fact]
+    public async Task ManageSubscriptionListsTheFansSubscriptionsOnceTheProfileHasLoaded()
+    {
+        await SignInAsync();
+        await LoadSettingsAsync();
+        Navigation.NavigateTo("fan-profile-new?showFollowing=true&autoViewSubscribers=true");
+        var page = Context.Render<FanProfile>();
+
+        page.WaitForAssertion(() => Assert.Equal([Creator.UserName], page.FindAll(".subscription-username").Select(x => x.TextContent)), Wait);
     }
 }
