@@ -1365,6 +1365,8 @@ namespace Renvalin.Pages.Maui.Profile
                 finally
                 {
                     await ToggleLoading.InvokeAsync(false);
+                    // An async void handler: the page renders the answer itself.
+                    StateHasChanged();
                 }
             }
         }
