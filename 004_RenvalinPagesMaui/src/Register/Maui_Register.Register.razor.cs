@@ -562,6 +562,8 @@ public class Register : ComponentBase, IDisposable
                     // Register signs the user in by storing the new tokens. The profile, username,
                     // talent and photo calls that follow depend on this session.
                     await stateProvider.UpdateTokens(response.Result.AccessToken, response.Result.ExpiresIn, response.Result.RefreshToken);
+                    // The new user's settings decide the feed (voting mode), as after a sign-in.
+                    await settingsProvider.LoadUserSettings();
 
                     IsPasswordSectionVisible = false;
                     // Invited creators go to the profile details step, which needs the country and
@@ -1425,10 +1427,9 @@ public class Register : ComponentBase, IDisposable
         else
         {
 
-            // When IsUpgrade is null, GetValueOrDefault(true) treats it as an upgrade, so a plain
-            // /register cancel also goes to "/upgrade-to-creator". Only an explicit false goes to
-            // "/landing".
-            Navigation.NavigateTo(IsUpgrade.GetValueOrDefault(true) ? "/upgrade-to-creator" : "/landing", forceLoad: false, replace: true);
+            // Only an upgrade goes back to "/upgrade-to-creator"; any other registration, where
+            // IsUpgrade is null or false, goes to "/landing".
+            Navigation.NavigateTo(IsUpgrade.GetValueOrDefault() ? "/upgrade-to-creator" : "/landing", forceLoad: false, replace: true);
         }
     }
 
