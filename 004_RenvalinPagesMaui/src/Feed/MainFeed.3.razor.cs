@@ -372,7 +372,9 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
                     mainFeedCache.SubscriberPostIdToFetch = SubscriberPostIdToFetch;
                 }
 
-                ForYouPosts.AddRange(result.Result.Posts.Where(a => a.Contents.Length > 0).ToList());
+                // The cached post already on screen is left out of the page, as the public feed's
+                // excludeId leaves it out there.
+                ForYouPosts.AddRange(result.Result.Posts.Where(a => a.Contents.Length > 0 && ForYouPosts.All(x => x.Id != a.Id)).ToList());
                 mainFeedCache.SetForYouPosts(ForYouPosts);
 
                 // Throws when the list is still empty after filtering; the exception is logged

@@ -224,6 +224,8 @@ namespace Renvalin.Pages.Maui.Post
             // Only top-level comments get the "just-added" class; replies show only the selection
             // highlight.
             builder.AddAttribute(4, "class", isReply ? "main-container " + selectedClass : "main-container " + selectedClass + " " + (comment.JustAdded ? "just-added" : ""));
+            // A tap selects the comment, or clears the selection (SelectComment).
+            builder.AddAttribute(4, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => SelectComment(comment, isReply, parentCommentId)));
             builder.OpenElement(5, "div");
             builder.AddAttribute(6, "class", isReply ? "avatar-container-sub" : "avatar-container");
             builder.AddAttribute(7, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => NavigateToProfile(comment.IsCelebrity, comment.ProfileId)));

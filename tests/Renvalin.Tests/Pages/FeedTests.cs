@@ -37,6 +37,9 @@ public class FeedTests : PageTest
     /// <summary>The slides of the public feed, one per post loaded.</summary>
     private static int PublicSlides(IRenderedComponent<MainFeed> feed) => feed.FindAll(".swiper-wrapper.bg-contrast")[0].Children.Length;
 
+    /// <summary>The subscribers' feed's slides, one per post loaded.</summary>
+    private static int ExclusiveSlides(IRenderedComponent<MainFeed> feed) => feed.FindAll(".swiper-wrapper.bg-contrast")[1].Children.Length;
+
     private static IRenderedComponent<VotingPostView> Post(IRenderedComponent<MainFeed> feed, string description) =>
         feed.FindComponents<VotingPostView>().First(x => x.Instance.Description == description);
 
@@ -75,6 +78,17 @@ public class FeedTests : PageTest
         feed.Find(".comment-input form").Submit();
 
         feed.WaitForAssertion(() => Assert.Equal((1, 1), (Post(feed, Free).Instance.NumberOfLikes, Post(feed, Free).Instance.NumberOfComments)), Answer);
+
+        // A tap selects one's own comment; its edit sends the new text; a second tap clears it.
+        await feed.Find(".comment-main-container .main-container").ClickAsync(new());
+        await feed.Find(".edit-icon").ClickAsync(new());
+        feed.Find("#commentInput").Input("Great show, again!");
+        feed.Find(".comment-input form").Submit();
+        feed.WaitForAssertion(() => Assert.Equal("Great show, again!", feed.Find(".comment-text").TextContent), Answer);
+        Assert.Equal("Great show, again!", App.State.Comments.Single().Text);
+        await feed.Find(".comment-main-container .main-container").ClickAsync(new());
+        Assert.Empty(feed.FindAll(".selected-comment-header"));
+
         App.Email = "creator@example.test";
         App.Password = "creator-pass-1";
         await using var creator = new BunitContext();
@@ -141,6 +155,24 @@ public class FeedTests : PageTest
 
         Assert.Empty(feed.FindAll("button").Where(x => x.TextContent.Trim() == Text("PostPurchase.PurchaseButton")));
         Assert.Equal((20m, 2000m), (Fan.Balance, Creator.Balance));
+    }
+
+    [Fact]
+    public async Task AfterARelaunchTheSubscribersFeedShowsItsCachedPostOnce()
+    {
+        var feed = await FeedAsync();
+        feed.WaitForAssertion(() => Assert.True(ExclusiveSlides(feed) > 1), Answer);
+        var slides = ExclusiveSlides(feed);
+
+        // A relaunch: a new run of the app over the same device storage and cache.
+        await using var relaunch = new BunitContext();
+        relaunch.JSInterop.Mode = JSRuntimeMode.Loose;
+        App.AddServices(relaunch.Services);
+        await relaunch.Services.GetRequiredService<MyAuthStateProvider>().LoadStateAsync();
+        await relaunch.Services.GetRequiredService<SettingsProvider>().LoadUserSettings();
+        var again = relaunch.Render<MainFeed>();
+
+        again.WaitForAssertion(() => Assert.Equal(slides, ExclusiveSlides(again)), Answer);
     }
 
     [Fact]
