@@ -525,7 +525,7 @@ public static partial class GatewayApp
     {
         private static readonly BlobSasPermissions Write = BlobSasPermissions.Create | BlobSasPermissions.Write;
 
-        public Task ReadyAsync() => blobs.CreateIfNotExistsAsync(PublicAccessType.Blob);
+        public Task ReadyAsync() => GatewayApp.ReadyAsync(blobs);
 
         public SubmitPostResult Start(Guid postId, List<ContentTypeDto> contents, bool withCover, List<PostContent> made, out string coverUrl)
         {

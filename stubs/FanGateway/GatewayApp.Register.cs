@@ -7,6 +7,7 @@ using System.Security.Cryptography;
 using Azure.Storage;
 using Azure.Storage.Blobs;
 using Azure.Storage.Blobs.Models;
+using Azure.Storage.Blobs.Specialized;
 using Azure.Storage.Sas;
 using Renvalin.FanGateway.Contracts.Profile.Requests;
 using Renvalin.FanGateway.Contracts.User.Requests;
@@ -27,6 +28,19 @@ public static partial class GatewayApp
     private static BlobContainerClient BlobContainer(WebApplication app, string name) =>
         new(new Uri((app.Configuration["Storage:BlobEndpoint"] ?? $"http://127.0.0.1:10000/{BlobAccount}").TrimEnd('/') + "/" + name),
             new StorageSharedKeyCredential(BlobAccount, BlobAccountKey));
+
+    /// <summary>
+    /// Makes the container, publicly readable, and lets pages of any origin read the blob service
+    /// (GET and HEAD), as the players that ask with crossorigin need.
+    /// </summary>
+    private static async Task ReadyAsync(BlobContainerClient container)
+    {
+        await container.CreateIfNotExistsAsync(PublicAccessType.Blob);
+        await container.GetParentBlobServiceClient().SetPropertiesAsync(new BlobServiceProperties
+        {
+            Cors = [new BlobCorsRule { AllowedOrigins = "*", AllowedMethods = "GET,HEAD", AllowedHeaders = "*", ExposedHeaders = "*" }],
+        });
+    }
 
     /// <summary>A refused call: the envelope with the reason the page shows.</summary>
     private static IResult Refused(string message) => Results.Json(new { isSuccess = false, message }, GatewayState.Json);
@@ -198,7 +212,7 @@ public static partial class GatewayApp
         // as the profile's picture once it is there.
         caller.MapPost("/Profiles/RequestProfilePicUpload", async (HttpContext http) =>
         {
-            await pictures.CreateIfNotExistsAsync(PublicAccessType.Blob);
+            await ReadyAsync(pictures);
             var id = Guid.NewGuid();
             var sas = pictures.GetBlobClient(id.ToString()).GenerateSasUri(BlobSasPermissions.Create | BlobSasPermissions.Write, DateTimeOffset.UtcNow.AddHours(1));
             lock (state.ProfilePicUploads)
