@@ -65,7 +65,8 @@ public static partial class GatewayApp
         });
 
         // The upload is done: the post is published (a welcome post becomes the creator's one
-        // welcome post, a voting post joins the vote). A photo said to be ready must be there.
+        // welcome post, a voting post joins the vote). A photo said to be ready must be there;
+        // each file and cover that is there gets its thumbnail copy.
         caller.MapPost("/Posts/NotifyContentUploaded", async (HttpContext http, ContentUploadedDto dto) =>
         {
             var me = Caller(http);
@@ -77,6 +78,7 @@ public static partial class GatewayApp
                 ?? votingPost.Contents.Where(x => x.ContentType == ContentType.Image).Select(x => x.ContentURL);
             if (dto.IsReady == true && !await uploads.AllThereAsync(urls))
                 return Refused("The content has not been uploaded.");
+            await ThumbnailsAsync(post?.Contents.Select(x => x.ContentURL).Append(post.CoverPhotoUrl) ?? votingPost.Contents.Select(x => x.ContentURL));
             if (!dto.Publish)
                 return Ok<object>(null);
             return state.Locked(() =>
@@ -159,7 +161,8 @@ public static partial class GatewayApp
             });
         }));
 
-        // A new cover goes up to its own address first, then is named as the post's or series'.
+        // A new cover goes up to its own address first, then is named as the post's or series',
+        // with its thumbnail copy.
         caller.MapPost("/Posts/RequestCoverPhotoUpdate/{postId:guid}", async (HttpContext http, Guid postId) =>
         {
             var me = Caller(http);
@@ -174,6 +177,7 @@ public static partial class GatewayApp
             var url = uploads.CoverUrl(dto.PostId, dto.CoverPhotoId);
             if (!await uploads.AllThereAsync(new[] { url }))
                 return Refused("The cover has not been uploaded.");
+            await ThumbnailsAsync([url]);
             return state.Locked(() =>
             {
                 var post = state.Posts.Concat(state.Uploads).Concat(state.WelcomePosts).FirstOrDefault(x => x.Id == dto.PostId && x.ProfileId == me.ProfileId);
@@ -197,6 +201,7 @@ public static partial class GatewayApp
             var url = uploads.CoverUrl(dto.SeriesId, dto.CoverPhotoId);
             if (!await uploads.AllThereAsync(new[] { url }))
                 return Refused("The cover has not been uploaded.");
+            await ThumbnailsAsync([url]);
             return state.Locked(() =>
             {
                 var series = state.Series.FirstOrDefault(x => x.Id == dto.SeriesId && x.ProfileId == me.ProfileId);

@@ -42,6 +42,18 @@ public static partial class GatewayApp
         });
     }
 
+    /// <summary>Copies each of the blobs that is there to its address + "/thumbnail", where the app reads its thumbnail.</summary>
+    private static async Task ThumbnailsAsync(IEnumerable<string> urls)
+    {
+        var key = new StorageSharedKeyCredential(BlobAccount, BlobAccountKey);
+        foreach (var url in urls.Where(x => x != null))
+        {
+            var blob = new BlobClient(new Uri(url), key);
+            if (await blob.ExistsAsync())
+                await (await new BlobClient(new Uri(url + "/thumbnail"), key).StartCopyFromUriAsync(blob.Uri)).WaitForCompletionAsync();
+        }
+    }
+
     /// <summary>A refused call: the envelope with the reason the page shows.</summary>
     private static IResult Refused(string message) => Results.Json(new { isSuccess = false, message }, GatewayState.Json);
 
@@ -209,7 +221,7 @@ public static partial class GatewayApp
         });
 
         // A picture is uploaded straight to blob storage through a write-only address, then named
-        // as the profile's picture once it is there.
+        // as the profile's picture, with its thumbnail copy, once it is there.
         caller.MapPost("/Profiles/RequestProfilePicUpload", async (HttpContext http) =>
         {
             await ReadyAsync(pictures);
@@ -230,6 +242,7 @@ public static partial class GatewayApp
             var blob = pictures.GetBlobClient(profilePicId.ToString());
             if (!await blob.ExistsAsync())
                 return Refused("The picture has not been uploaded.");
+            await ThumbnailsAsync([blob.Uri.ToString()]);
             account.ProfilePictureId = profilePicId;
             account.ProfilePicture = blob.Uri.ToString();
             return Ok(account.ProfilePicture);

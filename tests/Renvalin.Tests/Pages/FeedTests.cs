@@ -124,7 +124,7 @@ public class FeedTests : PageTest
 
         feed.WaitForAssertion(() => Assert.False(Post(feed, PayPerView).Instance.IsLocked), Answer);
         Assert.Equal((470m, 2030m), (Fan.Balance, Creator.Balance));
-        Assert.EndsWith("SliderIntro02.png", Post(feed, PayPerView).Instance.ContentURL);
+        Assert.EndsWith("SliderIntro02.png#", Post(feed, PayPerView).Instance.ContentURL);
     }
 
     [Fact]
