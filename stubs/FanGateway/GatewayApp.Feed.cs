@@ -218,12 +218,13 @@ public static partial class GatewayApp
         }));
     }
 
-    /// <summary>The posts of one timeline that the viewer sees, newest first.</summary>
+    /// <summary>The posts of one timeline that the viewer sees, newest first, but those the viewer reported.</summary>
     private static List<Post> Visible(GatewayState state, Account me, bool exclusive) => state.Posts
         .Where(x => exclusive
             ? state.IsSubscribed(me.ProfileId, x.ProfileId) && x.Contents.Any(c => c.AccessType == AccessType.Subscribers)
             : (x.ProfileId == me.ProfileId || state.IsFollowing(me.ProfileId, x.ProfileId) || state.IsSubscribed(me.ProfileId, x.ProfileId))
                 && x.Contents.All(c => c.AccessType != AccessType.Subscribers))
+        .Where(x => !state.Complaints.Any(c => c.PostId == x.Id && c.ProfileId == me.ProfileId))
         .OrderByDescending(x => x.PublishedDate).ToList();
 
     /// <summary>The page of posts after lastId (from the start without one), with the last id shown.</summary>
