@@ -508,13 +508,6 @@ public static partial class GatewayApp
                 var dto = PostDto(state, me, x);
                 // The series pages show a published episode as Active.
                 dto.Status = state.Uploads.Contains(x) ? PostStatus.Uploading : PostStatus.Active;
-                dto.SeriesId = series.Id;
-                dto.SeriesTitle = series.Title;
-                dto.SeriesCoverPhoto = series.CoverPhotoUrl;
-                dto.SeriesNumberOfEpisodes = episodes.Count;
-                dto.Order = x.Order;
-                dto.DurationInSeconds = x.DurationInSeconds;
-                dto.CoverPhotoUrl = x.CoverPhotoUrl;
                 return dto;
             }).ToList(),
         };

@@ -6,6 +6,7 @@ using Renvalin.Domain.Shared.Base;
 using Renvalin.FanGateway.Contracts.Gift.Requests;
 using Renvalin.FanGateway.Contracts.Gift.Responses;
 using Renvalin.FanGateway.Contracts.Post.Requests;
+using Renvalin.FanGateway.Contracts.Post.Responses;
 using Renvalin.FanGateway.Contracts.Profile.Responses;
 using Renvalin.FanGateway.Contracts.SMNotifications.Responses;
 using Renvalin.FanGateway.Contracts.Subscription.Responses;
@@ -248,6 +249,14 @@ public static partial class GatewayApp
                 PublishedDate = post.PublishedDate,
                 CreatedDate = post.PublishedDate,
                 Contents = post.Contents.Select(c => Content(state, me, post, c, timeline: true)).ToArray(),
+                CoverPhotoUrl = post.CoverPhotoUrl,
+                ThumbnailUrl = string.IsNullOrEmpty(post.CoverPhotoUrl) ? null : $"{post.CoverPhotoUrl}/thumbnail",
+                DurationInSeconds = post.DurationInSeconds,
+                SeriesId = post.SeriesId,
+                SeriesTitle = SeriesOf(state, me, post)?.Title,
+                SeriesCoverPhoto = SeriesOf(state, me, post)?.CoverPhotoUrl,
+                SeriesNumberOfEpisodes = SeriesOf(state, me, post)?.NumberOfEpisodes,
+                Order = post.Order,
                 LikesCount = post.LikedBy.Count,
                 IsLiked = post.LikedBy.Contains(me.ProfileId),
                 CommentsCount = state.Comments.Count(x => x.PostId == post.Id),
@@ -261,6 +270,7 @@ public static partial class GatewayApp
     private static PostDto PostDto(GatewayState state, Account me, Post post)
     {
         var creator = state.FindAccount(post.ProfileId);
+        var series = SeriesOf(state, me, post);
         return new PostDto(post.Id)
         {
             ProfileId = post.ProfileId,
@@ -275,6 +285,13 @@ public static partial class GatewayApp
             PublishedDate = post.PublishedDate,
             Status = PostStatus.Published,
             Contents = post.Contents.Select(c => Content(state, me, post, c, timeline: false)).ToList(),
+            CoverPhotoUrl = post.CoverPhotoUrl,
+            DurationInSeconds = post.DurationInSeconds,
+            SeriesId = post.SeriesId,
+            SeriesTitle = series?.Title,
+            SeriesCoverPhoto = series?.CoverPhotoUrl,
+            SeriesNumberOfEpisodes = series?.NumberOfEpisodes,
+            Order = post.Order,
             LikesCount = post.LikedBy.Count,
             IsLiked = post.LikedBy.Contains(me.ProfileId),
             CanLike = true,
@@ -285,6 +302,10 @@ public static partial class GatewayApp
             HasSubscription = creator.Celebrity,
         };
     }
+
+    /// <summary>The series of an episode, as Series() gives it to the viewer; null for another post.</summary>
+    private static SeriesDto SeriesOf(GatewayState state, Account me, Post post) =>
+        state.Series.FirstOrDefault(x => x.Id == post.SeriesId) is { } series ? Series(state, me, series, withEpisodes: false) : null;
 
     /// <summary>
     /// A content item as the viewer gets it: an item the viewer may not open is locked and shows
