@@ -38,7 +38,7 @@ public static partial class GatewayApp
         {
             var me = Caller(http);
             var account = state.FindAccount(profileId);
-            if (account == null || account.ProfileStatus == ProfileStatus.Deleted)
+            if (account == null || account.ProfileStatus == ProfileStatus.Blocked)
                 return Refused("This account is no longer available.");
             var own = account == me;
             var posts = state.Posts.Where(x => x.ProfileId == profileId).ToList();
@@ -75,7 +75,7 @@ public static partial class GatewayApp
         caller.MapGet("/Profiles/GetFanProfile/{profileId:guid}", (HttpContext http, Guid profileId) => state.Locked(() =>
         {
             var account = state.FindAccount(profileId);
-            if (account == null || account.ProfileStatus == ProfileStatus.Deleted)
+            if (account == null || account.ProfileStatus == ProfileStatus.Blocked)
                 return Refused("This account is no longer available.");
             return Ok(new FanProfileDto
             {
@@ -233,7 +233,7 @@ public static partial class GatewayApp
         // hashtags in use that start with the text, the most used first.
         caller.MapGet("/Profiles/SearchProfiles", ([AsParameters] SearchProfilesInputDto input) => state.Locked(() =>
         {
-            var found = state.Accounts.Where(x => x.ProfileStatus != ProfileStatus.Deleted && Matches(x, input.Term) && (input.IsCreator == null || x.Celebrity == input.IsCreator)).ToList();
+            var found = state.Accounts.Where(x => x.ProfileStatus != ProfileStatus.Blocked && Matches(x, input.Term) && (input.IsCreator == null || x.Celebrity == input.IsCreator)).ToList();
             return Ok(new PagingResponseDto<SearchProfileDto>
             {
                 TotalCount = found.Count,

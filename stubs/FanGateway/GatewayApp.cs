@@ -61,10 +61,11 @@ public static partial class GatewayApp
             Caller(http).ProfileStatus = ProfileStatus.Approved;
             return Ok<object>(null);
         });
+        // A deleted account is blocked, scheduled for deletion, until it is recovered.
         caller.MapPost("/User/DeleteAccount", (HttpContext http, DeleteAccountDto dto) =>
         {
             var account = Caller(http);
-            account.ProfileStatus = ProfileStatus.Deleted;
+            account.ProfileStatus = ProfileStatus.Blocked;
             account.ClosureReasonId = dto?.ClosureReasonId;
             return Ok<object>(null);
         });

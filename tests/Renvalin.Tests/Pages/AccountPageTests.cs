@@ -39,7 +39,7 @@ public class AccountPageTests : PageTest
         form.FindAll("input[type=radio]")[1].Change(true);
         await form.Find("button.btn-primary").ClickAsync(new());
 
-        Assert.Equal(ProfileStatus.Deleted, Fan.ProfileStatus);
+        Assert.Equal(ProfileStatus.Blocked, Fan.ProfileStatus);
         Assert.Equal(App.State.AccountClosureReasons[1].Id, Fan.ClosureReasonId);
         Assert.False(Service<MyAuthStateProvider>().IsAuthenticated);
         Assert.Equal("/landing", Location);
