@@ -71,20 +71,25 @@ public static partial class GatewayApp
                     ProfilePicture = creator.ProfilePicture,
                     Username = creator.UserName,
                     PricePerMonth = creator.SubscriptionPrice ?? 0,
+                    AutoRenewal = subscription.AutoRenewal,
                     ExpiryDate = subscription.ExpiryDate,
                 },
             });
         }));
         // Subscribing pays the creator's price from the balance for a month of its exclusive
-        // posts; asked again by a subscriber, it ends the subscription.
+        // posts; asked again by a subscriber, it stops the renewal, and the subscription runs, its
+        // posts open, until it expires.
         caller.MapPost("/Subscription/SubscribeUnsubscribe", (HttpContext http, SubscribeUnsubscribeDto dto) => state.Locked(() =>
         {
             var me = Caller(http);
             var creator = state.FindAccount(dto.CelebrityProfileId);
             if (creator == null || creator == me)
                 return Refused("No such creator to subscribe to.");
-            if (state.Subscriptions.RemoveAll(x => x.SubscriberId == me.ProfileId && x.ProfileId == creator.ProfileId && x.ExpiryDate > DateTime.UtcNow) > 0)
+            if (state.Subscriptions.FirstOrDefault(x => x.SubscriberId == me.ProfileId && x.ProfileId == creator.ProfileId && x.ExpiryDate > DateTime.UtcNow) is { } subscription)
+            {
+                subscription.AutoRenewal = false;
                 return Ok<object>(null);
+            }
             if (creator.SubscriptionPrice is not int price)
                 return Refused("This creator has no subscription plan.");
             if (!state.Transfer(me, creator, price))

@@ -54,7 +54,7 @@ public static partial class GatewayApp
                     IsFollower = state.IsFollowing(me.ProfileId, profileId),
                     IsFan = subscription != null,
                     HasMemberships = account.Celebrity,
-                    Subscription = subscription == null ? null : new SubscriptionDetailsModel { ProfileId = profileId, Username = account.UserName, AutoRenewal = true, ExpiryDate = subscription.ExpiryDate },
+                    Subscription = subscription == null ? null : new SubscriptionDetailsModel { ProfileId = profileId, Username = account.UserName, AutoRenewal = subscription.AutoRenewal, ExpiryDate = subscription.ExpiryDate },
                 },
                 Posts = ByAccess(AccessType.Public),
                 ExclusivePosts = ByAccess(AccessType.Subscribers),
@@ -107,7 +107,7 @@ public static partial class GatewayApp
                 return new SubscriptionDetailsDto
                 {
                     ProfileId = creator.ProfileId, ProfilePicture = creator.ProfilePicture, Username = creator.UserName,
-                    FullName = $"{creator.FirstName} {creator.LastName}", AutoRenewal = true, ExpiryDate = x.ExpiryDate, PricePerMonth = (int)x.Milz,
+                    FullName = $"{creator.FirstName} {creator.LastName}", AutoRenewal = x.AutoRenewal, ExpiryDate = x.ExpiryDate, PricePerMonth = (int)x.Milz,
                 };
             }))));
         caller.MapGet("/Gift/GetGiftersList", (HttpContext http, [AsParameters] GiftersListInputDto input) => state.Locked(() =>

@@ -57,6 +57,8 @@ public class Subscription
     public Guid ProfileId { get; set; }
     public DateTime ExpiryDate { get; set; }
     public decimal Milz { get; set; }
+    /// <summary>Whether it renews at its expiry; unsubscribing stops that.</summary>
+    public bool AutoRenewal { get; set; } = true;
 }
 
 /// <summary>A comment on a post, or a reply to one (ParentId set).</summary>

@@ -34,21 +34,23 @@ public class MoneyTests : PageTest
     }
 
     [Fact]
-    public async Task UnsubscribingClosesTheExclusiveFeedAndSubscribingPaysThePriceAndOpensIt()
+    public async Task UnsubscribingStopsTheRenewalAndKeepsTheExclusiveFeedAndSubscribingPaysThePriceAndOpensIt()
     {
         await SignInAsync();
         var drawer = Context.Render<UnsubscribeDrawer>(p => p.Add(x => x.ProfileId, Creator.ProfileId).Add(x => x.Username, "omar.sings"));
         await drawer.FindAll(".menu-item")[1].ClickAsync(new());
-        drawer.WaitForAssertion(() => Assert.False(App.State.IsSubscribed(Fan.ProfileId, Creator.ProfileId)));
-        Assert.Empty((await Api.GetExclusiveTimelineAsync()).Result.Posts);
+        drawer.WaitForAssertion(() => Assert.False(App.State.Subscriptions.Single(x => x.SubscriberId == Fan.ProfileId).AutoRenewal));
+        Assert.True(App.State.IsSubscribed(Fan.ProfileId, Creator.ProfileId));
+        Assert.NotEmpty((await Api.GetExclusiveTimelineAsync()).Result.Posts);
 
-        Navigation.NavigateTo($"/subscription-confirmation?CelebrityProfileId={Creator.ProfileId}&Username=omar.sings&PriceInMilz=55");
+        var creator2 = App.State.FindAccount("creator2@example.test", "creator-pass-2");
+        Navigation.NavigateTo($"/subscription-confirmation?CelebrityProfileId={creator2.ProfileId}&Username=nadia.paints&PriceInMilz=40");
         var confirmation = Context.Render<SubscriptionConfirmation>();
         confirmation.WaitForAssertion(() => Assert.False(confirmation.Find(".button-container button").HasAttribute("disabled")));
         await confirmation.Find(".button-container button").ClickAsync(new());
 
-        await UntilAsync(() => (Fan.Balance, Creator.Balance) == (445m, 2055m));
-        Assert.NotEmpty((await Api.GetExclusiveTimelineAsync()).Result.Posts);
+        await UntilAsync(() => (Fan.Balance, creator2.Balance) == (460m, 40m));
+        Assert.Contains((await Api.GetExclusiveTimelineAsync()).Result.Posts, x => x.ProfileId == creator2.ProfileId);
     }
 
     [Fact]
