@@ -10,11 +10,13 @@ using Renvalin.FanGateway.Contracts.Post.Responses;
 using Renvalin.FanGateway.Contracts.Profile.Responses;
 using Renvalin.FanGateway.Contracts.SMNotifications.Responses;
 using Renvalin.FanGateway.Contracts.Subscription.Responses;
+using Renvalin.FanGateway.Contracts.Wallet.Responses;
 using Renvalin.Post.Shared;
 using Renvalin.Services.PostService.Application.Contracts;
 using Renvalin.Services.PostService.Application.Contracts.Requests;
 using Renvalin.Services.PostService.Application.Contracts.Responses;
 using Renvalin.Services.TimelineService.Application.Contracts.Responses;
+using Renvalin.Services.WalletService.Domain.Shared;
 
 namespace FanGateway;
 
@@ -125,7 +127,8 @@ public static partial class GatewayApp
         caller.MapDelete("/Posts/DeleteReply", (HttpContext http, Guid replyId) => DeleteComment(state, Caller(http), replyId, reply: true));
 
         // A pay-per-view item is bought from the balance, at the subscribers' price for a
-        // subscriber; the answer is the item's address, which the buyer may now open.
+        // subscriber, and listed in the buyer's wallet history; the answer is the item's address,
+        // which the buyer may now open.
         caller.MapPost("/Posts/PurchaseContent", (HttpContext http, PurchaseContentDto dto) => state.Locked(() =>
         {
             var me = Caller(http);
@@ -137,6 +140,13 @@ public static partial class GatewayApp
             if (!state.Transfer(me, state.FindAccount(post.ProfileId), price))
                 return Refused("The balance is short of the price.");
             state.Purchases.Add(new Purchase { ProfileId = me.ProfileId, ContentId = content.Id, Milz = price });
+            var creator = state.FindAccount(post.ProfileId);
+            state.WalletTransactions.Add((me.ProfileId, new TransactionHistoryDto
+            {
+                Amount = -price, TransactionType = TransactionType.PostPurchase, TransactionTypeText = "Post purchase",
+                AvatarUrl = creator.ProfilePicture, Name = creator.UserName, FullName = $"{creator.FirstName} {creator.LastName}",
+                CreatedDate = DateTime.UtcNow, Reference = content.Id.ToString(), ItemId = post.Id, ItemThumbnailUrl = $"{post.CoverPhotoUrl ?? content.ContentURL}/thumbnail",
+            }));
             state.Notify(post.ProfileId, me, $"bought your post for {price:0} Milz.", RedirectionTypeEnum.Wallet, post.Id);
             return Ok(content.ContentURL);
         }));

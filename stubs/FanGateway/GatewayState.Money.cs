@@ -75,6 +75,6 @@ public partial class GatewayState
     public Dictionary<Guid, Payment> Payments { get; } = new();
     public List<Settlement> Settlements { get; } = new();
 
-    /// <summary>The top-ups and withdrawals of each profile, as its transaction history lists them.</summary>
+    /// <summary>The top-ups, withdrawals and post purchases of each profile, as its transaction history lists them.</summary>
     public List<(Guid ProfileId, TransactionHistoryDto Transaction)> WalletTransactions { get; } = new();
 }
