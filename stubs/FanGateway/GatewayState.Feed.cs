@@ -55,7 +55,9 @@ public class Subscription
 {
     public Guid SubscriberId { get; set; }
     public Guid ProfileId { get; set; }
-    public DateTime ExpiryDate { get; set; }
+    /// <summary>A month after it was paid: a seeded one, unless the seed says otherwise, is paid as the stand-in starts.</summary>
+    public DateTime ExpiryDate { get; set; } = DateTime.UtcNow.AddMonths(1);
+    /// <summary>The price paid.</summary>
     public decimal Milz { get; set; }
     /// <summary>Whether it renews at its expiry; unsubscribing stops that.</summary>
     public bool AutoRenewal { get; set; } = true;
