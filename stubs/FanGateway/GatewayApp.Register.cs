@@ -36,10 +36,11 @@ public static partial class GatewayApp
     private static async Task ReadyAsync(BlobContainerClient container)
     {
         await container.CreateIfNotExistsAsync(PublicAccessType.Blob);
-        await container.GetParentBlobServiceClient().SetPropertiesAsync(new BlobServiceProperties
-        {
-            Cors = [new BlobCorsRule { AllowedOrigins = "*", AllowedMethods = "GET,HEAD", AllowedHeaders = "*", ExposedHeaders = "*" }],
-        });
+        // Azurite takes the service's properties whole, so they are read and given back with the rule.
+        var service = container.GetParentBlobServiceClient();
+        var properties = (await service.GetPropertiesAsync()).Value;
+        properties.Cors = [new BlobCorsRule { AllowedOrigins = "*", AllowedMethods = "GET,HEAD", AllowedHeaders = "*", ExposedHeaders = "*" }];
+        await service.SetPropertiesAsync(properties);
     }
 
     /// <summary>Copies each of the blobs that is there to its address + "/thumbnail", where the app reads its thumbnail.</summary>
