@@ -6,14 +6,17 @@ using Renvalin.Domain.Shared.Base;
 using Renvalin.FanGateway.Contracts.Gift.Requests;
 using Renvalin.FanGateway.Contracts.Gift.Responses;
 using Renvalin.FanGateway.Contracts.Post.Requests;
+using Renvalin.FanGateway.Contracts.Post.Responses;
 using Renvalin.FanGateway.Contracts.Profile.Responses;
 using Renvalin.FanGateway.Contracts.SMNotifications.Responses;
 using Renvalin.FanGateway.Contracts.Subscription.Responses;
+using Renvalin.FanGateway.Contracts.Wallet.Responses;
 using Renvalin.Post.Shared;
 using Renvalin.Services.PostService.Application.Contracts;
 using Renvalin.Services.PostService.Application.Contracts.Requests;
 using Renvalin.Services.PostService.Application.Contracts.Responses;
 using Renvalin.Services.TimelineService.Application.Contracts.Responses;
+using Renvalin.Services.WalletService.Domain.Shared;
 
 namespace FanGateway;
 
@@ -124,7 +127,8 @@ public static partial class GatewayApp
         caller.MapDelete("/Posts/DeleteReply", (HttpContext http, Guid replyId) => DeleteComment(state, Caller(http), replyId, reply: true));
 
         // A pay-per-view item is bought from the balance, at the subscribers' price for a
-        // subscriber; the answer is the item's address, which the buyer may now open.
+        // subscriber, and listed in the buyer's wallet history; the answer is the item's address,
+        // which the buyer may now open.
         caller.MapPost("/Posts/PurchaseContent", (HttpContext http, PurchaseContentDto dto) => state.Locked(() =>
         {
             var me = Caller(http);
@@ -136,6 +140,13 @@ public static partial class GatewayApp
             if (!state.Transfer(me, state.FindAccount(post.ProfileId), price))
                 return Refused("The balance is short of the price.");
             state.Purchases.Add(new Purchase { ProfileId = me.ProfileId, ContentId = content.Id, Milz = price });
+            var creator = state.FindAccount(post.ProfileId);
+            state.WalletTransactions.Add((me.ProfileId, new TransactionHistoryDto
+            {
+                Amount = -price, TransactionType = TransactionType.PostPurchase, TransactionTypeText = "Post purchase",
+                AvatarUrl = creator.ProfilePicture, Name = creator.UserName, FullName = $"{creator.FirstName} {creator.LastName}",
+                CreatedDate = DateTime.UtcNow, Reference = content.Id.ToString(), ItemId = post.Id, ItemThumbnailUrl = $"{post.CoverPhotoUrl ?? content.ContentURL}/thumbnail",
+            }));
             state.Notify(post.ProfileId, me, $"bought your post for {price:0} Milz.", RedirectionTypeEnum.Wallet, post.Id);
             return Ok(content.ContentURL);
         }));
@@ -218,12 +229,13 @@ public static partial class GatewayApp
         }));
     }
 
-    /// <summary>The posts of one timeline that the viewer sees, newest first.</summary>
+    /// <summary>The posts of one timeline that the viewer sees, newest first, but those the viewer reported.</summary>
     private static List<Post> Visible(GatewayState state, Account me, bool exclusive) => state.Posts
         .Where(x => exclusive
             ? state.IsSubscribed(me.ProfileId, x.ProfileId) && x.Contents.Any(c => c.AccessType == AccessType.Subscribers)
             : (x.ProfileId == me.ProfileId || state.IsFollowing(me.ProfileId, x.ProfileId) || state.IsSubscribed(me.ProfileId, x.ProfileId))
                 && x.Contents.All(c => c.AccessType != AccessType.Subscribers))
+        .Where(x => !state.Complaints.Any(c => c.PostId == x.Id && c.ProfileId == me.ProfileId))
         .OrderByDescending(x => x.PublishedDate).ToList();
 
     /// <summary>The page of posts after lastId (from the start without one), with the last id shown.</summary>
@@ -247,6 +259,14 @@ public static partial class GatewayApp
                 PublishedDate = post.PublishedDate,
                 CreatedDate = post.PublishedDate,
                 Contents = post.Contents.Select(c => Content(state, me, post, c, timeline: true)).ToArray(),
+                CoverPhotoUrl = post.CoverPhotoUrl,
+                ThumbnailUrl = string.IsNullOrEmpty(post.CoverPhotoUrl) ? null : $"{post.CoverPhotoUrl}/thumbnail",
+                DurationInSeconds = post.DurationInSeconds,
+                SeriesId = post.SeriesId,
+                SeriesTitle = SeriesOf(state, me, post)?.Title,
+                SeriesCoverPhoto = SeriesOf(state, me, post)?.CoverPhotoUrl,
+                SeriesNumberOfEpisodes = SeriesOf(state, me, post)?.NumberOfEpisodes,
+                Order = post.Order,
                 LikesCount = post.LikedBy.Count,
                 IsLiked = post.LikedBy.Contains(me.ProfileId),
                 CommentsCount = state.Comments.Count(x => x.PostId == post.Id),
@@ -260,6 +280,7 @@ public static partial class GatewayApp
     private static PostDto PostDto(GatewayState state, Account me, Post post)
     {
         var creator = state.FindAccount(post.ProfileId);
+        var series = SeriesOf(state, me, post);
         return new PostDto(post.Id)
         {
             ProfileId = post.ProfileId,
@@ -274,6 +295,13 @@ public static partial class GatewayApp
             PublishedDate = post.PublishedDate,
             Status = PostStatus.Published,
             Contents = post.Contents.Select(c => Content(state, me, post, c, timeline: false)).ToList(),
+            CoverPhotoUrl = post.CoverPhotoUrl,
+            DurationInSeconds = post.DurationInSeconds,
+            SeriesId = post.SeriesId,
+            SeriesTitle = series?.Title,
+            SeriesCoverPhoto = series?.CoverPhotoUrl,
+            SeriesNumberOfEpisodes = series?.NumberOfEpisodes,
+            Order = post.Order,
             LikesCount = post.LikedBy.Count,
             IsLiked = post.LikedBy.Contains(me.ProfileId),
             CanLike = true,
@@ -284,6 +312,10 @@ public static partial class GatewayApp
             HasSubscription = creator.Celebrity,
         };
     }
+
+    /// <summary>The series of an episode, as Series() gives it to the viewer; null for another post.</summary>
+    private static SeriesDto SeriesOf(GatewayState state, Account me, Post post) =>
+        state.Series.FirstOrDefault(x => x.Id == post.SeriesId) is { } series ? Series(state, me, series, withEpisodes: false) : null;
 
     /// <summary>
     /// A content item as the viewer gets it: an item the viewer may not open is locked and shows

@@ -38,7 +38,7 @@ public static partial class GatewayApp
         {
             var me = Caller(http);
             var account = state.FindAccount(profileId);
-            if (account == null || account.ProfileStatus == ProfileStatus.Deleted)
+            if (account == null || account.ProfileStatus == ProfileStatus.Blocked)
                 return Refused("This account is no longer available.");
             var own = account == me;
             var posts = state.Posts.Where(x => x.ProfileId == profileId).ToList();
@@ -54,7 +54,7 @@ public static partial class GatewayApp
                     IsFollower = state.IsFollowing(me.ProfileId, profileId),
                     IsFan = subscription != null,
                     HasMemberships = account.Celebrity,
-                    Subscription = subscription == null ? null : new SubscriptionDetailsModel { ProfileId = profileId, Username = account.UserName, AutoRenewal = true, ExpiryDate = subscription.ExpiryDate },
+                    Subscription = subscription == null ? null : new SubscriptionDetailsModel { ProfileId = profileId, Username = account.UserName, AutoRenewal = subscription.AutoRenewal, ExpiryDate = subscription.ExpiryDate },
                 },
                 Posts = ByAccess(AccessType.Public),
                 ExclusivePosts = ByAccess(AccessType.Subscribers),
@@ -75,7 +75,7 @@ public static partial class GatewayApp
         caller.MapGet("/Profiles/GetFanProfile/{profileId:guid}", (HttpContext http, Guid profileId) => state.Locked(() =>
         {
             var account = state.FindAccount(profileId);
-            if (account == null || account.ProfileStatus == ProfileStatus.Deleted)
+            if (account == null || account.ProfileStatus == ProfileStatus.Blocked)
                 return Refused("This account is no longer available.");
             return Ok(new FanProfileDto
             {
@@ -107,7 +107,7 @@ public static partial class GatewayApp
                 return new SubscriptionDetailsDto
                 {
                     ProfileId = creator.ProfileId, ProfilePicture = creator.ProfilePicture, Username = creator.UserName,
-                    FullName = $"{creator.FirstName} {creator.LastName}", AutoRenewal = true, ExpiryDate = x.ExpiryDate, PricePerMonth = (int)x.Milz,
+                    FullName = $"{creator.FirstName} {creator.LastName}", AutoRenewal = x.AutoRenewal, ExpiryDate = x.ExpiryDate, PricePerMonth = (int)x.Milz,
                 };
             }))));
         caller.MapGet("/Gift/GetGiftersList", (HttpContext http, [AsParameters] GiftersListInputDto input) => state.Locked(() =>
@@ -233,7 +233,7 @@ public static partial class GatewayApp
         // hashtags in use that start with the text, the most used first.
         caller.MapGet("/Profiles/SearchProfiles", ([AsParameters] SearchProfilesInputDto input) => state.Locked(() =>
         {
-            var found = state.Accounts.Where(x => x.ProfileStatus != ProfileStatus.Deleted && Matches(x, input.Term) && (input.IsCreator == null || x.Celebrity == input.IsCreator)).ToList();
+            var found = state.Accounts.Where(x => x.ProfileStatus != ProfileStatus.Blocked && Matches(x, input.Term) && (input.IsCreator == null || x.Celebrity == input.IsCreator)).ToList();
             return Ok(new PagingResponseDto<SearchProfileDto>
             {
                 TotalCount = found.Count,

@@ -7,6 +7,7 @@ using System.Security.Cryptography;
 using Azure.Storage;
 using Azure.Storage.Blobs;
 using Azure.Storage.Blobs.Models;
+using Azure.Storage.Blobs.Specialized;
 using Azure.Storage.Sas;
 using Renvalin.FanGateway.Contracts.Profile.Requests;
 using Renvalin.FanGateway.Contracts.User.Requests;
@@ -27,6 +28,32 @@ public static partial class GatewayApp
     private static BlobContainerClient BlobContainer(WebApplication app, string name) =>
         new(new Uri((app.Configuration["Storage:BlobEndpoint"] ?? $"http://127.0.0.1:10000/{BlobAccount}").TrimEnd('/') + "/" + name),
             new StorageSharedKeyCredential(BlobAccount, BlobAccountKey));
+
+    /// <summary>
+    /// Makes the container, publicly readable, and lets pages of any origin read the blob service
+    /// (GET and HEAD), as the players that ask with crossorigin need.
+    /// </summary>
+    private static async Task ReadyAsync(BlobContainerClient container)
+    {
+        await container.CreateIfNotExistsAsync(PublicAccessType.Blob);
+        // Azurite takes the service's properties whole, so they are read and given back with the rule.
+        var service = container.GetParentBlobServiceClient();
+        var properties = (await service.GetPropertiesAsync()).Value;
+        properties.Cors = [new BlobCorsRule { AllowedOrigins = "*", AllowedMethods = "GET,HEAD", AllowedHeaders = "*", ExposedHeaders = "*" }];
+        await service.SetPropertiesAsync(properties);
+    }
+
+    /// <summary>Copies each of the blobs that is there to its address + "/thumbnail", where the app reads its thumbnail.</summary>
+    private static async Task ThumbnailsAsync(IEnumerable<string> urls)
+    {
+        var key = new StorageSharedKeyCredential(BlobAccount, BlobAccountKey);
+        foreach (var url in urls.Where(x => x != null))
+        {
+            var blob = new BlobClient(new Uri(url), key);
+            if (await blob.ExistsAsync())
+                await (await new BlobClient(new Uri(url + "/thumbnail"), key).StartCopyFromUriAsync(blob.Uri)).WaitForCompletionAsync();
+        }
+    }
 
     /// <summary>A refused call: the envelope with the reason the page shows.</summary>
     private static IResult Refused(string message) => Results.Json(new { isSuccess = false, message }, GatewayState.Json);
@@ -195,10 +222,10 @@ public static partial class GatewayApp
         });
 
         // A picture is uploaded straight to blob storage through a write-only address, then named
-        // as the profile's picture once it is there.
+        // as the profile's picture, with its thumbnail copy, once it is there.
         caller.MapPost("/Profiles/RequestProfilePicUpload", async (HttpContext http) =>
         {
-            await pictures.CreateIfNotExistsAsync(PublicAccessType.Blob);
+            await ReadyAsync(pictures);
             var id = Guid.NewGuid();
             var sas = pictures.GetBlobClient(id.ToString()).GenerateSasUri(BlobSasPermissions.Create | BlobSasPermissions.Write, DateTimeOffset.UtcNow.AddHours(1));
             lock (state.ProfilePicUploads)
@@ -216,6 +243,7 @@ public static partial class GatewayApp
             var blob = pictures.GetBlobClient(profilePicId.ToString());
             if (!await blob.ExistsAsync())
                 return Refused("The picture has not been uploaded.");
+            await ThumbnailsAsync([blob.Uri.ToString()]);
             account.ProfilePictureId = profilePicId;
             account.ProfilePicture = blob.Uri.ToString();
             return Ok(account.ProfilePicture);
