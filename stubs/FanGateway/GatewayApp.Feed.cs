@@ -244,6 +244,7 @@ public static partial class GatewayApp
         var list = posts.ToList();
         var start = lastId == null ? 0 : list.FindIndex(x => x.Id == lastId) + 1;
         var page = list.Skip(start).Take(state.TimelinePageSize).ToList();
+        var series = page.ToDictionary(x => x.Id, x => SeriesOf(state, me, x));
         return new TimelineDto
         {
             LastPostId = page.Count > 0 ? page[^1].Id : lastId,
@@ -263,9 +264,9 @@ public static partial class GatewayApp
                 ThumbnailUrl = string.IsNullOrEmpty(post.CoverPhotoUrl) ? null : $"{post.CoverPhotoUrl}/thumbnail",
                 DurationInSeconds = post.DurationInSeconds,
                 SeriesId = post.SeriesId,
-                SeriesTitle = SeriesOf(state, me, post)?.Title,
-                SeriesCoverPhoto = SeriesOf(state, me, post)?.CoverPhotoUrl,
-                SeriesNumberOfEpisodes = SeriesOf(state, me, post)?.NumberOfEpisodes,
+                SeriesTitle = series[post.Id]?.Title,
+                SeriesCoverPhoto = series[post.Id]?.CoverPhotoUrl,
+                SeriesNumberOfEpisodes = series[post.Id]?.NumberOfEpisodes,
                 Order = post.Order,
                 LikesCount = post.LikedBy.Count,
                 IsLiked = post.LikedBy.Contains(me.ProfileId),
