@@ -91,9 +91,7 @@ public class FeedTests : PageTest
 
         App.Email = "creator@example.test";
         App.Password = "creator-pass-1";
-        await using var creator = new BunitContext();
-        creator.JSInterop.Mode = JSRuntimeMode.Loose;
-        App.AddServices(creator.Services);
+        await using var creator = NewContext();
         await creator.Services.GetRequiredService<MyAuthStateProvider>().LogInAsync();
         var notifications = creator.Render<Notifications>();
         notifications.WaitForAssertion(() => Assert.Equal(
@@ -165,9 +163,7 @@ public class FeedTests : PageTest
         var slides = ExclusiveSlides(feed);
 
         // A relaunch: a new run of the app over the same device storage and cache.
-        await using var relaunch = new BunitContext();
-        relaunch.JSInterop.Mode = JSRuntimeMode.Loose;
-        App.AddServices(relaunch.Services);
+        await using var relaunch = NewContext();
         await relaunch.Services.GetRequiredService<MyAuthStateProvider>().LoadStateAsync();
         await relaunch.Services.GetRequiredService<SettingsProvider>().LoadUserSettings();
         var again = relaunch.Render<MainFeed>();

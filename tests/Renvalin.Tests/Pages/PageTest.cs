@@ -18,10 +18,17 @@ public abstract class PageTest : IAsyncLifetime
     public async Task InitializeAsync()
     {
         App = await TestApp.StartAsync();
-        Context = new BunitContext();
-        Context.JSInterop.Mode = JSRuntimeMode.Loose;
-        App.AddServices(Context.Services);
+        Context = NewContext();
         AddServices(Context.Services);
+    }
+
+    /// <summary>A bunit context with the app's own services over this test's gateway and data folder.</summary>
+    protected BunitContext NewContext()
+    {
+        var context = new BunitContext();
+        context.JSInterop.Mode = JSRuntimeMode.Loose;
+        App.AddServices(context.Services);
+        return context;
     }
 
     public async Task DisposeAsync()
