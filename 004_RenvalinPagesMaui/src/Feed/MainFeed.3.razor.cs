@@ -519,10 +519,10 @@ public partial class MainFeed : ComponentBase, IAsyncDisposable
                     mainFeedCache.PublicPostIdToFetch = PublicPostIdToFetch;
                 }
 
-                // Posts without content are dropped before they are appended, so the list can hold
-                // fewer items than the page returned, while the marker above was picked from the
-                // unfiltered page.
-                SuggestedPosts.AddRange(result.Result.Posts.Where(a => a.Contents.Length > 0).ToList());
+                // Posts without content, and the cached post already on screen, are dropped before
+                // they are appended, so the list can hold fewer items than the page returned, while
+                // the marker above was picked from the unfiltered page.
+                SuggestedPosts.AddRange(result.Result.Posts.Where(a => a.Contents.Length > 0 && SuggestedPosts.All(x => x.Id != a.Id)).ToList());
                 mainFeedCache.SetSuggestedPosts(SuggestedPosts);
 
                 var lastPost = SuggestedPosts[SuggestedPosts.Count - 1];

@@ -202,7 +202,7 @@ namespace Renvalin.Pages.Maui.Post
                 builder.AddAttribute(17, "src", "_content/Renvalin.Pages.Maui/images/icons/delete.svg");
                 builder.AddAttribute(18, "class", "delete-icon");
                 builder.AddAttribute(19, "alt", "delete");
-                builder.AddAttribute(20, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => { showDeletePrompt = true; }));
+                builder.AddAttribute(20, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, () => DeleteComment(SelectedComment.Id, SelectedCommentIsReply == true, SelectedCommentParentId)));
                 builder.CloseElement();
             }
             builder.CloseElement();
@@ -400,6 +400,7 @@ namespace Renvalin.Pages.Maui.Post
             builder.AddAttribute(38, "oninput", EventCallback.Factory.Create<ChangeEventArgs>(this, CommentTextChanged));
             builder.AddAttribute(39, "class", "form-control rounded-pill comment-input-field fs-13");
             builder.AddAttribute(40, "type", "text");
+            builder.AddAttribute(40, "value", CommentText);
             builder.AddAttribute(41, "placeholder", string.Format(Localizer["Comments.AddCommentFor"].Value, Username));
             builder.AddAttribute(42, "onfocusin", EventCallback.Factory.Create<FocusEventArgs>(this, OnFocusIn));
             builder.AddAttribute(43, "onfocusout", EventCallback.Factory.Create<FocusEventArgs>(this, OnFocusOut));
@@ -774,8 +775,8 @@ namespace Renvalin.Pages.Maui.Post
             inputRef.FocusAsync();
         }
         /// <summary>
-        /// CommentText is cleared on the .NET side and then in the DOM, because the input is not
-        /// bound to CommentText. Clearing only the field would leave stale text that could be sent.
+        /// CommentText is cleared on the .NET side and then in the DOM. Clearing only the field would
+        /// leave stale text that could be sent.
         /// </summary>
         private async Task CancelEdit()
         {

@@ -79,15 +79,22 @@ public class FeedTests : PageTest
 
         feed.WaitForAssertion(() => Assert.Equal((1, 1), (Post(feed, Free).Instance.NumberOfLikes, Post(feed, Free).Instance.NumberOfComments)), Answer);
 
-        // A tap selects one's own comment; its edit sends the new text; a second tap clears it.
+        // A tap selects one's own comment; its edit shows and sends the new text; a second tap
+        // clears it; selected again, the header's delete asks and deletes it.
         await feed.Find(".comment-main-container .main-container").ClickAsync(new());
         await feed.Find(".edit-icon").ClickAsync(new());
+        Assert.Equal("Great show!", feed.Find("#commentInput").GetAttribute("value"));
         feed.Find("#commentInput").Input("Great show, again!");
         feed.Find(".comment-input form").Submit();
         feed.WaitForAssertion(() => Assert.Equal("Great show, again!", feed.Find(".comment-text").TextContent), Answer);
         Assert.Equal("Great show, again!", App.State.Comments.Single().Text);
         await feed.Find(".comment-main-container .main-container").ClickAsync(new());
         Assert.Empty(feed.FindAll(".selected-comment-header"));
+        await feed.Find(".comment-main-container .main-container").ClickAsync(new());
+        await feed.Find(".delete-icon").ClickAsync(new());
+        feed.FindComponents<Renvalin.Components.CentralPrompt.CentralPrompt>().Single(x => x.Markup.Contains(Text("MainFeed.DeleteCommentTitle")))
+            .FindAll(".menu-item").Single(x => x.TextContent.Trim() == Text("MainFeed.Delete")).Click();
+        feed.WaitForAssertion(() => Assert.Empty(App.State.Comments), Answer);
 
         App.Email = "creator@example.test";
         App.Password = "creator-pass-1";
@@ -156,10 +163,11 @@ public class FeedTests : PageTest
     }
 
     [Fact]
-    public async Task AfterARelaunchTheSubscribersFeedShowsItsCachedPostOnce()
+    public async Task AfterARelaunchEachFeedShowsItsCachedPostOnce()
     {
         var feed = await FeedAsync();
-        feed.WaitForAssertion(() => Assert.True(ExclusiveSlides(feed) > 1), Answer);
+        await feed.InvokeAsync(() => feed.Instance.SetCurrentIndex(2));
+        feed.WaitForAssertion(() => Assert.True(ExclusiveSlides(feed) > 1 && PublicSlides(feed) == 13), Answer);
         var slides = ExclusiveSlides(feed);
 
         // A relaunch: a new run of the app over the same device storage and cache.
@@ -169,6 +177,12 @@ public class FeedTests : PageTest
         var again = relaunch.Render<MainFeed>();
 
         again.WaitForAssertion(() => Assert.Equal(slides, ExclusiveSlides(again)), Answer);
+
+        // The public feed's cached post is its last; the next page, asked for at the marker, brings
+        // it again.
+        again.WaitForAssertion(() => Assert.Equal(13, PublicSlides(again)), Answer);
+        await again.InvokeAsync(() => again.Instance.SetCurrentIndex(3));
+        Assert.Equal(13, PublicSlides(again));
     }
 
     [Fact]
