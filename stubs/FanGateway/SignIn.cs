@@ -1,6 +1,6 @@
-// Stand-in for the platform's OpenID Connect sign-in server: discovery, a signing key made at
-// start, a plain login form, the token endpoint (authorization code with PKCE, refresh token) and
-// end-session. Accounts come from the gateway's state.
+// Stand-in for the platform's OpenID Connect sign-in server: discovery, a signing key made on the
+// first start and kept, a plain login form, the token endpoint (authorization code with PKCE,
+// refresh token) and end-session. Accounts come from the gateway's state.
 using System.Collections.Concurrent;
 using System.Net;
 using System.Security.Claims;
@@ -21,10 +21,32 @@ public class SignIn
 
     private record PendingCode(Guid ProfileId, string ClientId, string RedirectUri, string Nonce, string CodeChallenge);
 
-    public SignIn(GatewayState state)
+    public SignIn(GatewayState state, IHostEnvironment environment)
     {
         this.state = state;
-        key = new RsaSecurityKey(RSA.Create(2048)) { KeyId = Guid.NewGuid().ToString("N") };
+        key = SigningKey(Path.Combine(environment.ContentRootPath, "signing-key.pem"));
+    }
+
+    /// <summary>
+    /// The signing key, made on the first start and kept in its file (git ignores it) for the next
+    /// ones, as a real server keeps its key: tokens given before a restart stay valid.
+    /// </summary>
+    private static RsaSecurityKey SigningKey(string path)
+    {
+        if (!File.Exists(path))
+        {
+            // Written beside it and moved in, so a start at the same moment reads a whole key.
+            var made = $"{path}.{Guid.NewGuid():N}";
+            using (var newKey = RSA.Create(2048))
+                File.WriteAllText(made, newKey.ExportRSAPrivateKeyPem());
+            try { File.Move(made, path); }
+            catch (IOException) { File.Delete(made); }
+        }
+        var rsa = RSA.Create();
+        rsa.ImportFromPem(File.ReadAllText(path));
+        var key = new RsaSecurityKey(rsa);
+        key.KeyId = Base64UrlEncoder.Encode(key.ComputeJwkThumbprint());
+        return key;
     }
 
     public TimeSpan AccessTokenLifetime { get; set; } = TimeSpan.FromHours(1);

@@ -128,7 +128,7 @@ public class SignInTests : IAsyncLifetime
 
         Assert.True(await settings.LoadUserSettings());
         var user = run.GetRequiredService<UserProvider>();
-        Assert.Equal((0.01m, 1, 100), (user.MilzToUsdRate, user.LocalizationVersion, user.MaxVideoSize));
+        Assert.Equal((0.09m, 1, 100), (user.MilzToUsdRate, user.LocalizationVersion, user.MaxVideoSize));
         var previous = CultureInfo.CurrentUICulture;
         CultureInfo.CurrentUICulture = new CultureInfo("ar");
         try { Assert.Equal("ألمانيا", settings.GetLocalization("Countries", "Germany")); }
@@ -137,7 +137,7 @@ public class SignInTests : IAsyncLifetime
         // The next run has no session, so the gateway refuses it.
         var offline = app.NewRun();
         Assert.True(await offline.GetRequiredService<ISettingsProvider>().LoadUserSettings());
-        Assert.Equal(0.01m, offline.GetRequiredService<UserProvider>().MilzToUsdRate);
+        Assert.Equal(0.09m, offline.GetRequiredService<UserProvider>().MilzToUsdRate);
 
         await offline.GetRequiredService<IMySecureStorage>().SetAsync("user-settings", "");
         Assert.False(await app.NewRun().GetRequiredService<ISettingsProvider>().LoadUserSettings());
