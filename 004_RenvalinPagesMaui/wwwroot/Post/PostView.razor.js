@@ -7,6 +7,8 @@ export function initializeNextVideo(id, url, isIOS) {
     if (!url || document.querySelector(`link[rel=prefetch][href="${CSS.escape(url)}"]`)) return;
     const link = document.createElement("link");
     link.rel = "prefetch";
+    // Fetched as the player asks for it (crossorigin), so the player can take it from the cache.
+    link.crossOrigin = "anonymous";
     link.href = url;
     document.head.appendChild(link);
 }
