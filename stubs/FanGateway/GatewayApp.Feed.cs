@@ -137,10 +137,10 @@ public static partial class GatewayApp
             if (content is not { AccessType: AccessType.PayPerView } || state.CanOpen(me.ProfileId, post, content))
                 return Refused("The item is not for sale to this profile.");
             var price = state.IsSubscribed(me.ProfileId, post.ProfileId) ? content.SubscribersAmount ?? content.Amount ?? 0 : content.Amount ?? 0;
-            if (!state.Transfer(me, state.FindAccount(post.ProfileId), price))
+            var creator = state.FindAccount(post.ProfileId);
+            if (!state.Transfer(me, creator, price))
                 return Refused("The balance is short of the price.");
             state.Purchases.Add(new Purchase { ProfileId = me.ProfileId, ContentId = content.Id, Milz = price });
-            var creator = state.FindAccount(post.ProfileId);
             state.WalletTransactions.Add((me.ProfileId, new TransactionHistoryDto
             {
                 Amount = -price, TransactionType = TransactionType.PostPurchase, TransactionTypeText = "Post purchase",
