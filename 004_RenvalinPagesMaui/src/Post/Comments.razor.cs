@@ -686,8 +686,8 @@ namespace Renvalin.Pages.Maui.Post
             await OnDeleteComment.InvokeAsync((CommentId, isReply, ParentCommentId));
         }
         /// <summary>
-        /// Called by the host after a deletion. Comments are removed from the shown list. Only the
-        /// reply branch clears the selection and the delete prompt.
+        /// Called by the host after a deletion. The comment or reply is removed from the shown list,
+        /// and the selection and the delete prompt are cleared.
         /// </summary>
         public async Task RemoveCommentFromList(Guid CommentId, bool isReply, Guid? ParentCommentId)
         {
@@ -702,9 +702,9 @@ namespace Renvalin.Pages.Maui.Post
             {
                 int index = CommentsListToShow.Where(comment => comment.Id == ParentCommentId).First().SubComments.FindIndex(reply => reply.Id == CommentId);
                 CommentsListToShow.Where(comment => comment.Id == ParentCommentId).First().SubComments.RemoveAt(index);
-                CancelSelection();
-                showDeletePrompt = false;
             }
+            CancelSelection();
+            showDeletePrompt = false;
             StateHasChanged();
         }
         private async void NavigateToProfile(bool IsCelebrity, Guid Id)

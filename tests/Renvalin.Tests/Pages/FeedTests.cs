@@ -90,11 +90,22 @@ public class FeedTests : PageTest
         Assert.Equal("Great show, again!", App.State.Comments.Single().Text);
         await feed.Find(".comment-main-container .main-container").ClickAsync(new());
         Assert.Empty(feed.FindAll(".selected-comment-header"));
-        await feed.Find(".comment-main-container .main-container").ClickAsync(new());
-        await feed.Find(".delete-icon").ClickAsync(new());
-        feed.FindComponents<Renvalin.Components.CentralPrompt.CentralPrompt>().Single(x => x.Markup.Contains(Text("MainFeed.DeleteCommentTitle")))
-            .FindAll(".menu-item").Single(x => x.TextContent.Trim() == Text("MainFeed.Delete")).Click();
-        feed.WaitForAssertion(() => Assert.Empty(App.State.Comments), Answer);
+        async Task DeleteFromTheHeader()
+        {
+            await feed.Find(".comment-main-container .main-container").ClickAsync(new());
+            await feed.Find(".delete-icon").ClickAsync(new());
+            feed.FindComponents<Renvalin.Components.CentralPrompt.CentralPrompt>().Single(x => x.Markup.Contains(Text("MainFeed.DeleteCommentTitle")))
+                .FindAll(".menu-item").Single(x => x.TextContent.Trim() == Text("MainFeed.Delete")).Click();
+            feed.WaitForAssertion(() => Assert.Empty(App.State.Comments), Answer);
+            feed.WaitForAssertion(() => Assert.Empty(feed.FindAll(".selected-comment-header")), Answer);
+        }
+        await DeleteFromTheHeader();
+
+        // The deletion left nothing selected: a second comment is selected and deleted the same way.
+        feed.Find("#commentInput").Input("One more");
+        feed.Find(".comment-input form").Submit();
+        feed.WaitForAssertion(() => Assert.Equal("One more", feed.Find(".comment-text").TextContent), Answer);
+        await DeleteFromTheHeader();
 
         App.Email = "creator@example.test";
         App.Password = "creator-pass-1";
@@ -102,7 +113,7 @@ public class FeedTests : PageTest
         await creator.Services.GetRequiredService<MyAuthStateProvider>().LogInAsync();
         var notifications = creator.Render<Notifications>();
         notifications.WaitForAssertion(() => Assert.Equal(
-            new[] { "lena.fan commented: Great show!", "lena.fan liked your post." },
+            new[] { "lena.fan commented: One more", "lena.fan commented: Great show!", "lena.fan liked your post." },
             notifications.FindAll(".notification-row p").Select(x => string.Join(" ", x.TextContent.Split(default(char[]), StringSplitOptions.RemoveEmptyEntries)[..^1]))), Answer);
     }
 
