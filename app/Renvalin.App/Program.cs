@@ -10,7 +10,8 @@ var builder = WebApplication.CreateBuilder(args);
 // from where they were built, in every environment.
 builder.WebHost.UseStaticWebAssets();
 builder.Services.AddRazorPages();
-builder.Services.AddServerSideBlazor();
+// The phone's web view took a message of any size; so does the hub, for a video frame chosen as a cover.
+builder.Services.AddServerSideBlazor().AddHubOptions(options => options.MaximumReceiveMessageSize = null);
 builder.Services.AddRenvalinApp(builder.Configuration, builder.Environment.ContentRootPath);
 builder.Logging.AddFile(Path.Combine(Path.GetDirectoryName(AppHelper.LogFile)!, "myapplog{Date}.txt"));
 
