@@ -262,6 +262,7 @@ public static partial class GatewayApp
                 return new SeriesContentDto
                 {
                     Id = x.Id, Title = x.Title, Description = x.Description, Date = x.CreatedDate, ThumbnailUrl = x.CoverPhotoUrl,
+                    NumberOfPublishedEpisodes = state.Episodes(x.Id, false).Count,
                     CelebrityId = creator.ProfileId.ToString(), CelebrityUsername = creator.UserName, CelebrityProfilePictureThumbnail = creator.ProfilePicture,
                 };
             }))));
