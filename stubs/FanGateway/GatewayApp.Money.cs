@@ -257,14 +257,16 @@ public static partial class GatewayApp
                 return Refused("No confirmed bank account to pay to.");
             if (me.KycStatus != KYCStatusEnum.Verified || me.AmlHit)
                 return Refused("The profile's identity is not verified.");
-            if (dto.Amount <= 0 || dto.Amount > me.Balance)
+            // A stored amount of money keeps two decimals.
+            var amount = Math.Round(dto.Amount, 2);
+            if (amount <= 0 || amount > me.Balance)
                 return Refused("The balance is short of the amount.");
-            me.Balance -= dto.Amount;
-            var settlement = new Settlement { ProfileId = me.ProfileId, BankAccountId = bankAccount.Model.Id, Amount = dto.Amount };
+            me.Balance -= amount;
+            var settlement = new Settlement { ProfileId = me.ProfileId, BankAccountId = bankAccount.Model.Id, Amount = amount };
             state.Settlements.Add(settlement);
             state.WalletTransactions.Add((me.ProfileId, new TransactionHistoryDto
             {
-                Amount = -dto.Amount, TransactionType = TransactionType.Withdraw, TransactionTypeText = "Withdraw",
+                Amount = -amount, TransactionType = TransactionType.Withdraw, TransactionTypeText = "Withdraw",
                 Name = bankAccount.Model.BankName, CreatedDate = settlement.Date, Reference = settlement.Id.ToString(),
             }));
             return Ok<object>(null);
