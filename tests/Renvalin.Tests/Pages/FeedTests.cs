@@ -206,7 +206,7 @@ public class FeedTests : PageTest
         var feed = Context.Render<MainFeed>();
 
         feed.WaitForAssertion(() => Assert.Equal("On tour, stop 8", feed.FindComponents<VotingPostView>().First(x => x.Instance.AutoPlay).Instance.Description), Answer);
-        Assert.Equal("/main-feed", Location);
+        feed.WaitForAssertion(() => Assert.Equal("/main-feed", Location), Answer);
     }
 
     [Fact]
