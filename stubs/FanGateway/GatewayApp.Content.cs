@@ -523,7 +523,21 @@ public static partial class GatewayApp
     {
         private static readonly BlobSasPermissions Write = BlobSasPermissions.Create | BlobSasPermissions.Write;
 
-        public Task ReadyAsync() => GatewayApp.ReadyAsync(blobs);
+        /// <summary>
+        /// What a viewer who may not open an uploaded item sees in its place, as the seed's items
+        /// have: the seed's blank picture for a photo, and for a video or audio a short blank clip
+        /// (previews/locked.mp4), put up beside the uploads.
+        /// </summary>
+        private const string PhotoPreview = "_content/Renvalin.Pages.Maui/images/SliderIntro05.png#";
+        private BlobClient ClipPreview => blobs.GetBlobClient("previews/locked.mp4");
+
+        public async Task ReadyAsync()
+        {
+            await GatewayApp.ReadyAsync(blobs);
+            if (!await ClipPreview.ExistsAsync())
+                await ClipPreview.UploadAsync(Path.Combine(AppContext.BaseDirectory, "previews", "locked.mp4"),
+                    new BlobUploadOptions { HttpHeaders = new BlobHttpHeaders { ContentType = "video/mp4" } });
+        }
 
         public SubmitPostResult Start(Guid postId, List<ContentTypeDto> contents, bool withCover, List<PostContent> made, out string coverUrl)
         {
@@ -543,6 +557,7 @@ public static partial class GatewayApp
                 };
                 item.Amount = item.AccessType == AccessType.PayPerView ? content.Amount : null;
                 item.SubscribersAmount = item.AccessType == AccessType.PayPerView ? content.SubscribersAmount : null;
+                item.PreviewURL = item.ContentType == ContentType.Photo ? PhotoPreview : ClipPreview.Uri.ToString();
                 var blob = blobs.GetBlobClient(item.Id.ToString());
                 if (item.ContentType == ContentType.Photo)
                 {
