@@ -9,6 +9,34 @@ export function initializePlayer(dotNetHelper, contentId, sourceUrl, parent, aut
     media.addEventListener("playing", () => dotNetHelper.invokeMethodAsync("StartedPlaying"));
     media.addEventListener("pause", () => dotNetHelper.invokeMethodAsync("StartedPause"));
     media.addEventListener("ended", () => dotNetHelper.invokeMethodAsync("EndedPlay"));
+    // The progress bar rendered beside the media: how much is loaded and played. A drag of its
+    // circle, or a tap along it, moves the media to that point.
+    const bar = parent.parentElement.querySelector("#progressBarContainer");
+    if (bar) {
+        const show = () => {
+            const duration = media.duration || 0;
+            const loaded = duration && media.buffered.length ? media.buffered.end(media.buffered.length - 1) : 0;
+            bar.querySelector("#downloadProgress").style.width = (duration ? loaded / duration * 100 : 0) + "%";
+            bar.querySelector("#playbackProgress").style.width = bar.querySelector("#dragCircle").style.left = (duration ? media.currentTime / duration * 100 : 0) + "%";
+        };
+        ["loadedmetadata", "progress", "timeupdate", "seeked"].forEach(x => media.addEventListener(x, show));
+        const seek = e => {
+            const box = bar.getBoundingClientRect();
+            if (media.duration) {
+                media.currentTime = Math.min(1, Math.max(0, (e.clientX - box.left) / box.width)) * media.duration;
+                show();
+            }
+        };
+        bar.addEventListener("pointerdown", e => {
+            bar.setPointerCapture(e.pointerId);
+            seek(e);
+        });
+        bar.addEventListener("pointermove", e => {
+            if (bar.hasPointerCapture(e.pointerId)) {
+                seek(e);
+            }
+        });
+    }
     if (thumbnailUrl && isVideo) {
         media.poster = thumbnailUrl;
     }
