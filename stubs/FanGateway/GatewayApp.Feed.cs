@@ -261,7 +261,7 @@ public static partial class GatewayApp
                 CreatedDate = post.PublishedDate,
                 Contents = post.Contents.Select(c => Content(state, me, post, c, timeline: true)).ToArray(),
                 CoverPhotoUrl = post.CoverPhotoUrl,
-                ThumbnailUrl = string.IsNullOrEmpty(post.CoverPhotoUrl) ? null : $"{post.CoverPhotoUrl}/thumbnail",
+                ThumbnailUrl = CoverThumbnail(post),
                 DurationInSeconds = post.DurationInSeconds,
                 SeriesId = post.SeriesId,
                 SeriesTitle = series[post.Id]?.Title,
@@ -313,6 +313,9 @@ public static partial class GatewayApp
             HasSubscription = creator.Celebrity,
         };
     }
+
+    /// <summary>The thumbnail copy of the post's cover; null without a cover.</summary>
+    private static string CoverThumbnail(Post post) => string.IsNullOrEmpty(post.CoverPhotoUrl) ? null : $"{post.CoverPhotoUrl}/thumbnail";
 
     /// <summary>The series of an episode, as Series() gives it to the viewer; null for another post.</summary>
     private static SeriesDto SeriesOf(GatewayState state, Account me, Post post) =>

@@ -252,7 +252,7 @@ public static partial class GatewayApp
                 {
                     Id = x.Id, Title = x.Title, Description = x.Description, Date = x.PublishedDate,
                     // A photo shows itself (its preview when locked); a video or an episode its cover, as the timeline gives it.
-                    ThumbnailUrl = !IsOfKind(x, PostContentType.Image) ? (string.IsNullOrEmpty(x.CoverPhotoUrl) ? null : $"{x.CoverPhotoUrl}/thumbnail")
+                    ThumbnailUrl = !IsOfKind(x, PostContentType.Image) ? CoverThumbnail(x)
                         : state.CanOpen(Caller(http).ProfileId, x, content) ? content.ContentURL : content.PreviewURL,
                     DurationInSeconds = x.DurationInSeconds,
                     CelebrityUsername = creator.UserName, CelebrityProfilePictureThumbnail = creator.ProfilePicture,
