@@ -13,11 +13,14 @@ export function initializePlayer(dotNetHelper, contentId, sourceUrl, parent, aut
     // circle, or a tap along it, moves the media to that point.
     const bar = parent.parentElement.querySelector("#progressBarContainer");
     if (bar) {
+        const downloadProgress = bar.querySelector("#downloadProgress");
+        const playbackProgress = bar.querySelector("#playbackProgress");
+        const dragCircle = bar.querySelector("#dragCircle");
         const show = () => {
             const duration = media.duration || 0;
             const loaded = duration && media.buffered.length ? media.buffered.end(media.buffered.length - 1) : 0;
-            bar.querySelector("#downloadProgress").style.width = (duration ? loaded / duration * 100 : 0) + "%";
-            bar.querySelector("#playbackProgress").style.width = bar.querySelector("#dragCircle").style.left = (duration ? media.currentTime / duration * 100 : 0) + "%";
+            downloadProgress.style.width = (duration ? loaded / duration * 100 : 0) + "%";
+            playbackProgress.style.width = dragCircle.style.left = (duration ? media.currentTime / duration * 100 : 0) + "%";
         };
         ["loadedmetadata", "progress", "timeupdate", "seeked"].forEach(x => media.addEventListener(x, show));
         const seek = e => {
