@@ -8,6 +8,7 @@ using Renvalin.Services.SettingsService.Application.Contracts.AccountClosureReas
 using Renvalin.Shared;
 using Renvalin.Shared.History;
 using Renvalin.Shared.Resources;
+using Renvalin.Shared.Subscriptions;
 
 namespace Renvalin.Pages.Maui.DeleteAccount;
 
@@ -25,6 +26,7 @@ public partial class DeleteAccountForm : ComponentBase
     [Inject] private IStringLocalizer<Texts> Localizer { get; set; }
     [Inject] private NavigationManager Navigation { get; set; }
     [Inject] private HistoryState historyState { get; set; }
+    [Inject] private SubscriptionState subscriptionState { get; set; }
 
     private List<AccountClosureReasonModel> reasons = new();
     private Guid? pickedReasonId;
@@ -42,6 +44,7 @@ public partial class DeleteAccountForm : ComponentBase
         if (response.IsSuccess)
         {
             await ((MyAuthStateProvider)AuthState).LogoutAsync();
+            subscriptionState.ClearSubscriptions();
             Navigation.NavigateTo("/landing", false, true);
         }
     }

@@ -4,6 +4,7 @@ using Renvalin.Pages.Maui.DeleteAccount;
 using Renvalin.Pages.Maui.UserMessages;
 using Renvalin.Services.ProfileService.Domain.Shared;
 using Renvalin.Shared.History;
+using Renvalin.Shared.Subscriptions;
 
 namespace Renvalin.Tests.Pages;
 
@@ -27,9 +28,10 @@ public class AccountPageTests : PageTest
     }
 
     [Fact]
-    public async Task DeleteAccountFormDeletesWithThePickedReasonAndSignsOut()
+    public async Task DeleteAccountFormDeletesWithThePickedReasonAndSignsOutLeavingNoSubscriptionsBehind()
     {
         await SignInAsync();
+        Assert.NotEmpty(await Service<SubscriptionState>().GetSubscriptions());
         var form = Context.Render<DeleteAccountForm>();
         form.WaitForAssertion(() => Assert.Equal(
             App.State.AccountClosureReasons.Select(x => x.Name),
@@ -43,6 +45,9 @@ public class AccountPageTests : PageTest
         Assert.Equal(App.State.AccountClosureReasons[1].Id, Fan.ClosureReasonId);
         Assert.False(Service<MyAuthStateProvider>().IsAuthenticated);
         Assert.Equal("/landing", Location);
+        (App.Email, App.Password) = ("creator2@example.test", "creator-pass-2");
+        await SignInAsync();
+        Assert.Empty(await Service<SubscriptionState>().GetSubscriptions());
     }
 
     [Fact]
