@@ -305,7 +305,10 @@ public static partial class GatewayApp
     private static bool Mentions(Post post, string term) => !string.IsNullOrWhiteSpace(term)
         && new[] { post.Title, post.Description, post.Hashtags }.Any(x => x?.Contains(term.Trim(), StringComparison.OrdinalIgnoreCase) == true);
 
-    /// <summary>Whether the post is of the kind searched: its first item a photo or a video, or a podcast in audio or video.</summary>
+    /// <summary>
+    /// Whether the post is of the kind searched: its first item a photo or a video; a podcast for
+    /// Audiocast (the app's Podcasts tab, every episode, audio or video), a video one for Videocast.
+    /// </summary>
     private static bool IsOfKind(Post post, PostContentType kind)
     {
         var type = post.Contents.FirstOrDefault()?.ContentType;
@@ -314,7 +317,7 @@ public static partial class GatewayApp
         {
             PostContentType.Image => !podcast && type is ContentType.Photo or ContentType.Image or ContentType.Picture,
             PostContentType.Video => !podcast && type is ContentType.Video,
-            PostContentType.Audiocast => podcast && type is ContentType.Audio or ContentType.PodcastAudio,
+            PostContentType.Audiocast => podcast,
             PostContentType.Videocast => podcast && type is ContentType.Video or ContentType.PodcastVideo,
             _ => false,
         };

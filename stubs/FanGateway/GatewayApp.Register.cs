@@ -202,7 +202,9 @@ public static partial class GatewayApp
         {
             var account = Caller(http);
             account.Bio = dto.Bio;
-            account.CategoryId = dto.CategoryId == Guid.Empty ? null : dto.CategoryId;
+            // An update that names no category (the edit page's bio) keeps the profile's.
+            if (dto.CategoryId is Guid categoryId && categoryId != Guid.Empty)
+                account.CategoryId = categoryId;
             return Ok<object>(null);
         });
         caller.MapPost("/Profiles/UpdateProfileSocialMediaInfo", (HttpContext http, UpdateProfileSocialMediaInfoDto dto) =>
