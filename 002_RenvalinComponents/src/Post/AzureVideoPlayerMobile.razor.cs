@@ -501,6 +501,8 @@ public class AzureVideoPlayerMobile : ComponentBase, IAsyncDisposable
             }));
             await ToggleNav.InvokeAsync("voting-nav-bar-none");
         }
+        // A parent's close icon (an episode's) calls this from outside the player's own events.
+        StateHasChanged();
         await FullScreenChanged.InvokeAsync(isFullScreen);
     }
 
