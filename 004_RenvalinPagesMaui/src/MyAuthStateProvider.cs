@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.Extensions.Logging;
 using Renvalin.Services.ProfileService.Domain.Shared;
 using Renvalin.Shared;
+using Renvalin.Shared.Subscriptions;
 
 namespace Renvalin.Pages.Maui;
 
@@ -23,9 +24,11 @@ public class MyAuthStateProvider : AuthenticationStateProvider
     private UserProvider userProvider;
     private readonly ILogger<MyAuthStateProvider> _logger;
     private readonly IMyDeviceInfo _deviceInfo;
+    private readonly SubscriptionState subscriptionState;
 
     public MyAuthStateProvider(TokenProvider tokenProvider, OidcClient oidcClient, UserProvider userProvider,
-        IMySecureStorage secureStorage, ILogger<MyAuthStateProvider> logger, IMyDeviceInfo deviceInfo)
+        IMySecureStorage secureStorage, ILogger<MyAuthStateProvider> logger, IMyDeviceInfo deviceInfo,
+        SubscriptionState subscriptionState)
     {
         this.tokenProvider = tokenProvider;
         _oidcClient = oidcClient;
@@ -33,6 +36,7 @@ public class MyAuthStateProvider : AuthenticationStateProvider
         this.secureStorage = secureStorage;
         this._logger = logger;
         _deviceInfo = deviceInfo;
+        this.subscriptionState = subscriptionState;
     }
 
     public ClaimsPrincipal CurrentUser => currentUser;
@@ -297,6 +301,8 @@ public class MyAuthStateProvider : AuthenticationStateProvider
         userProvider.ProfileId = Guid.Empty;
         userProvider.IsCelebrity = false;
         userProvider.ProfileStatus = ProfileStatus.None;
+        // The next account loads its own subscriptions.
+        subscriptionState.ClearSubscriptions();
         userProvider.ShouldAgreeTerms = false;
         userProvider.ProfilePicture = string.Empty;
         userProvider.IsExternalLogin = false;

@@ -8,7 +8,6 @@ using Renvalin.Services.SettingsService.Application.Contracts.AccountClosureReas
 using Renvalin.Shared;
 using Renvalin.Shared.History;
 using Renvalin.Shared.Resources;
-using Renvalin.Shared.Subscriptions;
 
 namespace Renvalin.Pages.Maui.DeleteAccount;
 
@@ -26,7 +25,6 @@ public partial class DeleteAccountForm : ComponentBase
     [Inject] private IStringLocalizer<Texts> Localizer { get; set; }
     [Inject] private NavigationManager Navigation { get; set; }
     [Inject] private HistoryState historyState { get; set; }
-    [Inject] private SubscriptionState subscriptionState { get; set; }
 
     private List<AccountClosureReasonModel> reasons = new();
     private Guid? pickedReasonId;
@@ -44,7 +42,6 @@ public partial class DeleteAccountForm : ComponentBase
         if (response.IsSuccess)
         {
             await ((MyAuthStateProvider)AuthState).LogoutAsync();
-            subscriptionState.ClearSubscriptions();
             Navigation.NavigateTo("/landing", false, true);
         }
     }
