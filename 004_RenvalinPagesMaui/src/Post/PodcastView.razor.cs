@@ -3288,9 +3288,5 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
         BackAndEditButtons = 4,
         ReportAndNotificationRight = 5,
         ReportAndNotificationSpaced = 6,
-        // Combined with | by PostList, so each is a bit of its own.
-        LikeAndComments = 8,
-        Gift = 16,
-        Sub = 32,
     }
 }

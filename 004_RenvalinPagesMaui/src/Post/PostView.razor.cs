@@ -1320,10 +1320,6 @@ public partial class PostView : ComponentBase, IBranchUrlInterface, IAsyncDispos
         BackButton,
         BackAndEditButtons,
         ReportAndNotificationRight,
-        ReportAndNotificationSpaced,
-        // Combined with | by PostList, so each is a bit of its own.
-        LikeAndComments = 8,
-        Gift = 16,
-        Sub = 32
+        ReportAndNotificationSpaced
     }
 }

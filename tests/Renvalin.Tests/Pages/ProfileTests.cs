@@ -56,6 +56,39 @@ public class ProfileTests : PageTest
     }
 
     [Fact]
+    public async Task OnesOwnPostOpenedFromTheGridIsEditedAndDeletedThroughItsHeader()
+    {
+        await SignInAsCreatorAsync();
+        var page = CreatorProfile();
+        int PublicPosts() => page.FindAll(".swiper-slide")[0].QuerySelectorAll(".post").Length;
+        page.WaitForAssertion(() => Assert.Equal(12, PublicPosts()), Wait);
+        var post = App.State.Posts.First(x => x.Description == "On tour, stop 12");
+        // Taps the first element of the selector (and text), once the page has drawn it.
+        void Tap(string selector, string text = null) =>
+            page.WaitForAssertion(() => page.FindAll(selector).First(x => text == null || x.TextContent == text).Click(), Wait);
+
+        // The newest tile opens the viewer in place, its post with the X and the edit menu.
+        Tap(".post");
+        Tap(".header img[alt=ellipsis-menu-light]");
+        Tap(".discard-prompt .fs-15", Text("PostView.Edit"));
+        page.WaitForAssertion(() => page.Find("textarea#caption").Change("Edited on the road"), Wait);
+        Tap(".done-button-container button");
+        Tap(".audience-button-container .btn-primary");
+
+        page.WaitForAssertion(() => Assert.Contains("Edited on the road", page.FindAll(".redact-caption")[0].TextContent), Wait);
+        Assert.Equal("Edited on the road", post.Description);
+
+        // Delete asks first; its confirmation takes the post away and brings back the grid.
+        Tap(".header img[alt=ellipsis-menu-light]");
+        Tap(".discard-prompt .red");
+        Tap($"#post{post.Id:N}-promptModal .menu-item", Text("PostView.Confirm"));
+
+        page.WaitForAssertion(() => Assert.Equal(11, PublicPosts()), Wait);
+        Assert.DoesNotContain(post, App.State.Posts);
+        Assert.Empty(page.FindAll(".header img[alt=ellipsis-menu-light]"));
+    }
+
+    [Fact]
     public async Task FollowAndUnfollowChangeTheCreatorsFollowers()
     {
         // A subscriber counts as following and cannot unfollow, so the fan starts apart.
