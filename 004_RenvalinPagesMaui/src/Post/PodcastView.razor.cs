@@ -785,6 +785,7 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
         finally
         {
             await ToggleLoading.InvokeAsync(false);
+            StateHasChanged();
         }
     }
 

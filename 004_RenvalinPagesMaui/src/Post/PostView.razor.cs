@@ -605,6 +605,7 @@ public partial class PostView : ComponentBase, IBranchUrlInterface, IAsyncDispos
         }finally
         {
             await ToggleLoading.InvokeAsync(false);
+            StateHasChanged();
         }
     }
     /// <summary>
