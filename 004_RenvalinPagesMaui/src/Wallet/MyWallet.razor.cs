@@ -37,12 +37,25 @@ public partial class MyWallet : ComponentBase
     private string searchTerm = "";
     private List<SearchProfileDto> recipients;
 
+    /// <summary>
+    /// The transaction whose details are open, by its place in the history. It stands in the
+    /// address, so that a post opened from the details (which pushes this address) comes back to them.
+    /// </summary>
+    [SupplyParameterFromQuery] public int? Transaction { get; set; }
+
     protected override async Task OnInitializedAsync()
     {
         await LoadWallet();
         var profileResponse = await fanAPI.GetProfileAsync();
         if (profileResponse.IsSuccess)
             profile = profileResponse.Result;
+    }
+
+    protected override void OnParametersSet()
+    {
+        selectedTransaction = Transaction >= 0 && Transaction < transactions.Count ? transactions[Transaction.Value] : null;
+        if (selectedTransaction != null)
+            view = WalletView.Transaction;
     }
 
     private async Task LoadWallet()
@@ -59,6 +72,8 @@ public partial class MyWallet : ComponentBase
     private async Task ShowWallet()
     {
         view = WalletView.Balance;
+        if (Transaction != null)
+            Navigation.NavigateTo("wallet", replace: true);
         await LoadWallet();
     }
 
@@ -102,8 +117,7 @@ public partial class MyWallet : ComponentBase
 
     private void ShowTransaction(TransactionHistoryDto transaction)
     {
-        selectedTransaction = transaction;
-        view = WalletView.Transaction;
+        Navigation.NavigateTo($"wallet?Transaction={transactions.IndexOf(transaction)}", replace: true);
     }
 
     private void GoBack()
