@@ -93,7 +93,8 @@ public class FeedTests : PageTest
         async Task DeleteFromTheHeader()
         {
             await feed.Find(".comment-main-container .main-container").ClickAsync(new());
-            await feed.Find(".delete-icon").ClickAsync(new());
+            // The list may draw again after the selection, so the tap is retried on the header drawn last.
+            feed.WaitForAssertion(() => feed.Find(".delete-icon").Click(), Answer);
             feed.FindComponents<Renvalin.Components.CentralPrompt.CentralPrompt>().Single(x => x.Markup.Contains(Text("MainFeed.DeleteCommentTitle")))
                 .FindAll(".menu-item").Single(x => x.TextContent.Trim() == Text("MainFeed.Delete")).Click();
             feed.WaitForAssertion(() => Assert.Empty(App.State.Comments), Answer);
