@@ -2507,7 +2507,7 @@ public class Register : ComponentBase, IDisposable
         if (ValidationErrors.ContainsKey("SocialAccounts"))
         {
             builder.OpenElement(988, "div");
-            builder.AddAttribute(989, "class", "alert-wrapper;");
+            builder.AddAttribute(989, "class", "alert-wrapper");
             builder.AddAttribute(990, "style", "text-align:center; position: absolute; bottom: -50px; left: 10%;");
             builder.AddAttribute(991, CssScope);
             builder.OpenElement(992, "p");
