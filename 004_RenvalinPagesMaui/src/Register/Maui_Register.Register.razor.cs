@@ -648,7 +648,7 @@ public class Register : ComponentBase, IDisposable
     private void MoveToAddToProfile()
     {
         IsCreatProfileSectionVisible = false;
-        IsCreateUsernameVisible = true;
+        IsAddToProfileSectionVisible = true;
         ShowBackButton = true;
     }
 
