@@ -1,5 +1,7 @@
 using Bunit;
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Components;
+using Microsoft.Extensions.DependencyInjection;
 using Renvalin.Pages.Maui.UserMessages;
 using Renvalin.Shared.History;
 
@@ -31,12 +33,16 @@ public class UserMessageTests : PageTest
     }
 
     [Fact]
-    public async Task NotFoundGoesBackToTheFeed()
+    public async Task AnUnknownAddressShowsNotFoundWhichGoesBackToTheFeed()
     {
-        var page = Context.Render<NotFound>();
-        Assert.Contains("We could not find what", page.Find(".description").TextContent);
+        // The app's own authorization in place of bunit's placeholder, for the feed that follows.
+        Context.Services.AddSingleton<IAuthorizationService, DefaultAuthorizationService>();
+        await SignInAsync();
+        Navigation.NavigateTo("/no-such-page");
+        var page = Context.Render<Renvalin.App.App>();
+        page.WaitForAssertion(() => Assert.Contains("We could not find what", page.Find(".not-found-container .description").TextContent));
 
-        await page.Find("button").ClickAsync(new());
+        await page.Find(".not-found-container button").ClickAsync(new());
 
         Assert.Equal("/main-feed", Location);
     }
