@@ -312,7 +312,7 @@ public static partial class GatewayApp
     private static bool IsOfKind(Post post, PostContentType kind)
     {
         var type = post.Contents.FirstOrDefault()?.ContentType;
-        var podcast = post.Type is PostType.Podcast or PostType.PodCast;
+        var podcast = post.Type == PostType.Podcast;
         return kind switch
         {
             PostContentType.Image => !podcast && type is ContentType.Photo or ContentType.Image or ContentType.Picture,

@@ -1,12 +1,12 @@
 namespace Renvalin.Post.Shared;
 
 /// <summary>
-/// Kind of post. Both Podcast and PodCast are named by callers.
+/// Kind of post. Callers name an episode both Podcast and PodCast: the two names are one kind.
 /// </summary>
 public enum PostType
 {
     Podcast,
-    PodCast,
+    PodCast = Podcast,
     MyWire,
     WelcomePost,
     Post
