@@ -169,7 +169,9 @@ protected override async Task OnParametersSetAsync()
         }
         showDashboard = false;
         showEditProfile = false;
-        showFollowing = false;
+        // A first load keeps the lists the query asks for; another profile closes them.
+        if (tempProfileId != Guid.Empty)
+            showFollowing = false;
         showCreatorProfile = true;
         truncateBio = true;
         tempProfileId = ProfileId;

@@ -1,6 +1,9 @@
 using Bunit;
+using Bunit.TestDoubles;
 using FanGateway;
+using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Localization;
+using Renvalin.Pages.Maui;
 using Renvalin.Pages.Maui.Creator;
 using Renvalin.Pages.Maui.MyProfile;
 using Renvalin.Pages.Maui.Profile;
@@ -46,6 +49,9 @@ public class ProfileTests : PageTest
         var page = CreatorProfile(Creator.ProfileId);
         int PublicPosts() => page.FindAll(".swiper-slide")[0].QuerySelectorAll(".post").Length;
         page.WaitForAssertion(() => Assert.Equal(14, PublicPosts()), Wait);
+        // The episode's tile carries the audiocast icon; the plain video keeps the video icon.
+        Assert.Single(page.FindAll(".swiper-slide")[0].QuerySelectorAll(".post img[src$='audiocast.svg']"));
+        Assert.Single(page.FindAll(".swiper-slide")[0].QuerySelectorAll(".post img[src$='video-transparent.svg']"));
 
         // All, photos, videos, podcasts, in the Public tab's menu.
         foreach (var (filter, count) in new[] { (1, 12), (2, 1), (3, 1), (0, 14) })
@@ -157,7 +163,7 @@ public class ProfileTests : PageTest
     }
 
     [Fact]
-    public async Task ManageSubscriptionListsTheFansSubscriptionsOnceTheProfileHasLoaded()
+    public async Task ManageSubscriptionListsTheSubscriptionsOnceTheProfileHasLoaded()
     {
         await SignInAsync();
         await LoadSettingsAsync();
@@ -165,5 +171,17 @@ public class ProfileTests : PageTest
         var page = Context.Render<FanProfile>();
 
         page.WaitForAssertion(() => Assert.Equal([Creator.UserName], page.FindAll(".subscription-username").Select(x => x.TextContent)), Wait);
+
+        // A creator's own profile, on its first load, opens on the subscriptions as well.
+        var nadia = App.State.FindAccount("creator2@example.test", "creator-pass-2");
+        App.State.Subscriptions.Add(new global::FanGateway.Subscription { SubscriberId = Creator.ProfileId, ProfileId = nadia.ProfileId, Milz = 40 });
+        (App.Email, App.Password) = (CreatorEmail, CreatorPassword);
+        using var creatorContext = NewContext();
+        await creatorContext.Services.GetRequiredService<MyAuthStateProvider>().LogInAsync();
+        await creatorContext.Services.GetRequiredService<SettingsProvider>().LoadUserSettings();
+        creatorContext.Services.GetRequiredService<BunitNavigationManager>().NavigateTo("creator-profile?showFollowing=true&autoViewSubscribers=true");
+        var profile = creatorContext.Render<Profile>();
+
+        profile.WaitForAssertion(() => Assert.Equal([nadia.UserName], profile.FindAll(".subscription-username").Select(x => x.TextContent)), Wait);
     }
 }
