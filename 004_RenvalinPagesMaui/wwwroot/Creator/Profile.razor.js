@@ -20,7 +20,14 @@ export function updateFeedSwiperWrapperAndGetScrollLocation() {
     return document.scrollingElement.scrollTop;
 }
 
-export function updateFeedSwiperWrapperAndScrollToLocation(location) {
+// Called as the post closes, before the render that shows the profile again: once it is shown,
+// the tabs' slider takes its height again (it had none while hidden) and then the page scrolls
+// back, so the scroll is not cut short.
+export async function updateFeedSwiperWrapperAndScrollToLocation(location) {
+    const swiperElement = document.querySelector(".swiper-container");
+    for (let frame = 0; frame < 60 && swiperElement && swiperElement.offsetParent === null; frame++)
+        await new Promise(requestAnimationFrame);
+    swiperElement?.swiper?.updateAutoHeight();
     document.scrollingElement.scrollTop = location;
 }
 
