@@ -80,19 +80,21 @@ public class FeedTests : PageTest
         feed.WaitForAssertion(() => Assert.Equal((1, 1), (Post(feed, Free).Instance.NumberOfLikes, Post(feed, Free).Instance.NumberOfComments)), Answer);
 
         // A tap selects one's own comment; its edit shows and sends the new text; a second tap
-        // clears it; selected again, the header's delete asks and deletes it.
-        await feed.Find(".comment-main-container .main-container").ClickAsync(new());
+        // clears it; selected again, the header's delete asks and deletes it. The list may draw
+        // again after a comment is sent, so the comment is found and tapped in one dispatch.
+        Task TapComment() => feed.InvokeAsync(() => feed.Find(".comment-main-container .main-container").ClickAsync(new()));
+        await TapComment();
         await feed.Find(".edit-icon").ClickAsync(new());
         Assert.Equal("Great show!", feed.Find("#commentInput").GetAttribute("value"));
         feed.Find("#commentInput").Input("Great show, again!");
         feed.Find(".comment-input form").Submit();
         feed.WaitForAssertion(() => Assert.Equal("Great show, again!", feed.Find(".comment-text").TextContent), Answer);
         Assert.Equal("Great show, again!", App.State.Comments.Single().Text);
-        await feed.Find(".comment-main-container .main-container").ClickAsync(new());
+        await TapComment();
         Assert.Empty(feed.FindAll(".selected-comment-header"));
         async Task DeleteFromTheHeader()
         {
-            await feed.Find(".comment-main-container .main-container").ClickAsync(new());
+            await TapComment();
             // The list may draw again after the selection, so the tap is retried on the header drawn last.
             feed.WaitForAssertion(() => feed.Find(".delete-icon").Click(), Answer);
             feed.FindComponents<Renvalin.Components.CentralPrompt.CentralPrompt>().Single(x => x.Markup.Contains(Text("MainFeed.DeleteCommentTitle")))
