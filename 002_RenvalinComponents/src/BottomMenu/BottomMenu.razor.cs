@@ -270,11 +270,11 @@ namespace Renvalin.Components.BottomMenu
             }
 
             drawerShown = false;
-            // The status bar returns to the default value of StatusBarColorUpdate. The navigation
-            // bar falls back to DarkGray.
+            // The status bar takes OffcanvasHiddenStatusBarColor, which is the default value of
+            // StatusBarColorUpdate when unset. The navigation bar falls back to DarkGray.
             WeakReferenceMessenger.Default.Send(new UpdateStatusBarMessage(new()
             {
-                StatusBarColor = default(StatusBarColorUpdate),
+                StatusBarColor = OffcanvasHiddenStatusBarColor,
                 NavigationBarColor = OffCanvasHiddenNavigationBarColor ?? NavigationBarColorUpdate.DarkGray,
                 MaintainFullScreenStatus = true
             }));
