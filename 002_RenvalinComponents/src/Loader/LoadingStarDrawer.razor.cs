@@ -70,20 +70,26 @@ namespace Renvalin.Components.Loader
         {
             if (firstRender)
             {
-                // The module loads only after the first render. ShowDrawer and CloseDrawer called
-                // before that find module null and throw.
-                module = await JS.InvokeAsync<IJSObjectReference>("import", "./_content/Renvalin.Components/Loader/LoadingStarDrawer.razor.js");
+                // The module loads after the first render. ShowDrawer and CloseDrawer called
+                // before that load it themselves.
+                await GetModuleAsync();
             }
+        }
+
+        private async Task<IJSObjectReference> GetModuleAsync()
+        {
+            module ??= await JS.InvokeAsync<IJSObjectReference>("import", "./_content/Renvalin.Components/Loader/LoadingStarDrawer.razor.js");
+            return module;
         }
 
         public async Task ShowDrawer()
         {
-            await module.InvokeVoidAsync("showOffCanvas");
+            await (await GetModuleAsync()).InvokeVoidAsync("showOffCanvas");
         }
 
         public async Task CloseDrawer()
         {
-            await module.InvokeVoidAsync("closeOffCanvas");
+            await (await GetModuleAsync()).InvokeVoidAsync("closeOffCanvas");
         }
     }
 }
