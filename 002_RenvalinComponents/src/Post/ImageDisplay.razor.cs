@@ -75,6 +75,8 @@ namespace Renvalin.Components.Post
         /// </summary>
         async void OnIframeClick()
         {
+            if (module == null)
+                return;
             _ = module.InvokeVoidAsync("clickIframe", mainElementRef);
         }
     }
