@@ -71,7 +71,7 @@ namespace Renvalin.Domain.Shared.Helpers
                 if (userObject[mainProperty.Key] == null)
                 {
                     // Deep copy by re-parsing, because a JsonNode can belong to only one parent.
-                    userObject[mainProperty.Key] = JsonNode.Parse(mainProperty.Value.ToJsonString());
+                    userObject[mainProperty.Key] = mainProperty.Value == null ? null : JsonNode.Parse(mainProperty.Value.ToJsonString());
                 }
                 else if (mainProperty.Value is JsonObject mainNestedObject && userObject[mainProperty.Key] is JsonObject userNestedObject)
                 {
