@@ -79,9 +79,8 @@ namespace Renvalin.Pages.Maui.Creator
                 if (exclusivePostsToDisplay.Where(post => post.Id == PostId).First().Status == PostStatus.Uploading) //user has pressed cancel to upload the post
                 {
                     postUploadToCancelId = PostId;
-                    // The podcast flag is looked up in postsToDisplay, not in the exclusive list,
-                    // so First() throws if the post is not also in the public list.
-                    postUploadToCancelIsPodcast = postsToDisplay.Where(post => post.Id == PostId).First().Type == PostType.Podcast;
+                    // The podcast flag is looked up in the exclusive list the post was tapped in.
+                    postUploadToCancelIsPodcast = exclusivePostsToDisplay.Where(post => post.Id == PostId).First().Type == PostType.Podcast;
                     centralPromptCancelUpload.ShowPrompt();
                     return;
                 }
@@ -99,9 +98,8 @@ namespace Renvalin.Pages.Maui.Creator
                 if (payToViewPostsToDisplay.Where(post => post.Id == PostId).First().Status == PostStatus.Uploading) //user has pressed cancel to upload the post
                 {
                     postUploadToCancelId = PostId;
-                    // The podcast flag is looked up in postsToDisplay, not in the pay-to-view
-                    // list, so First() throws if the post is not also in the public list.
-                    postUploadToCancelIsPodcast = postsToDisplay.Where(post => post.Id == PostId).First().Type == PostType.Podcast;
+                    // The podcast flag is looked up in the pay-to-view list the post was tapped in.
+                    postUploadToCancelIsPodcast = payToViewPostsToDisplay.Where(post => post.Id == PostId).First().Type == PostType.Podcast;
                     centralPromptCancelUpload.ShowPrompt();
                     return;
                 }
