@@ -19,7 +19,7 @@ public partial class FeedRedirect
             // so Back skips this redirect page.
             Navigation.NavigateTo($"/main-feed?PostToViewId={PostToViewId}", false, true);
         }else{
-            Navigation.NavigateTo($"/main-feed", false, false);
+            Navigation.NavigateTo($"/main-feed", false, true);
         }
     }
 }
