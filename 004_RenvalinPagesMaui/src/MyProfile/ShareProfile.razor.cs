@@ -110,6 +110,7 @@ public partial class ShareProfile : ComponentBase, IBranchUrlInterface, IDisposa
         }
         catch (Exception)
         {
+            _ = ToggleLoading.InvokeAsync(false);
         }
     }
 
