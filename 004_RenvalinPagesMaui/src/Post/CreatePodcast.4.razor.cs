@@ -314,6 +314,9 @@ public partial class CreatePodcast : ComponentBase, IDisposable
         selectedHashtags = "";
         filePath = "";
         DiscardSeries();
+        selectedSeriesId = SeriesId;
+        selectedSeries = new SeriesDto(Guid.Empty);
+        SelectPublic();
         Ratio = 0;
         
         WeakReferenceMessenger.Default.Send(new UpdateStatusBarMessage(new StatusBarUpdate
