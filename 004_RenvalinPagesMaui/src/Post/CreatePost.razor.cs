@@ -671,6 +671,11 @@ namespace Renvalin.Pages.Maui.Post
 					}
 				}
 
+                if (postId != null)
+                {
+                    PostId = null;
+                }
+
                 await ShowAlert(Localizer["CreatePost.SomethingWentWrong"], Localizer["CreatePost.Oops"], Icon.AlertTriangle, true);
                 _logger.LogError(e, "Error while submitting post");
             }
@@ -726,8 +731,8 @@ namespace Renvalin.Pages.Maui.Post
             catch (Exception e)
             {
 				_logger.LogInformation(e, "Error while compressing content");
-				// On any failure the caller gets null instead of a stream.
-				return null;
+				// On any failure the exception is passed on to the caller.
+				throw;
 			}
 			finally
 			{
