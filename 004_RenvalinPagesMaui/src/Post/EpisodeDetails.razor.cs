@@ -332,7 +332,7 @@ namespace Renvalin.Pages.Maui.Post
 
         /// <summary>
         /// This is async void because it is bound directly as an event handler and also passed to
-        /// the preview as SaveFromPreview. Exceptions are swallowed so the loading indicator is
+        /// the preview as SaveFromPreview. Exceptions show an alert, and the loading indicator is
         /// always cleared.
         /// </summary>
         private async void UpdateEpisode()
@@ -397,7 +397,15 @@ namespace Renvalin.Pages.Maui.Post
                         // Compression needed
                         episodeCoverContentStream.Position = 0;
 
-                        episodeCoverContentStream = await CompressImageAsync(episodeCoverContentStream);
+                        var compressedCoverStream = await CompressImageAsync(episodeCoverContentStream);
+
+                        if (compressedCoverStream == null)
+                        {
+                            await ShowAlert(Localizer["CreatePost.SomethingWentWrong"]);
+                            return;
+                        }
+
+                        episodeCoverContentStream = compressedCoverStream;
 
                         // The compressed payload is at most 1 MB, which fits within
                         // InitialTransferSize, so the upload goes out as a single request rather
@@ -428,7 +436,10 @@ namespace Renvalin.Pages.Maui.Post
                 // them from the original parameters, which still hold the pre-edit values.
                 await DiscardEpisode(false);
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                await ShowAlert(Localizer["CreatePost.SomethingWentWrong"]);
+            }
             finally
             {
                 await ToggleLoading.InvokeAsync(false);
@@ -745,7 +756,11 @@ namespace Renvalin.Pages.Maui.Post
             {
                 Branch.GetInstance().GetShortURL(this, branchUniversalObject, branchLinkProperties);
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                await ToggleLoading.InvokeAsync(false);
+                await ShowAlert(Localizer["CreatePost.SomethingWentWrong"]);
+            }
         }
 
         /// <summary>
