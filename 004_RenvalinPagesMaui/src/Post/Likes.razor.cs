@@ -348,7 +348,14 @@ CultureInfo.DefaultThreadCurrentUICulture?.Name.StartsWith("ar") == true ? "rtl"
     }
     private async void FollowOrUnfollow(Guid ProfileIdToFollow)
     {
-        await fanAPI.FollowUnFollowAsync(ProfileIdToFollow);
+        try
+        {
+            await fanAPI.FollowUnFollowAsync(ProfileIdToFollow);
+        }
+        catch (Exception)
+        {
+            return;
+        }
         // FollowStatus is changed on the object held in LikeList. The display list holds
         // references to the same items, so the next render reflects it without re-filtering.
         var LikeItem = LikeList.Where(a => a.ProfileId == ProfileIdToFollow).FirstOrDefault();
