@@ -732,6 +732,7 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
                         });
 
                         await coverContentStream.DisposeAsync();
+                        coverContentStream = null;
                     }
 
                     // The server is only told about the cover after the blob upload has completed.
@@ -741,6 +742,9 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
                             PostId = this.PostId,
                             CoverPhotoId = updateRequest.Result.CoverPhotoId
                         });
+
+                    coverPhotoChanged = false;
+                    profileCache.TriggerFetchOnNextLoad();
                 }
             }
 
@@ -941,9 +945,9 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
         isSelectingCover = false;
         newCoverPhoto = "";
 
-        // The stored comma-separated format is restored here, unlike SetParametersAsync which
-        // converts commas to spaces.
-        selectedHashtags = Hashtags;
+        // The stored comma-separated format is converted to the space-separated editor format,
+        // as in SetParametersAsync.
+        selectedHashtags = Hashtags?.Replace(",", " ");
         hashtagSuggestions = new List<string>();
 
         await ResetNavigationMenus();
@@ -1421,6 +1425,7 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
         }
 
         newCoverPhoto = frameUrl;
+        coverContentStream = null;
 
         isSelectingCover = false;
         showPostCaption = true;
