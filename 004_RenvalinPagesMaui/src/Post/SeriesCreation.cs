@@ -513,6 +513,21 @@ namespace Renvalin.Pages.Maui.Post
                     }
                 }
 
+                // Rewind the stream, because the preview step read it to the end. The size check
+                // and compression run before the series is created.
+                seriesCoverContentStream.Position = 0;
+                // the content size should be less than a renvalin bytes
+                if(seriesCoverContentStream.Length > 1048576L)
+                {
+                    var compressedStream = await CompressImageAsync(seriesCoverContentStream);
+                    if (compressedStream == null)
+                    {
+                        await ShowAlert(Localizer["CreatePost.SomethingWentWrong"]);
+                        return;
+                    }
+                    seriesCoverContentStream = compressedStream;
+                }
+
                 CreateOrUpdateSeriesDto createSeriesDto = new CreateOrUpdateSeriesDto(null)
                 {
                     Title = SeriesTitle,
@@ -537,14 +552,8 @@ namespace Renvalin.Pages.Maui.Post
                 }
 
                 var cloudBlockBlob = new BlobClient(thumbnailUrl);
-                // Rewind the stream, because the preview step read it to the end. Both the size
-                // check and the upload start from here.
+                // Rewind the stream so the upload starts from the beginning.
                 seriesCoverContentStream.Position = 0;
-                // the content size should be less than a renvalin bytes
-                if(seriesCoverContentStream.Length > 1048576L)
-                {
-                    seriesCoverContentStream = await CompressImageAsync(seriesCoverContentStream);
-                }
                 await cloudBlockBlob.UploadAsync(seriesCoverContentStream, new BlobUploadOptions
                 {
                     HttpHeaders = new BlobHttpHeaders
