@@ -922,6 +922,7 @@ namespace Renvalin.Pages.Maui.Post
             }
             catch (Exception)
             {
+                await ToggleLoading.InvokeAsync(false);
             }
         }
         public async void ReceivedUrl(string uri)
