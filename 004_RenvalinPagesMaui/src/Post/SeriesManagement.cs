@@ -720,8 +720,8 @@ namespace Renvalin.Pages.Maui.Post
 
             try
             {
-                // SeriesId.Value throws if the route was entered without an id. The catch swallows
-                // it, series stays null and the page renders nothing.
+                // SeriesId.Value throws if the route was entered without an id. The catch shows its
+                // message, series stays null and the page renders nothing.
                 var response = await fanAPI.GetSeriesByIdAsync(SeriesId.Value, false);
 
                 if (response.IsSuccess)
@@ -746,6 +746,7 @@ namespace Renvalin.Pages.Maui.Post
             }
             catch (Exception err)
             {
+                ShowAlert("", err.Message, Icon.PostVoteAlert);
             }
             finally
             {
@@ -801,6 +802,11 @@ namespace Renvalin.Pages.Maui.Post
                 }
 
                 await fanAPI.ReorderEpisodesAsync(SeriesId.Value, episodesOrder);
+                // The saved positions become the order that a later DiscardOrder goes back to.
+                for (int i = 0; i < episodes.Count; i++)
+                {
+                    episodes[i].Order = i + 1;
+                }
                 // orderChanged is cleared before the pending action runs, so
                 // HandleEventAfterOrderChanged goes through the non-prompt branch of Back and the
                 // navigation methods. If it stayed true, the prompt would reopen.
@@ -851,6 +857,14 @@ namespace Renvalin.Pages.Maui.Post
         private async Task DiscardOrder()
         {
             orderChanged = false;
+            // The saved Order values give back the order from before the drag. The displayed list
+            // is emptied and rebuilt so the renderer redraws every row the drag script moved.
+            episodes = episodes.OrderBy(episode => episode.Order).ToList();
+            episodesToDisplay = new();
+            StateHasChanged();
+
+            SearchEpisodes();
+            StateHasChanged();
             await HandleEventAfterOrderChanged();
         }
 
