@@ -161,7 +161,8 @@ public class SeriesPodcastsView : ComponentBase
         }
         catch (Exception)
         {
-
+            // Forget the loaded id so the next parameter set retries this series.
+            tempSeriesId = Guid.Empty;
         }
         finally
         {
