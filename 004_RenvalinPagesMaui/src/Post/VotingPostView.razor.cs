@@ -865,6 +865,9 @@ public partial class VotingPostView : IBranchUrlInterface, IAsyncDisposable
     {
         showPostCaption = false;
         showAudience = true;
+        this.isPublic = false;
+        this.isSubscribers = false;
+        this.isPayToView = false;
         //display for Subscribers
         if(AccessType == AccessType.ShowToSubscribersOnly)
         {
