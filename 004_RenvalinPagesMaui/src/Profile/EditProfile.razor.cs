@@ -1292,6 +1292,7 @@ namespace Renvalin.Pages.Maui.Profile
             if (!hasSaved)
             {
                 Bio = OldBio;
+                ValidationErrors.Remove("Bio");
             }
             else
             {
@@ -1538,8 +1539,8 @@ namespace Renvalin.Pages.Maui.Profile
             }
         }
         /// <summary>
-        /// `DiscardChanges` is shared by the bio and link-edit screens, and `showEditLink` decides
-        /// which of the two is meant. For a link, the `temp` values are restored first so that
+        /// `DiscardChanges` is shared by the bio and link-edit screens, and `ShowLinks` with
+        /// `showEditLink` decides which of the two is meant. For a link, the `temp` values are restored first so that
         /// `BackFromEditLink` finds no difference and closes instead of prompting again.
         /// </summary>
         private async void PromptMenuCallback(string eventName)
@@ -1547,7 +1548,7 @@ namespace Renvalin.Pages.Maui.Profile
             switch (eventName)
             {
                 case "DiscardChanges":
-                    if (showEditLink) //Back from edit link / Discard link edits
+                    if (ShowLinks && showEditLink) //Back from edit link / Discard link edits
                     {
                         LinkUrl = tempLinkUrl;
                         LinkTitle = tempLinkTitle;
@@ -1599,7 +1600,7 @@ namespace Renvalin.Pages.Maui.Profile
             else if (ShowPasswordSection)
             {
                 e.ButtonPressHandled = true;
-                ShowPasswordSection = false;
+                ClosePasswordSection();
             }
             else
             {
@@ -2185,6 +2186,12 @@ namespace Renvalin.Pages.Maui.Profile
         {
             if (tempLinkUrl != LinkUrl || tempLinkTitle != LinkTitle)
             {
+                PromptEvents = new()
+                {
+                    "None",
+                    "DiscardChanges",
+                    "Close"
+                };
                 centralPrompt.ShowPrompt();
                 return;
             }
@@ -2198,8 +2205,8 @@ namespace Renvalin.Pages.Maui.Profile
             ShowLinks = false;
         }
         /// <summary>
-        /// A new link is created and then the whole profile is reloaded, so the server-assigned id
-        /// and order reach all three lists. An edited link is replaced in place. The `temp` values
+        /// A new link is created and then the links are reloaded from the profile, so the
+        /// server-assigned id and order reach all three lists. An edited link is replaced in place. The `temp` values
         /// are updated before `BackFromEditLink` so that it sees no unsaved edits and does not
         /// prompt.
         /// </summary>
@@ -2220,7 +2227,13 @@ namespace Renvalin.Pages.Maui.Profile
                         tempLinkTitle = LinkTitle;
                         tempLinkUrl = LinkUrl;
                         hasMadeChanges = true;
-                        await LoadProfile();
+                        var profile = await fanAPI.GetProfileAsync();
+                        if (profile.IsSuccess)
+                        {
+                            LinkPrimaryList = profile.Result.ExternalLinks;
+                            LinkSecondaryList = profile.Result.ExternalLinks.ToList();
+                            Links = profile.Result.ExternalLinks.ToList();
+                        }
                         BackFromEditLink();
                     }
                 }
