@@ -622,7 +622,7 @@ public class Register : ComponentBase, IDisposable
             await ToggleLoading.InvokeAsync(true);
             try
             {
-                await fanAPI.UpdateProfileBasicInfoAsync(new Renvalin.FanGateway.Contracts.Profile.Requests.UpdateProfileBasicInfoDto
+                var response = await fanAPI.UpdateProfileBasicInfoAsync(new Renvalin.FanGateway.Contracts.Profile.Requests.UpdateProfileBasicInfoDto
                 {
                     FirstName = FirstName,
                     LastName = LastName,
@@ -630,9 +630,16 @@ public class Register : ComponentBase, IDisposable
                     CountryId = Location
                 });
 
-                // The step advances even when the call returns an unsuccessful response, because
-                // the response is not inspected. Only an exception keeps the user here.
-                MoveToAddToProfile();
+                // The step advances only when the server accepts the update. A failed response
+                // keeps the user here and shows the server's message.
+                if (response.IsSuccess)
+                {
+                    MoveToAddToProfile();
+                }
+                else
+                {
+                    ShowAlert("", response.Message, Icon.Error);
+                }
             }
             catch (Exception e)
             {
@@ -810,11 +817,16 @@ public class Register : ComponentBase, IDisposable
         if (ValidateProfilePhoto())
         {
             // Validation only checks takenImage, which LoadProfile can fill from a saved URL. In
-            // that case profilePictureBytes stays null when this upload runs, and UploadProfilePic
-            // then fails inside its try block. The step still moves on to social accounts whether
-            // or not the upload succeeded.
-            await UploadProfilePic(this.profilePictureBytes, this.profilePicContentType);
-            MoveToSocialAccounts();
+            // that case profilePictureBytes stays null and no upload is needed. The step moves on
+            // to social accounts only when no upload error was recorded.
+            if (this.profilePictureBytes != null)
+            {
+                await UploadProfilePic(this.profilePictureBytes, this.profilePicContentType);
+            }
+            if (!ValidationErrors.ContainsKey("ProfilePhoto"))
+            {
+                MoveToSocialAccounts();
+            }
         }
     }
 
@@ -1524,6 +1536,7 @@ public class Register : ComponentBase, IDisposable
         }
         catch (Exception e)
         {
+            ValidationErrors["ProfilePhoto"] = e.Message;
         }
         finally
         {
