@@ -625,5 +625,11 @@ public class VotingNavBar : ComponentBase, IAsyncDisposable
         // longer receives them after disposal.
         WeakReferenceMessenger.Default.Unregister<UpdateLocalizationMessage>(this);
         historyState.BackButtonPressed -= HandleNativeBack;
+        navigationRegistration?.Dispose();
+        objRef?.Dispose();
+        if (module != null)
+        {
+            await module.DisposeAsync();
+        }
     }
 }
