@@ -443,6 +443,8 @@ namespace Renvalin.Pages.Maui.Subscription
             }
             catch (Exception e)
             {
+                sending = false;
+                this.StateHasChanged();
                 return;
             }
             finally
