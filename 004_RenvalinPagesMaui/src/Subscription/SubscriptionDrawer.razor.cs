@@ -395,7 +395,7 @@ public class SubscriptionDrawer : ComponentBase, IAsyncDisposable
         // Prices use the invariant culture so the decimal separator is always '.', giving "4.99"
         // rather than "4,99" under a comma-decimal culture. With both flags false this is an
         // in-app navigation that adds a history entry.
-        Navigation.NavigateTo($"/subscription-confirmation?CelebrityProfileId={CelebrityProfileId}&Username={Username}&ProfilePicture={ProfilePicture}&PriceInMilz={subscriptionDetails.PriceInMilz.ToString(CultureInfo.InvariantCulture)}&PriceInUSD={subscriptionDetails.PriceInUSD.ToString(CultureInfo.InvariantCulture)}", false, false);
+        Navigation.NavigateTo($"/subscription-confirmation?CelebrityProfileId={CelebrityProfileId}&Username={Uri.EscapeDataString(Username ?? string.Empty)}&ProfilePicture={Uri.EscapeDataString(ProfilePicture ?? string.Empty)}&PriceInMilz={subscriptionDetails.PriceInMilz.ToString(CultureInfo.InvariantCulture)}&PriceInUSD={subscriptionDetails.PriceInUSD.ToString(CultureInfo.InvariantCulture)}", false, false);
     }
 
     public async Task ShowDrawer(bool reinitializeRefreshView = false)
