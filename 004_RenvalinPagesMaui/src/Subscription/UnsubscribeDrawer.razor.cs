@@ -252,5 +252,7 @@ public partial class UnsubscribeDrawer
         {
             // ignored
         }
+
+        objRef?.Dispose();
     }
 }
