@@ -33,7 +33,7 @@ namespace Renvalin.Pages.Maui.UserMessages
     /// Username comes from the route, while TransactionId has to be set by the parent.
     /// </summary>
     [Route("/gifted-successfully/{username}")]
-    public class GiftedSuccessfully : ComponentBase
+    public class GiftedSuccessfully : ComponentBase, IAsyncDisposable
     {
         [CascadingParameter]
         protected EventCallback<string> ToggleNav { get; set; }
