@@ -229,10 +229,10 @@ public class SubscribedSuccessfully : ComponentBase
         // a 750px area.
         builder.AddAttribute(45, "style", (showWelcomePost ? "display:block;" : "display:none;") + "height:calc(100vh - 50px);");
         builder.AddAttribute(46, CssScope);
-        if (welcomePost != null)
+        if (welcomePost != null && welcomePost.Contents.Any())
         {
-            // Only the first content item is shown. A post whose Contents list is empty throws
-            // here during render.
+            // Only the first content item is shown. A post whose Contents list is empty is not
+            // rendered.
             var firstContent = welcomePost.Contents[0];
             // The cover photo is used when present. A null or empty cover falls back to the
             // thumbnail URL.
