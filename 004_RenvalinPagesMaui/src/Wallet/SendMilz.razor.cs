@@ -147,7 +147,13 @@ public partial class SendMilz
         }
         catch (Exception)
         {
-           
+            try
+            {
+                await loadingDrawerRef.CloseDrawer();
+            }
+            catch (Exception)
+            {
+            }
         }
     }
 
