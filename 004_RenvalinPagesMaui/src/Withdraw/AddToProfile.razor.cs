@@ -230,9 +230,9 @@ namespace Renvalin.Pages.Maui.Withdraw
         private void DateOfBirthChange(ChangeEventArgs args)
         {
             // An empty value means the user cleared the date, so the date becomes null.
-            // Convert.ToDateTime parses with the current culture, and the input sends yyyy-MM-dd.
+            // The input sends yyyy-MM-dd, so it is parsed with the invariant culture.
             if (!string.IsNullOrEmpty(args.Value.ToString()))
-                DateOfBirth = Convert.ToDateTime(args.Value.ToString());
+                DateOfBirth = Convert.ToDateTime(args.Value.ToString(), CultureInfo.InvariantCulture);
             else
                 DateOfBirth = null;
 
