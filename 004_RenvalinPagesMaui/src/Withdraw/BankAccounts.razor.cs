@@ -257,11 +257,11 @@ public class BankAccounts : ComponentBase
             builder.AddAttribute(33, "type", "checkbox");
             builder.AddAttribute(34, "class", "form-check-input checkbox");
             builder.AddAttribute(35, "name", "IsDefaultBank");
-            builder.AddAttribute(36, "value", BindConverter.FormatValue(SelectedAccount!.IsDefault, culture: null));
+            builder.AddAttribute(36, "checked", BindConverter.FormatValue(SelectedAccount!.IsDefault, culture: null));
             // Two-way binding: the checkbox value changes the local account object only. No
             // request is sent from here.
             builder.AddAttribute(37, "onchange", EventCallback.Factory.CreateBinder(this, (bool value) => SelectedAccount!.IsDefault = value, SelectedAccount!.IsDefault, culture: null));
-            builder.SetUpdatesAttributeName("value");
+            builder.SetUpdatesAttributeName("checked");
             builder.AddAttribute(38, Scope);
             builder.CloseElement();
 
