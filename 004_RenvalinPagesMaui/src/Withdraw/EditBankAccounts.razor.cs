@@ -60,7 +60,7 @@ namespace Renvalin.Pages.Maui.Withdraw
         /// </summary>
         private string dir => System.Globalization.CultureInfo.DefaultThreadCurrentUICulture != null ? System.Globalization.CultureInfo.DefaultThreadCurrentUICulture.Name.StartsWith("ar") ? "rtl" : "ltr" : System.Globalization.CultureInfo.CurrentUICulture.Name.StartsWith("ar") ? "rtl" : "ltr";
 
-        private CancellationTokenSource debounceCancellationTokenSource;
+        private CancellationTokenSource debounceCancellationTokenSource = new CancellationTokenSource();
         /// <summary>
         /// Countries and currencies are loaded before KYC, so the select lists are filled when the
         /// KYC country is applied.
@@ -469,12 +469,14 @@ namespace Renvalin.Pages.Maui.Withdraw
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                _logger.LogError(ex, "Saving bank account failed");
+                WeakReferenceMessenger.Default.Send(new ShowAlertMessage(new AlertObject() { AlertTitle = ex.Message, IconToShow = Icon.Warning }));
             }
             
             // Runs after the try block, so the loading indicator is also turned off when an
-            // exception was swallowed.
+            // exception was caught.
             await this.ToggleLoading.InvokeAsync(false);
             
 
