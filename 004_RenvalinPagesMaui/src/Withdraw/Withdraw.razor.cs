@@ -501,11 +501,14 @@ namespace Renvalin.Pages.Maui.Withdraw
 
             // Keeps the Id but clears the other fields until the reload below picks an account
             // again.
-            SelectedAccount = new BankAccountDto(SelectedAccount.Id);
+            var editedAccountId = SelectedAccount?.Id ?? Guid.Empty;
+            SelectedAccount = new BankAccountDto(editedAccountId);
             await LoadBankAccounts();
+            SelectedAccount = Accounts?.FirstOrDefault(x => x.Id == editedAccountId) ?? SelectedAccount;
 
-            // The saved input is copied onto whichever account is selected after the reload.
-            if (account is not null)
+            // The saved input is copied onto the edited account, or onto whichever account is
+            // selected after the reload if that one is no longer listed.
+            if (account is not null && SelectedAccount is not null)
             {
                 SelectedAccount.BankName = account.BankName;
                 SelectedAccount.AccountHolderName = account.AccountHolderName;
