@@ -112,6 +112,7 @@ public class VotingPostsCache
                 var PostsFromCache = JsonSerializer.Deserialize<List<VotingPostForSwipingDto>>(
                     reader.ReadToEnd()
                 );
+                reader.Dispose();
                 if (PostsFromCache != null)
                 {
                     var index = PostsFromCache.FindIndex(
@@ -160,6 +161,7 @@ public class VotingPostsCache
                 var PostsFromCache = JsonSerializer.Deserialize<List<VotingPostForSwipingDto>>(
                     reader.ReadToEnd()
                 );
+                reader.Dispose();
                 if (PostsFromCache != null)
                 {
                     PostsFromCache.RemoveAll(
@@ -185,6 +187,7 @@ public class VotingPostsCache
     private async Task GetPosts(Guid ProfileId)
     {
         string CacheDirectory = Path.GetDirectoryName(CacheHelper.CacheDirectory)!;
+        var PostsBefore = this.Posts;
         try
         {
             var response = await _fanAPI.GetRandomVotingPostsAsync();
@@ -220,6 +223,10 @@ public class VotingPostsCache
         }
         catch (System.Exception)
         {
+            if (ReferenceEquals(this.Posts, PostsBefore))
+            {
+                WeakReferenceMessenger.Default.Send(new VotingPostsMessage(null!));
+            }
             DeleteCache(ProfileId);
         }
     }
@@ -252,7 +259,7 @@ public class VotingPostsCache
         }
         catch (System.Exception)
         {
-            DeleteCache(ProfileId);
+            WeakReferenceMessenger.Default.Send(new VotingPostsMessage(null!));
         }
     }
 
