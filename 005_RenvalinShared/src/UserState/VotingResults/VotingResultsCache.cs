@@ -103,7 +103,7 @@ public class VotingResultsCache
         APIServiceResponse<PagingResponseDto<VotingResultsItemDto>> response = await _fanAPI.GetVotingResultsAsync(input);
 
         // A response with no items gives an empty list and does not touch the file on disk.
-        if (response.Result.Items != null)
+        if (response.Result?.Items != null)
         {
             VotingResultsList = response.Result.Items.ToList();
 
