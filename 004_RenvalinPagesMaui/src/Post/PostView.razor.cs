@@ -730,7 +730,7 @@ public partial class PostView : ComponentBase, IBranchUrlInterface, IAsyncDispos
         coverPhotoChanged = false;
         isSelectingCover = false;
         newCoverPhoto = "";
-        selectedHashtags = Hashtags;
+        selectedHashtags = Hashtags?.Replace(",", " ");
         hashtagSuggestions = new List<string>();
         await ResetNavigationMenus();
         
@@ -1055,6 +1055,7 @@ public partial class PostView : ComponentBase, IBranchUrlInterface, IAsyncDispos
         } else
         {
             this.newCoverPhoto = thumbnailURL;
+            this.coverPhotoStream = null;
             this.isSelectingCover = false;
             this.showPostCaption = true;
             this.isSelectingCover = false;
