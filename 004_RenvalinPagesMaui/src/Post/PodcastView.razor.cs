@@ -1756,6 +1756,9 @@ public class PodcastView : ComponentBase, IBranchUrlInterface, IAsyncDisposable
     {
         showPostCaption = false;
         showAudience = true;
+        isPublic = false;
+        isSubscribers = false;
+        isPayToView = false;
 
         if (AccessType == AccessType.Premium)
         {

@@ -1236,6 +1236,9 @@ public partial class PostView : ComponentBase, IBranchUrlInterface, IAsyncDispos
     {
         this.showPostCaption = false;
         this.showAudience = true;
+        this.isPublic = false;
+        this.isSubscribers = false;
+        this.isPayToView = false;
         
         if(AccessType == AccessType.Subscribers){
             isSubscribers = true;
