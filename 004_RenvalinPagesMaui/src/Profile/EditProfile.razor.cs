@@ -1716,10 +1716,10 @@ namespace Renvalin.Pages.Maui.Profile
         private void DateOfBirthChange(ChangeEventArgs args)
         {
             // An empty string comes from clearing the date picker and leaves the date unset.
-            // `Convert.ToDateTime` parses with the current culture.
+            // The input sends yyyy-MM-dd, so it is parsed with the invariant culture.
             if (!string.IsNullOrEmpty(args.Value.ToString()))
             {
-                DateOfBirth = Convert.ToDateTime(args.Value.ToString());
+                DateOfBirth = Convert.ToDateTime(args.Value.ToString(), CultureInfo.InvariantCulture);
             }
             else
             {
