@@ -90,17 +90,23 @@ namespace Renvalin.Components.CentralPrompt
         {
             if (firstRender)
             {
-                module = await JS.InvokeAsync<IJSObjectReference>("import", "./_content/Renvalin.Components/CentralPrompt/CentralPrompt.razor.js");
+                await GetModuleAsync();
             }
+        }
+
+        private async Task<IJSObjectReference> GetModuleAsync()
+        {
+            module ??= await JS.InvokeAsync<IJSObjectReference>("import", "./_content/Renvalin.Components/CentralPrompt/CentralPrompt.razor.js");
+            return module;
         }
 
         /// <summary>
         /// This is async void, so failures cannot be observed by the caller. If it runs before the
-        /// first render has finished, module is null.
+        /// first render has finished, it loads the module itself.
         /// </summary>
         public async void ShowPrompt()
         {
-            await module.InvokeVoidAsync("showModal", Name + "-show");
+            await (await GetModuleAsync()).InvokeVoidAsync("showModal", Name + "-show");
             WeakReferenceMessenger.Default.Send(new UpdateStatusBarMessage(new StatusBarUpdate
             {
                 StatusBarColor = StatusBarColorUpdate.Default,
@@ -121,7 +127,7 @@ namespace Renvalin.Components.CentralPrompt
 
         public async Task HidePrompt()
         {
-            await module.InvokeVoidAsync("closeModal", Name + "-hide");
+            await (await GetModuleAsync()).InvokeVoidAsync("closeModal", Name + "-hide");
             WeakReferenceMessenger.Default.Send(new UpdateStatusBarMessage(new StatusBarUpdate
             {
                 StatusBarColor = OldStatusBarColor,
