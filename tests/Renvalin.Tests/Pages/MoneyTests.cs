@@ -136,4 +136,34 @@ public class MoneyTests : PageTest
         Assert.False((await Api.RequestSettlementAsync(new RequestSettlementInputDto { Amount = 801, BankAccountId = account.Result.Value })).IsSuccess);
         Assert.Equal(800m, Creator.Balance);
     }
+
+    [Fact]
+    public async Task AWithdrawalAfterEditingTheSelectedAccountGoesToThatAccount()
+    {
+        (App.Email, App.Password) = ("creator@example.test", "creator-pass-1");
+        Creator.KycStatus = KYCStatusEnum.Verified;
+        await SignInAsync();
+        foreach (var (holder, isDefault) in new[] { ("Omar Haddad", true), ("Omar Haddad Savings", false) })
+            await Api.CreateOrUpdateBankAccountAsync(new CreateOrUpdateBankAccountInputDto(null)
+            {
+                IBAN = GoodIban, CountryId = Guid.Parse(Germany), CurrencyId = Guid.Parse(Euro), SwiftCode = "COBADEFF", AccountHolderName = holder, BeneficiaryAddress = "Kantstrasse 1, Berlin", IsDefault = isDefault,
+            });
+        var second = App.State.BankAccounts[1].Model.Id;
+        var page = Context.Render<Withdraw>();
+        page.WaitForAssertion(() => Assert.StartsWith("180", page.Find(".balance-box .amount").TextContent));
+        page.WaitForAssertion(() => Assert.Equal(2, page.FindAll(".account").Count));
+
+        page.FindAll(".account")[1].Click();
+        page.Find("button.text-button").Click();
+        page.WaitForAssertion(() => Assert.Equal("Omar Haddad Savings", page.Find("#AccountHolderName").GetAttribute("value")));
+        page.Find("#AccountHolderName").Input("Omar Haddad Reserve");
+        await page.Find("button.custom-button").ClickAsync(new());
+        page.WaitForAssertion(() => page.Find("#Amount").Input("108"));
+        await page.Find("button.custom-button").ClickAsync(new());
+        page.WaitForAssertion(() => page.Find("#EmailCode").Input(App.State.EmailCodes[Creator.Email]));
+        await page.Find("button.custom-button").ClickAsync(new());
+
+        page.WaitForAssertion(() => Assert.Equal(second, Assert.Single(App.State.Settlements).BankAccountId));
+        Assert.Equal("Omar Haddad Reserve", App.State.BankAccounts[1].Model.AccountHolderName);
+    }
 }
