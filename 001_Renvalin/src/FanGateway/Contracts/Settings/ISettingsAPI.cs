@@ -1,84 +1,57 @@
 using Renvalin.Domain.Shared.APIService;
-using Refit;
-using System;
-using System.Collections.Generic;
-using System.Threading.Tasks;
-using Renvalin.FanGateway.Contracts.Settings.Responses;
-using Renvalin.FanGateway.Contracts.Settings.Requests;
 using Renvalin.Domain.Shared.Base;
+using Refit;
+using Renvalin.FanGateway.Contracts.Settings.Responses;
+using Renvalin.Services.SettingsService.Application.Contracts.AccountClosureReason.Responses;
 using Renvalin.Services.SettingsService.Application.Contracts.Country.Responses;
+using Renvalin.Services.SettingsService.Application.Contracts.Currency.Responses;
 using Renvalin.Services.SettingsService.Application.Contracts.Gender.Responses;
 using Renvalin.Services.SettingsService.Application.Contracts.InterestCategory.Responses;
-using Renvalin.Services.SettingsService.Application.Contracts.Currency.Responses;
 using Renvalin.Services.SettingsService.Application.Contracts.WorkStatus.Responses;
-using Renvalin.Services.SettingsService.Application.Contracts.AccountClosureReason.Responses;
 
-namespace FanGateway.Contracts.Settings;
-
-/// <summary>
-/// All settings lookups share this single controller prefix, so renaming it moves every route here.
-/// </summary>
-[UrlPrefix("{{baseUrl}}/api/settingsservice/Settings")]
-public interface ISettingsAPI : IAPIService
+namespace FanGateway.Contracts.Settings
 {
-    #region Country
-
-    [Get("/country")]
-    Task<APIServiceResponse<PagingResponseDto<CountryModel>>> GetAllCountriesAsync();
-
-    #endregion
-
-    #region Gender
-
-    [Get("/gender")]
-    Task<APIServiceResponse<IEnumerable<GenderModel>>> GetAllGendersAsync();
-
-    #endregion
-
-    #region Interest Category
-
-    [Get("/interestCategory")]
-    Task<APIServiceResponse<PagingResponseDto<InterestCategoryModel>>> GetAllInterestCategoriesAsync();
-
-    #endregion
-
-    #region App Settings
-
     /// <summary>
-    /// The version is a path segment, so it is URL-encoded as part of the path.
+    /// Refit client for reference data and app settings. Some routes start with "settings" and
+    /// others with "Settings".
     /// </summary>
-    [Get("/appsetting/version/{version}")]
-    Task<APIServiceResponse<global::AppSettingsDto>> GetAppSettingsByVersionAsync(string version);
+    public interface ISettingsAPI : IAPIService
+    {
+        [Get("/settings/countries")]
+        Task<APIServiceResponse<PagingResponseDto<CountryModel>>> GetAllCountriesAsync();
 
-    #endregion
+        [Get("/settings/genders")]
+        Task<APIServiceResponse<IEnumerable<GenderModel>>> GetAllGendersAsync();
+        
+        [Get("/settings/interestcategories")]
+        Task<APIServiceResponse<PagingResponseDto<InterestCategoryModel>>> GetAllInterestCategoriesAsync();
 
-    /// <summary>
-    /// The sourceId parameter has no route placeholder, so Refit sends it as a query parameter
-    /// named sourceId.
-    /// </summary>
-    [Get("/toppackage")]
-    Task<APIServiceResponse<TopUpPackageDto>> GetTopUpPackageBySourceAsync(Guid sourceId);
+        /// <summary>
+        /// version is a path segment, so a value containing '/' or other reserved characters is
+        /// escaped by Refit.
+        /// </summary>
+        [Get("/FeatureManagement/AppSettings/{version}")]
+        Task<APIServiceResponse<AppSettingsDto>> GetAppSettingsByVersionAsync(string version);
 
-    /// <summary>
-    /// Unlike the other lookups, this one returns a plain list with no paging wrapper.
-    /// </summary>
-    [Get("/settingslocalization")]
-    Task<APIServiceResponse<List<LocalizationDto>>> GetSettingsLocalizationsAsync();
+        [Get("/Settings/TopUpPackageBySource/{sourceId}")]
+        Task<APIServiceResponse<TopUpPackageDto>> GetTopUpPackageBySourceAsync(Guid sourceId);
 
-    [Get("/account/closure/reasons")]
-    Task<APIServiceResponse<PagingResponseDto<AccountClosureReasonModel>>> GetAllAccountClosureReasons();
+        
 
-    #region WorkStatus
+        [Get("/Settings/GetSettingsLocalizations")]
+        Task<APIServiceResponse<List<LocalizationDto>>> GetSettingsLocalizationsAsync();
 
-    [Get("/workstatus")]
-    Task<APIServiceResponse<PagingResponseDto<WorkStatusModel>>> GetAllWorkStatusAsync();
+        /// <summary>
+        /// Lists come back either paged or as plain collections, depending on the endpoint. Callers
+        /// must use the matching shape.
+        /// </summary>
+        [Get("/settings/accountclosureReasons")]
+        Task<APIServiceResponse<PagingResponseDto<AccountClosureReasonModel>>> GetAllAccountClosureReasons();
 
-    #endregion
+		[Get("/settings/workstatus")]
+		Task<APIServiceResponse<PagingResponseDto<WorkStatusModel>>> GetAllWorkStatusAsync();
 
-    #region Currency
-
-    [Get("/currency")]
-    Task<APIServiceResponse<PagingResponseDto<CurrencyModel>>> GetAllCurrenciesAsync();
-
-    #endregion
+		[Get("/settings/currencies")]
+        Task<APIServiceResponse<PagingResponseDto<CurrencyModel>>> GetAllCurrenciesAsync();
+    }
 }
