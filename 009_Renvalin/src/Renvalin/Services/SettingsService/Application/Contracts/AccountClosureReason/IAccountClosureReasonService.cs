@@ -5,21 +5,32 @@ using Renvalin.Services.SettingsService.Application.Contracts.AccountClosureReas
 using Renvalin.Services.SettingsService.Application.Contracts.AccountClosureReason.Responses;
 using Refit;
 
-namespace Renvalin.Services.SettingsService.Application.Contracts.AccountClosureReason
+namespace Renvalin.Services.SettingsService.Application.Contracts.AccountClosureReason;
+
+/// <summary>
+/// Client contract for account closure reasons. Every call returns an APIServiceResponse envelope.
+/// </summary>
+public interface IAccountClosureReasonService
 {
     /// <summary>
-    /// Unlike the community and country clients, these methods carry no Refit route attributes, so
-    /// no HTTP verb or path is declared for them here.
+    /// A GET with a complex parameter sends the paging fields as query string values, because the
+    /// request has no body.
     /// </summary>
-    public interface IAccountClosureReasonService
-    {
-        /// <summary>
-        /// The paging request is typed as PagingDto&lt;IDto&gt;, so callers pass filters only
-        /// through that shared shape.
-        /// </summary>
-        Task<APIServiceResponse<PagingResponseDto<AccountClosureReasonModel>>> GetAccountClosureReasonsPagedAsync(PagingDto<IDto> input);
-        Task<APIServiceResponse<AccountClosureReasonModel>> GetAccountClosureReasonByIdAsync(Guid id);
-        Task<APIServiceResponse<IDto>> CreateOrUpdateAccountClosureReasonAsync(CreateOrUpdateAccountClosureReasonModel input);
-        Task<APIServiceResponse<IDto>> DeleteAccountClosureReasonAsync(Guid id);
-    }
+    [Get("/AccountClosureReason")]
+    Task<APIServiceResponse<PagingResponseDto<AccountClosureReasonModel>>> GetAccountClosureReasonsPagedAsync(PagingDto<IDto> input);
+
+    /// <summary>
+    /// Refit fills {id} from the parameter with the same name.
+    /// </summary>
+    [Get("/AccountClosureReason/{id}")]
+    Task<APIServiceResponse<AccountClosureReasonModel>> GetAccountClosureReasonByIdAsync(Guid id);
+
+    /// <summary>
+    /// A single POST handles both create and update.
+    /// </summary>
+    [Post("/AccountClosureReason/CreateOrUpdate")]
+    Task<APIServiceResponse<IDto>> CreateOrUpdateAccountClosureReasonAsync(CreateOrUpdateAccountClosureReasonModel input);
+
+    [Delete("/AccountClosureReason/{id}")]
+    Task<APIServiceResponse<IDto>> DeleteAccountClosureReasonAsync(Guid id);
 }

@@ -5,37 +5,32 @@ using Renvalin.Services.SettingsService.Application.Contracts.Community.Requests
 using Renvalin.Services.SettingsService.Application.Contracts.Community.Responses;
 using Refit;
 
+namespace Renvalin.Services.SettingsService.Application.Contracts.Region;
 
-namespace Renvalin.Services.SettingsService.Application.Contracts.Region
+/// <summary>
+/// Client contract for communities. It is declared under the Region namespace.
+/// </summary>
+public interface ICommunityService
 {
-    public interface ICommunityService
-    {
-        /// <summary>
-        /// create or update community (remember to set the countryId)
-        /// </summary>
-        [Post("/Community/CreateOrUpdate")]
-        Task<object> CreateOrUpdateCommunityAsync(CreateOrUpdateCommunityModel input);
-
-        /// <summary>
-        /// Refit fills {CommunityId} from the parameter with that name, so renaming either one
-        /// means renaming the other.
-        /// </summary>
-        [Get("/Community/{CommunityId}")]
-        Task<APIServiceResponse<CommunityModel>> GetCommunityAsync(Guid CommunityId);
-
-        /// <summary>
-        /// Paging goes over POST so that the PagingDto travels in the request body rather than the
-        /// query string.
-        /// </summary>
-        [Post("/Community/paged")]
-        Task<APIServiceResponse<PagingResponseDto<CommunityModel>>>
-            GetCommunitiesPagedAsync(PagingDto<IDto> input);
-
-
-        /// <summary>
-        /// This route is the same as the GET above and differs only by HTTP verb.
-        /// </summary>
-        [Delete("/Community/{CommunityId}")]
-        Task<APIServiceResponse<IDto>> DeleteCommunityAsync(Guid CommunityId);
-    }
+    /// <summary>
+    /// Returns an untyped object instead of the envelope.
+    /// </summary>
+    [Post("/Communities/CreateOrUpdate")]
+    Task<object> CreateOrUpdateCommunityAsync(CreateOrUpdateCommunityModel input);
+    
+    /// <summary>
+    /// The route uses {communityId} while the parameter is CommunityId. Refit matches these names
+    /// without regard to case.
+    /// </summary>
+    [Get("/Communities/{communityId}")]
+    Task<APIServiceResponse<CommunityModel>> GetCommunityAsync(Guid CommunityId);
+    
+    /// <summary>
+    /// Paging fields go in the query string.
+    /// </summary>
+    [Get("/Communities")]
+    Task<APIServiceResponse<PagingResponseDto<CommunityModel>>> GetCommunitiesPagedAsync(PagingDto<IDto> input);
+    
+    [Delete("/Communities/{communityId}")]
+    Task<APIServiceResponse<IDto>> DeleteCommunityAsync(Guid CommunityId);
 }
