@@ -1152,9 +1152,7 @@ namespace Renvalin.Pages.Maui.Profile
                     Youtube = response.Result.YoutubeLink;
                     Tiktok = response.Result.TikTokLink;
                     Facebook = response.Result.FacebookLink;
-                    LinkPrimaryList = response.Result.ExternalLinks;
-                    LinkSecondaryList = response.Result.ExternalLinks.ToList();
-                    Links = response.Result.ExternalLinks.ToList();
+                    SetLinks(response.Result.ExternalLinks);
                     profileStatus = response.Result.ProfileStatus;
                     celebrityStatus = response.Result.CelebrityStatus;
                 }
@@ -1167,6 +1165,16 @@ namespace Renvalin.Pages.Maui.Profile
             {
                 await ToggleLoading.InvokeAsync(false);
             }
+        }
+        /// <summary>
+        /// The three link lists take the profile's links: the saved one as given, the working
+        /// and displayed ones as copies.
+        /// </summary>
+        private void SetLinks(List<Renvalin.Services.ProfileService.Application.Contracts.Responses.ExternalLinkModel> externalLinks)
+        {
+            LinkPrimaryList = externalLinks;
+            LinkSecondaryList = externalLinks.ToList();
+            Links = externalLinks.ToList();
         }
         #endregion
         #region Profile
@@ -1318,14 +1326,22 @@ namespace Renvalin.Pages.Maui.Profile
             }
             else
             {
-                PromptEvents = new()
-                {
-                    "None",
-                    "DiscardChanges",
-                    "Close"
-                };
-                centralPrompt.ShowPrompt();
+                ShowDiscardChangesPrompt();
             }
+        }
+        /// <summary>
+        /// The prompt's middle action is `DiscardChanges`, which the bio and link-edit screens
+        /// share.
+        /// </summary>
+        private void ShowDiscardChangesPrompt()
+        {
+            PromptEvents = new()
+            {
+                "None",
+                "DiscardChanges",
+                "Close"
+            };
+            centralPrompt.ShowPrompt();
         }
         #endregion
         #region Password
@@ -1540,8 +1556,9 @@ namespace Renvalin.Pages.Maui.Profile
         }
         /// <summary>
         /// `DiscardChanges` is shared by the bio and link-edit screens, and `ShowLinks` with
-        /// `showEditLink` decides which of the two is meant. For a link, the `temp` values are restored first so that
-        /// `BackFromEditLink` finds no difference and closes instead of prompting again.
+        /// `showEditLink` decides which of the two is meant. For a link, the `temp` values are
+        /// restored first so that `BackFromEditLink` finds no difference and closes instead of
+        /// prompting again.
         /// </summary>
         private async void PromptMenuCallback(string eventName)
         {
@@ -2186,13 +2203,7 @@ namespace Renvalin.Pages.Maui.Profile
         {
             if (tempLinkUrl != LinkUrl || tempLinkTitle != LinkTitle)
             {
-                PromptEvents = new()
-                {
-                    "None",
-                    "DiscardChanges",
-                    "Close"
-                };
-                centralPrompt.ShowPrompt();
+                ShowDiscardChangesPrompt();
                 return;
             }
 
@@ -2206,9 +2217,9 @@ namespace Renvalin.Pages.Maui.Profile
         }
         /// <summary>
         /// A new link is created and then the links are reloaded from the profile, so the
-        /// server-assigned id and order reach all three lists. An edited link is replaced in place. The `temp` values
-        /// are updated before `BackFromEditLink` so that it sees no unsaved edits and does not
-        /// prompt.
+        /// server-assigned id and order reach all three lists. An edited link is replaced in place.
+        /// The `temp` values are updated before `BackFromEditLink` so that it sees no unsaved edits
+        /// and does not prompt.
         /// </summary>
         private async Task SaveLink()
         {
@@ -2230,9 +2241,7 @@ namespace Renvalin.Pages.Maui.Profile
                         var profile = await fanAPI.GetProfileAsync();
                         if (profile.IsSuccess)
                         {
-                            LinkPrimaryList = profile.Result.ExternalLinks;
-                            LinkSecondaryList = profile.Result.ExternalLinks.ToList();
-                            Links = profile.Result.ExternalLinks.ToList();
+                            SetLinks(profile.Result.ExternalLinks);
                         }
                         BackFromEditLink();
                     }
