@@ -175,7 +175,7 @@ public class KYC : ComponentBase, IDisposable
         }
         else if (Status == KYCStatusEnum.Rejected)
         {
-            RenderStatus(builder, 34, "account-rejected.svg", "rejected", "Withdraw.UnderReview");
+            RenderStatus(builder, 34, "account-rejected.svg", "rejected", "Withdraw.Rejected");
         }
         else if (Status == KYCStatusEnum.NotStarted || Status == KYCStatusEnum.None)
         {

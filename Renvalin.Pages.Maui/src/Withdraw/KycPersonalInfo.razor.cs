@@ -28,11 +28,12 @@ public partial class KycPersonalInfo : ComponentBase
     private string countryName;
     private KYCStatusEnum status = KYCStatusEnum.NotStarted;
 
-    /// <summary>The status as the KYC page names it (a rejected check reads as under review there too).</summary>
+    /// <summary>The status as the KYC page names it.</summary>
     private string StatusKey => status switch
     {
         KYCStatusEnum.Verified => "Withdraw.Verified",
         KYCStatusEnum.Incomplete => "Withdraw.InComplete",
+        KYCStatusEnum.Rejected => "Withdraw.Rejected",
         KYCStatusEnum.NotStarted or KYCStatusEnum.None => "Withdraw.NotStarted",
         _ => "Withdraw.UnderReview",
     };

@@ -166,4 +166,15 @@ public class MoneyTests : PageTest
         page.WaitForAssertion(() => Assert.Equal(second, Assert.Single(App.State.Settlements).BankAccountId));
         Assert.Equal("Omar Haddad Reserve", App.State.BankAccounts[1].Model.AccountHolderName);
     }
+
+    [Fact]
+    public async Task TheKycPageShowsARejectedIdentityCheckAsRejected()
+    {
+        (App.Email, App.Password) = ("creator@example.test", "creator-pass-1");
+        (Creator.KycStatus, Creator.KycFailedAttempts) = (KYCStatusEnum.Rejected, 2);
+        await SignInAsync();
+        var page = Context.Render<KYC>();
+
+        page.WaitForAssertion(() => Assert.Equal("Rejected", page.Find(".personal-section .status span").TextContent));
+    }
 }
