@@ -87,6 +87,7 @@ public partial class Notifications
 		{
 			Loading = false;
 			logger.LogError(ex, "Failed to load notifications");
+			await InvokeAsync(StateHasChanged);
 		}
 	}
 

@@ -121,6 +121,15 @@ public class FeedTests : PageTest
     }
 
     [Fact]
+    public void NotificationsThatFailToLoadShowTheEmptyMessage()
+    {
+        // Not signed in, the gateway refuses the list.
+        var notifications = Context.Render<Notifications>();
+
+        notifications.WaitForElement(".empty-notifications", Answer);
+    }
+
+    [Fact]
     public async Task AnEmptyCommentIsNotSent()
     {
         var feed = await FeedAsync();
