@@ -1126,7 +1126,8 @@ namespace Renvalin.Pages.Maui.Profile
         /// <summary>
         /// `LinkPrimaryList` holds the response's own list, while `LinkSecondaryList` and `Links`
         /// are copies. Primary is the working order changed by drags; Secondary is the saved
-        /// snapshot used to discard.
+        /// snapshot used to discard. A profile that fails to load closes the page, so an empty
+        /// form is never saved over it.
         /// </summary>
         private async Task LoadProfile()
         {
@@ -1156,10 +1157,12 @@ namespace Renvalin.Pages.Maui.Profile
                     profileStatus = response.Result.ProfileStatus;
                     celebrityStatus = response.Result.CelebrityStatus;
                 }
+                else
+                    await CloseEdit();
             }
             catch (Exception)
             {
-                
+                await CloseEdit();
             }
             finally
             {

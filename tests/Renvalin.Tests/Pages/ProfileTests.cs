@@ -184,4 +184,14 @@ public class ProfileTests : PageTest
 
         profile.WaitForAssertion(() => Assert.Equal([nadia.UserName], profile.FindAll(".subscription-username").Select(x => x.TextContent)), Wait);
     }
+
+    [Fact]
+    public void AnEditPageWhoseProfileFailsToLoadClosesInsteadOfShowingAnEmptyForm()
+    {
+        // Not signed in, the gateway refuses the profile.
+        bool? closed = null;
+        var edit = Context.Render<EditProfile>(p => p.Add(x => x.OnCancel, saved => closed = saved));
+
+        edit.WaitForAssertion(() => Assert.False(closed), Wait);
+    }
 }
