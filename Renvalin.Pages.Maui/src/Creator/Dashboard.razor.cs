@@ -251,13 +251,13 @@ public class Dashboard : ComponentBase, IDisposable
     }
 
     /// <summary>
-    /// async void because it is an event handler; ButtonPressHandled is set only after GoBack has
-    /// finished awaiting, and an exception here is not returned to the caller.
+    /// async void because it is an event handler; ButtonPressHandled is set before GoBack awaits,
+    /// so the raiser sees the press taken, and an exception here is not returned to the caller.
     /// </summary>
     public async void HandleNativeBack(object sender, BackButtonEventArgs e)
     {
-        await GoBack();
         e.ButtonPressHandled = true;
+        await GoBack();
         StateHasChanged();
     }
 

@@ -8,6 +8,7 @@ using Renvalin.Pages.Maui.Creator;
 using Renvalin.Pages.Maui.MyProfile;
 using Renvalin.Pages.Maui.Profile;
 using Renvalin.Post.Shared;
+using Renvalin.Shared.History;
 using Renvalin.Shared.Resources;
 
 namespace Renvalin.Tests.Pages;
@@ -193,5 +194,16 @@ public class ProfileTests : PageTest
         var edit = Context.Render<EditProfile>(p => p.Add(x => x.OnCancel, saved => closed = saved));
 
         edit.WaitForAssertion(() => Assert.False(closed), Wait);
+    }
+
+    [Fact]
+    public async Task TheDashboardTakesTheDeviceBackPressBeforeItsParentFinishesGoingBack()
+    {
+        await SignInAsCreatorAsync();
+        var left = false;
+        var dashboard = Context.Render<Dashboard>(p => p.Add(x => x.OnBack, async () => { await Task.Yield(); left = true; }));
+
+        Assert.True(await dashboard.InvokeAsync(() => Service<HistoryState>().OnBackButtonPressed()));
+        dashboard.WaitForAssertion(() => Assert.True(left));
     }
 }
